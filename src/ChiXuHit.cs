@@ -1,0 +1,68 @@
+using UnityEngine;
+
+public class ChiXuHit : MonoBehaviour {
+
+    /// <summary>
+    /// Never reset to true, so once a target faces rotation y 0 every later hit uses false.
+    /// </summary>
+    bool IsRight = true;
+
+    public int LifeTiem;
+
+    public int CurrentScope;
+
+    public void HitStart(GameObject[] Role) {
+        foreach (var key in Role) {
+            // Only targets on exactly this position are hit; any offset misses.
+            if (key.transform.position == transform.position) {
+                if (key.GetComponent<VariableController>().Roal.transform.rotation.y == 0) {
+                    IsRight = false;
+                }
+                key.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
+            }
+        }
+        // Each call uses up one tick even when nothing was hit, and the object goes at zero.
+        LifeTiem -= 1;
+        if (LifeTiem <= 0) {
+            Destroy(gameObject);
+        }
+    }
+
+
+    public void HitStart(VariableController[] Role) {
+        foreach (var key in Role) {
+            if (key.transform.position == transform.position) {
+                if (key.Roal.transform.rotation.y == 0) {
+                    
+                    IsRight = false;
+                }
+                // Scene objects always take a flat 10 instead of CurrentScope.
+                if (key.tag == "SceneObject") {
+                   key.GetComponent<PlayerHealth>().Damage(10, false, IsRight);
+                }
+                else {
+                    key.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
+
+                }
+            }
+        }
+        LifeTiem -= 1;
+        if (LifeTiem <= 0) {
+            Destroy(gameObject);
+        }
+    }
+
+    /// <summary>
+    /// This overload does not spend a tick and never destroys the effect.
+    /// </summary>
+    public void HitStart(GameObject Role) {
+        if (Role.transform.position == transform.position) {
+            if (Role.GetComponent<VariableController>().Roal.transform.rotation.y == 0) {
+                IsRight = false;
+            }
+            Role.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight); ;
+        }
+
+
+    }
+}

@@ -1,0 +1,71 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Enemy turn: picks a random Player target and a random skill, then runs to the target and attacks
+/// the same way a player does.
+/// </summary>
+public class EnemyAIScene5 : MonoBehaviour
+{
+    List<GameObject> AttackList = new List<GameObject>();
+
+    //当前敌人发动攻击的目标
+    private GameObject _targetRole;
+    private int _skillSelection;
+
+    public void ModeOfAction_OffensiveType(GameObject attackRole, List<GameObject> Roels)
+    {
+        _targetRole = ChooseTheEnemy(Roels);
+
+        int skillSize = attackRole.GetComponent<RoleSkill>().DamageValue.Count;
+        SkillSelection(skillSize);
+        AIAttackStart(attackRole, _targetRole);
+    }
+
+    public GameObject ChooseTheEnemy(List<GameObject> Roels)
+    {
+        AttackList.Clear();
+        foreach(GameObject a in Roels)
+        {
+            // The tag check runs before the null check, so a destroyed role still in the list is
+            // not skipped by it.
+            if (a.tag == "Player" && a != null)
+            {
+                AttackList.Add(a);
+            }
+        }
+        // With no Player left, Count is 0 and indexing throws, so this must only run while the
+        // battle is still going.
+        return AttackList[Random.Range(0, AttackList.Count)];
+    }
+
+    public void SkillSelection(int skillSize)
+    {
+        // Skill animation states follow ATK in order, so index 0 is ATK; skillSize must match the
+        // number of skill states that exist.
+        _skillSelection = Random.Range(0, skillSize) + (int)SetState.ATK;
+    }
+
+    public void AIAttackStart(GameObject attackRole, GameObject tagetRole)
+    {
+        attackRole.GetComponent<RoleManagerController>().abilityToAct = false;
+        Move(attackRole, tagetRole);
+    }
+    public void Move(GameObject attackRole, GameObject targetRole)
+    {
+        RoleManagerController thlRoleManagerController = attackRole.GetComponent<RoleManagerController>();
+        thlRoleManagerController.animRole.GetComponent<RoleAnimationControllrt>().OriginalPosition = new Vector3(attackRole.transform.position.x, attackRole.transform.position.y, attackRole.transform.position.z);
+        float f = attackRole.transform.position.x > targetRole.transform.position.x ? targetRole.transform.position.x + 100.0f : targetRole.transform.position.x - 100.0f;
+        Vector3 targetPos = new Vector3(f,
+            targetRole.transform.position.y,
+            targetRole.transform.position.z);
+        thlRoleManagerController.animRole.SetInteger("state", (int)SetState.RUN);
+        iTween.MoveTo(attackRole, iTween.Hash("position", targetPos, "speed", 800.0f, "easeType", "linear", "oncomplete", "EnemyAttackAction", "oncompleteparams", attackRole, "oncompletetarget", this.gameObject));
+    }
+
+    void EnemyAttackAction(GameObject attackRole)
+    {
+        attackRole.GetComponent<RoleSkill>().RemoteAttack(_skillSelection, _targetRole);
+        Debug.Log(attackRole + " 对 " + _targetRole + "发起了攻击！");
+    }
+}
