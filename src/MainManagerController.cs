@@ -600,7 +600,7 @@ public class MainManagerController : MonoBehaviour {
                     }
 
                 }
-                VariableController[] ChiXuDongXiaoYun = FindObjectsOfType(typeof(VariableController)) as VariableController[];
+                ChiXuDongXiaoYun = FindObjectsOfType(typeof(VariableController)) as VariableController[];
 
                 ChiXuHitUpdata(ChiXuDongXiaoYun);
 

@@ -27,4 +27,10 @@ public class SetState : MonoBehaviour
     public static int FASHU = 8;
     // 道具1 idle000
     public static int DAOJU = 9;
+    // 普通攻击 Attack，技能k的动作为 ATK + k
+    public static int ATK = 10;
+    public static int SKILL01 = 11;
+    public static int SKILL02 = 12;
+    public static int SKILL03 = 13;
+    public static int SKILL04 = 14;
 }

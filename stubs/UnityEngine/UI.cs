@@ -1,0 +1,78 @@
+// Stand-in for the Unity engine, not the engine itself: the UI components and events, with only
+// the members the game's scripts call. Nothing is drawn; the player's `show` reads the texts.
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    public class UnityEvent
+    {
+        readonly List<UnityAction> listeners = new List<UnityAction>();
+        public void AddListener(UnityAction call) { listeners.Add(call); }
+        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
+        public void RemoveAllListeners() { listeners.Clear(); }
+        public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
+    }
+
+    public class UnityEvent<T0>
+    {
+        readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
+        public void RemoveAllListeners() { listeners.Clear(); }
+        public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    using UnityEngine.Events;
+
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+        public bool raycastTarget = true;
+    }
+    public class MaskableGraphic : Graphic { }
+
+    public class Text : MaskableGraphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : MaskableGraphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1;
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Button : Selectable
+    {
+        public class ButtonClickedEvent : UnityEvent { }
+        public ButtonClickedEvent onClick = new ButtonClickedEvent();
+    }
+
+    public class Toggle : Selectable
+    {
+        public class ToggleEvent : UnityEvent<bool> { }
+        public ToggleEvent onValueChanged = new ToggleEvent();
+        bool on;
+        public bool isOn { get { return on; } set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
+        /// <summary>What a click on the toggle does: flips it.</summary>
+        public void Click() { isOn = !isOn; }
+    }
+
+    public class Slider : Selectable
+    {
+        public float minValue, maxValue = 1;
+        float v;
+        public float value { get { return v; } set { v = Mathf.Clamp(value, minValue, maxValue); } }
+    }
+}
