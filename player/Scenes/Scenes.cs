@@ -13,6 +13,9 @@ public static partial class Scenes
         Engine.RegisterScene("Sence0", Sence0);
         Engine.RegisterScene("LoadingSence", LoadingSence);
         Engine.RegisterScene("senceB", SenceB);
+        Engine.RegisterScene("Scene2", Scene2);
+        Engine.RegisterScene("Scene5", Scene5);
+        Engine.RegisterScene("Sence1", Sence1);
     }
 
     /// <summary>A new object, under a parent where given.</summary>

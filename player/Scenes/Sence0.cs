@@ -62,11 +62,4 @@ public static partial class Scenes
         loading.PlayerText = Label("PlayerText", loading.HeadPortraitRoleNameObject);
         loading.EnemyText = Label("EnemyText", loading.HeadPortraitRoleNameObject);
     }
-
-    /// <summary>The hub; filled by the hub's set-up.</summary>
-    static void SenceB()
-    {
-        MainCamera();
-        Label("SceneTitle", null, "senceB");
-    }
 }
