@@ -3,10 +3,145 @@ using UnityEngine.UI;
 
 public static partial class Scenes
 {
-    /// <summary>The older city-map hub.</summary>
+    /// <summary>A panel that starts hidden, with a title text (shown by `show` while it is open).</summary>
+    static GameObject Panel(string name, GameObject parent, string title)
+    {
+        var g = Label(name, parent, title).gameObject;
+        g.SetActive(false);
+        return g;
+    }
+
+    /// <summary>An empty object at a world point, where the scripts place what they spawn.</summary>
+    static GameObject Point(string name, GameObject parent, float x, float y)
+    {
+        var g = Obj(name, parent);
+        g.transform.position = new Vector3(x, y, 0);
+        return g;
+    }
+
+    static BoxCollider2D Box(GameObject g, float size)
+    {
+        var box = g.AddComponent<BoxCollider2D>();
+        box.size = new Vector2(size, size);
+        return box;
+    }
+
+    /// <summary>
+    /// The older city-map hub. The map (MapMain: MapConrollerManger) holds the cities, tapped at
+    /// their points; the UI (Canvas: MainInteFace, Sence1ButtonController) holds the panels. What
+    /// the scripts spawn lies apart: shop entries from (1000,1000) 100 apart, roster icons from
+    /// (0,2000) 65 apart, the picked march row from (0,1800) 60 apart.
+    /// </summary>
     static void Sence1()
     {
-        MainCamera();
-        Label("SceneTitle", null, "Sence1");
+        var camera = MainCamera();
+        DataObject().AddComponent<ChengChiShuJu>();
+
+        var map = Obj("MapMain");
+        var manager = map.AddComponent<MapConrollerManger>();
+        string[] cityTags = { "HanDan", "JinYang", "DaLiang" };
+        Vector2[] cityPoints = { new Vector2(0, 0), new Vector2(0, 200), new Vector2(300, 0) };
+        for (int i = 0; i < cityTags.Length; i++)
+        {
+            var city = Point(cityTags[i], map, cityPoints[i].x, cityPoints[i].y);
+            city.tag = "City";
+            Box(city, 100);
+            city.AddComponent<CityVariable>().NameTag = cityTags[i];
+        }
+
+        var canvas = Obj("Canvas");
+        var face = canvas.AddComponent<MainInteFace>();
+        canvas.AddComponent<Sence1ButtonController>();
+        manager.MianInterFaces = canvas;
+        manager.CameraPoint = camera;
+        manager.MoneyText = Label("MoneyText", canvas);
+
+        // Main menu and the chapter screens.
+        face.MapMain = map;
+        face.MainInterFaces = Label("MainInterFaces", canvas, "主界面: 出征 城池 英雄商城 退出").gameObject;
+        face.ZYXZIntrFace = Panel("ZYXZIntrFace", canvas, "章节选择");
+        face.AZhangIntrFace = Panel("AZhangIntrFace", face.ZYXZIntrFace, "第一章");
+        face.A_A = Panel("A_A", face.AZhangIntrFace, "关卡 A-1");
+        face.A_B = Panel("A_B", face.AZhangIntrFace, "关卡 A-2");
+        face.BZhangIntrFace = Panel("BZhangIntrFace", face.ZYXZIntrFace, "第二章");
+        face.SecendQueRen = Panel("SecendQueRen", face.ZYXZIntrFace, "是否出征?");
+
+        // City panels.
+        var show = Panel("CityShowVaribller", canvas, "城池信息").AddComponent<CityVaribelShow>();
+        manager.CityShowVaribller = show.gameObject;
+        show.Name = Label("CityName", show.gameObject);
+        show.ShangYe = Label("ShangYe", show.gameObject);
+        show.NongYe = Label("NongYe", show.gameObject);
+        show.JinShou = Label("JinShou", show.gameObject);
+        show.LiangShou = Label("LiangShou", show.gameObject);
+        show.JinQian = Label("JinQian", show.gameObject);
+        show.LiangShi = Label("LiangShi", show.gameObject);
+        show.RenKou = Label("RenKou", show.gameObject);
+        show.JunDui = Label("JunDui", show.gameObject);
+        manager.CityShowControl = Panel("CityShowControl", canvas, "内政 军事 返回");
+        manager.CityShowControl_Exit = Obj("CityShowControl_Exit", manager.CityShowControl);
+        manager.CityNeiZheng = Panel("CityNeiZheng", canvas, "内政: 商业 农业");
+        manager.CityNeiZheng_ShangYe = Panel("CityNeiZheng_ShangYe", manager.CityNeiZheng, "商业发展");
+        manager.CityNeiZheng_NongYe = Panel("CityNeiZheng_NongYe", manager.CityNeiZheng, "农业发展");
+        manager.CityNeiZheng_Exit = Obj("CityNeiZheng_Exit", manager.CityNeiZheng);
+        manager.CityJunShi = Panel("CityJunShi", canvas, "军事: 征兵 出征 调遣");
+        manager.CityJunShi_ZhengBing = Panel("CityJunShi_ZhengBing", manager.CityJunShi, "征兵");
+        manager.CityJunShi_ChuZheng = Panel("CityJunShi_ChuZheng", manager.CityJunShi, "出征: 备战");
+        manager.CityJunShi_DiaoQian = Panel("CityJunShi_DiaoQian", manager.CityJunShi, "调遣");
+        manager.CityJunShi_QuXiao = Obj("CityJunShi_QuXiao", manager.CityJunShi);
+
+        // March preparation: the saved roster's icons, a preview of the tapped hero, the march row.
+        var ready = manager.CityJunShi_ChuZheng_ZhunBei = Panel("CityJunShi_ChuZheng_ZhunBei", canvas, "出征准备");
+        manager.FirstRoalImage = Point("FirstRoalImage", ready, 0, 2000);
+        manager.PlayerPoint = Point("PlayerPoint", ready, 400, 2000);
+        manager.CJFristPoint = Point("CJFristPoint", ready, 0, 1800);
+        manager.ChuJiButton = Panel("ChuJiButton", ready, "出击");
+        manager.ChuJiBackButton = Panel("ChuJiBackButton", ready, "退回");
+        manager.ChuZhengButton = Label("ChuZhengButton", ready, "出征").gameObject;
+        manager.ChuZhengImage = Panel("ChuZhengImage", ready, "确认出征?");
+        manager.ChuZhengButton_QueRen = Obj("ChuZhengButton_QueRen", manager.ChuZhengImage);
+        manager.ChuZhengButton_QuXiao = Obj("ChuZhengButton_QuXiao", manager.ChuZhengImage);
+        manager.RoalImageS = new GameObject[0];
+        manager.RoalImage = Engine.Prefab("RoalImage", g =>
+        {
+            g.tag = "PlayerShow";
+            g.AddComponent<Image>();
+            Box(g, 50);
+            g.AddComponent<RolaImageShowVariable>();
+        });
+        // The heroes on sale, matched by NameTag to the role table DataControllerManager writes
+        // (_NAME, _MONEY, _IFGM).
+        string[] heroTags = { "ZHANSHI", "MINBING" };
+        manager.PlayerRoal = new GameObject[heroTags.Length];
+        for (int i = 0; i < heroTags.Length; i++)
+        {
+            string tag = heroTags[i];
+            manager.PlayerRoal[i] = Engine.Prefab(tag, g => g.AddComponent<VariableController>().NameTag = tag);
+        }
+
+        // Hero shop: entries spawned from ZMPlayerRola for PlayerRoal, plus hire buttons
+        // (ZMKManager) for the named heroes at their 7500 fee (_YONGJIN in DataManagement).
+        face.ZMInterFace = Panel("ZMInterFace", canvas, "英雄商城");
+        manager.ZMPlayerRolaPoint = Point("ZMPlayerRolaPoint", face.ZMInterFace, 1000, 1000);
+        manager.GowMaiSecendQueRen = Panel("GowMaiSecendQueRen", face.ZMInterFace, "是否雇佣?");
+        manager.ZMChengGongShow = Panel("ZMChengGongShow", face.ZMInterFace, "雇佣成功!");
+        manager.ZMPlayerRola = Engine.Prefab("ZMPlayerRola", g =>
+        {
+            g.tag = "ShopingShow";
+            g.AddComponent<Image>();
+            var entry = g.AddComponent<PlayerShoping>();
+            entry.NAME = Label("HeroName", g);
+            entry.JiaGeShow = Label("HeroPrice", g);
+            entry.PlayerButton = Obj("PlayerButton", g);
+            entry.PlayerButton.tag = "ShopingButton";
+            Box(entry.PlayerButton, 80);
+            entry.YiGuYong = Panel("YiGuYong", g, "已雇佣");
+        });
+        foreach (var hero in new[] { "ZhaoSiYa", "ShiZhi", "ZhaoFei", "XiaQingQing", "LiuYan", "ZhouZiYu", "LiYue", "XuYun", "LiLu", "ZuoMing", "GongZhuSuoFeiYa", "LaKeSi" })
+        {
+            var hire = Label("ZMK_" + hero, face.ZMInterFace, "雇佣 " + hero + " 7500金").gameObject.AddComponent<ZMKManager>();
+            hire.NameTag = hero;
+            hire.Gold = 7500;
+        }
     }
 }
