@@ -23,6 +23,7 @@ public class ZMKManager : MonoBehaviour
         //如果金额足够
         if(PlayerPrefs.GetInt("PLAYEY_MONEY") >= Gold)
         {
+            PlayerPrefs.SetInt("PLAYEY_MONEY", PlayerPrefs.GetInt("PLAYEY_MONEY") - Gold);
             PlayerPrefs.SetInt(NameTag + "_IFGM", 1);
             gameObject.SetActive(false);
             Debug.Log(PlayerPrefs.GetString(NameTag + "_NAME") + "招募成功");
