@@ -79,16 +79,13 @@ public static partial class Scenes
         show.RenKou = Label("RenKou", show.gameObject);
         show.JunDui = Label("JunDui", show.gameObject);
         manager.CityShowControl = Panel("CityShowControl", canvas, "内政 军事 返回");
-        manager.CityShowControl_Exit = Obj("CityShowControl_Exit", manager.CityShowControl);
         manager.CityNeiZheng = Panel("CityNeiZheng", canvas, "内政: 商业 农业");
         manager.CityNeiZheng_ShangYe = Panel("CityNeiZheng_ShangYe", manager.CityNeiZheng, "商业发展");
         manager.CityNeiZheng_NongYe = Panel("CityNeiZheng_NongYe", manager.CityNeiZheng, "农业发展");
-        manager.CityNeiZheng_Exit = Obj("CityNeiZheng_Exit", manager.CityNeiZheng);
         manager.CityJunShi = Panel("CityJunShi", canvas, "军事: 征兵 出征 调遣");
         manager.CityJunShi_ZhengBing = Panel("CityJunShi_ZhengBing", manager.CityJunShi, "征兵");
         manager.CityJunShi_ChuZheng = Panel("CityJunShi_ChuZheng", manager.CityJunShi, "出征: 备战");
         manager.CityJunShi_DiaoQian = Panel("CityJunShi_DiaoQian", manager.CityJunShi, "调遣");
-        manager.CityJunShi_QuXiao = Obj("CityJunShi_QuXiao", manager.CityJunShi);
 
         // March preparation: the saved roster's icons, a preview of the tapped hero, the march row.
         var ready = manager.CityJunShi_ChuZheng_ZhunBei = Panel("CityJunShi_ChuZheng_ZhunBei", canvas, "出征准备");
@@ -99,9 +96,6 @@ public static partial class Scenes
         manager.ChuJiBackButton = Panel("ChuJiBackButton", ready, "退回");
         manager.ChuZhengButton = Label("ChuZhengButton", ready, "出征").gameObject;
         manager.ChuZhengImage = Panel("ChuZhengImage", ready, "确认出征?");
-        manager.ChuZhengButton_QueRen = Obj("ChuZhengButton_QueRen", manager.ChuZhengImage);
-        manager.ChuZhengButton_QuXiao = Obj("ChuZhengButton_QuXiao", manager.ChuZhengImage);
-        manager.RoalImageS = new GameObject[0];
         manager.RoalImage = Engine.Prefab("RoalImage", g =>
         {
             g.tag = "PlayerShow";
