@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public static partial class Scenes
 {
     /// <summary>A panel that starts hidden, with a title text (shown by `show` while it is open).</summary>
-    static GameObject Panel(string name, GameObject parent, string title)
+    static GameObject S1Panel(string name, GameObject parent, string title)
     {
         var g = Label(name, parent, title).gameObject;
         g.SetActive(false);
@@ -12,14 +12,14 @@ public static partial class Scenes
     }
 
     /// <summary>An empty object at a world point, where the scripts place what they spawn.</summary>
-    static GameObject Point(string name, GameObject parent, float x, float y)
+    static GameObject S1Point(string name, GameObject parent, float x, float y)
     {
         var g = Obj(name, parent);
         g.transform.position = new Vector3(x, y, 0);
         return g;
     }
 
-    static BoxCollider2D Box(GameObject g, float size)
+    static BoxCollider2D S1Box(GameObject g, float size)
     {
         var box = g.AddComponent<BoxCollider2D>();
         box.size = new Vector2(size, size);
@@ -43,9 +43,9 @@ public static partial class Scenes
         Vector2[] cityPoints = { new Vector2(0, 0), new Vector2(0, 200), new Vector2(300, 0) };
         for (int i = 0; i < cityTags.Length; i++)
         {
-            var city = Point(cityTags[i], map, cityPoints[i].x, cityPoints[i].y);
+            var city = S1Point(cityTags[i], map, cityPoints[i].x, cityPoints[i].y);
             city.tag = "City";
-            Box(city, 100);
+            S1Box(city, 100);
             city.AddComponent<CityVariable>().NameTag = cityTags[i];
         }
 
@@ -59,15 +59,15 @@ public static partial class Scenes
         // Main menu and the chapter screens.
         face.MapMain = map;
         face.MainInterFaces = Label("MainInterFaces", canvas, "主界面: 出征 城池 英雄商城 退出").gameObject;
-        face.ZYXZIntrFace = Panel("ZYXZIntrFace", canvas, "章节选择");
-        face.AZhangIntrFace = Panel("AZhangIntrFace", face.ZYXZIntrFace, "第一章");
-        face.A_A = Panel("A_A", face.AZhangIntrFace, "关卡 A-1");
-        face.A_B = Panel("A_B", face.AZhangIntrFace, "关卡 A-2");
-        face.BZhangIntrFace = Panel("BZhangIntrFace", face.ZYXZIntrFace, "第二章");
-        face.SecendQueRen = Panel("SecendQueRen", face.ZYXZIntrFace, "是否出征?");
+        face.ZYXZIntrFace = S1Panel("ZYXZIntrFace", canvas, "章节选择");
+        face.AZhangIntrFace = S1Panel("AZhangIntrFace", face.ZYXZIntrFace, "第一章");
+        face.A_A = S1Panel("A_A", face.AZhangIntrFace, "关卡 A-1");
+        face.A_B = S1Panel("A_B", face.AZhangIntrFace, "关卡 A-2");
+        face.BZhangIntrFace = S1Panel("BZhangIntrFace", face.ZYXZIntrFace, "第二章");
+        face.SecendQueRen = S1Panel("SecendQueRen", face.ZYXZIntrFace, "是否出征?");
 
         // City panels.
-        var show = Panel("CityShowVaribller", canvas, "城池信息").AddComponent<CityVaribelShow>();
+        var show = S1Panel("CityShowVaribller", canvas, "城池信息").AddComponent<CityVaribelShow>();
         manager.CityShowVaribller = show.gameObject;
         show.Name = Label("CityName", show.gameObject);
         show.ShangYe = Label("ShangYe", show.gameObject);
@@ -78,29 +78,29 @@ public static partial class Scenes
         show.LiangShi = Label("LiangShi", show.gameObject);
         show.RenKou = Label("RenKou", show.gameObject);
         show.JunDui = Label("JunDui", show.gameObject);
-        manager.CityShowControl = Panel("CityShowControl", canvas, "内政 军事 返回");
-        manager.CityNeiZheng = Panel("CityNeiZheng", canvas, "内政: 商业 农业");
-        manager.CityNeiZheng_ShangYe = Panel("CityNeiZheng_ShangYe", manager.CityNeiZheng, "商业发展");
-        manager.CityNeiZheng_NongYe = Panel("CityNeiZheng_NongYe", manager.CityNeiZheng, "农业发展");
-        manager.CityJunShi = Panel("CityJunShi", canvas, "军事: 征兵 出征 调遣");
-        manager.CityJunShi_ZhengBing = Panel("CityJunShi_ZhengBing", manager.CityJunShi, "征兵");
-        manager.CityJunShi_ChuZheng = Panel("CityJunShi_ChuZheng", manager.CityJunShi, "出征: 备战");
-        manager.CityJunShi_DiaoQian = Panel("CityJunShi_DiaoQian", manager.CityJunShi, "调遣");
+        manager.CityShowControl = S1Panel("CityShowControl", canvas, "内政 军事 返回");
+        manager.CityNeiZheng = S1Panel("CityNeiZheng", canvas, "内政: 商业 农业");
+        manager.CityNeiZheng_ShangYe = S1Panel("CityNeiZheng_ShangYe", manager.CityNeiZheng, "商业发展");
+        manager.CityNeiZheng_NongYe = S1Panel("CityNeiZheng_NongYe", manager.CityNeiZheng, "农业发展");
+        manager.CityJunShi = S1Panel("CityJunShi", canvas, "军事: 征兵 出征 调遣");
+        manager.CityJunShi_ZhengBing = S1Panel("CityJunShi_ZhengBing", manager.CityJunShi, "征兵");
+        manager.CityJunShi_ChuZheng = S1Panel("CityJunShi_ChuZheng", manager.CityJunShi, "出征: 备战");
+        manager.CityJunShi_DiaoQian = S1Panel("CityJunShi_DiaoQian", manager.CityJunShi, "调遣");
 
         // March preparation: the saved roster's icons, a preview of the tapped hero, the march row.
-        var ready = manager.CityJunShi_ChuZheng_ZhunBei = Panel("CityJunShi_ChuZheng_ZhunBei", canvas, "出征准备");
-        manager.FirstRoalImage = Point("FirstRoalImage", ready, 0, 2000);
-        manager.PlayerPoint = Point("PlayerPoint", ready, 400, 2000);
-        manager.CJFristPoint = Point("CJFristPoint", ready, 0, 1800);
-        manager.ChuJiButton = Panel("ChuJiButton", ready, "出击");
-        manager.ChuJiBackButton = Panel("ChuJiBackButton", ready, "退回");
+        var ready = manager.CityJunShi_ChuZheng_ZhunBei = S1Panel("CityJunShi_ChuZheng_ZhunBei", canvas, "出征准备");
+        manager.FirstRoalImage = S1Point("FirstRoalImage", ready, 0, 2000);
+        manager.PlayerPoint = S1Point("PlayerPoint", ready, 400, 2000);
+        manager.CJFristPoint = S1Point("CJFristPoint", ready, 0, 1800);
+        manager.ChuJiButton = S1Panel("ChuJiButton", ready, "出击");
+        manager.ChuJiBackButton = S1Panel("ChuJiBackButton", ready, "退回");
         manager.ChuZhengButton = Label("ChuZhengButton", ready, "出征").gameObject;
-        manager.ChuZhengImage = Panel("ChuZhengImage", ready, "确认出征?");
+        manager.ChuZhengImage = S1Panel("ChuZhengImage", ready, "确认出征?");
         manager.RoalImage = Engine.Prefab("RoalImage", g =>
         {
             g.tag = "PlayerShow";
             g.AddComponent<Image>();
-            Box(g, 50);
+            S1Box(g, 50);
             g.AddComponent<RolaImageShowVariable>();
         });
         // The heroes on sale, matched by NameTag to the role table DataControllerManager writes
@@ -115,10 +115,10 @@ public static partial class Scenes
 
         // Hero shop: entries spawned from ZMPlayerRola for PlayerRoal, plus hire buttons
         // (ZMKManager) for the named heroes at their 7500 fee (_YONGJIN in DataManagement).
-        face.ZMInterFace = Panel("ZMInterFace", canvas, "英雄商城");
-        manager.ZMPlayerRolaPoint = Point("ZMPlayerRolaPoint", face.ZMInterFace, 1000, 1000);
-        manager.GowMaiSecendQueRen = Panel("GowMaiSecendQueRen", face.ZMInterFace, "是否雇佣?");
-        manager.ZMChengGongShow = Panel("ZMChengGongShow", face.ZMInterFace, "雇佣成功!");
+        face.ZMInterFace = S1Panel("ZMInterFace", canvas, "英雄商城");
+        manager.ZMPlayerRolaPoint = S1Point("ZMPlayerRolaPoint", face.ZMInterFace, 1000, 1000);
+        manager.GowMaiSecendQueRen = S1Panel("GowMaiSecendQueRen", face.ZMInterFace, "是否雇佣?");
+        manager.ZMChengGongShow = S1Panel("ZMChengGongShow", face.ZMInterFace, "雇佣成功!");
         manager.ZMPlayerRola = Engine.Prefab("ZMPlayerRola", g =>
         {
             g.tag = "ShopingShow";
@@ -128,8 +128,8 @@ public static partial class Scenes
             entry.JiaGeShow = Label("HeroPrice", g);
             entry.PlayerButton = Obj("PlayerButton", g);
             entry.PlayerButton.tag = "ShopingButton";
-            Box(entry.PlayerButton, 80);
-            entry.YiGuYong = Panel("YiGuYong", g, "已雇佣");
+            S1Box(entry.PlayerButton, 80);
+            entry.YiGuYong = S1Panel("YiGuYong", g, "已雇佣");
         });
         foreach (var hero in new[] { "ZhaoSiYa", "ShiZhi", "ZhaoFei", "XiaQingQing", "LiuYan", "ZhouZiYu", "LiYue", "XuYun", "LiLu", "ZuoMing", "GongZhuSuoFeiYa", "LaKeSi" })
         {
