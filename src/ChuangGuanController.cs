@@ -312,6 +312,7 @@ public class ChuangGuanController : MonoBehaviour
         shul = YuZhiShuju.DiJunJunLiang(CurrentEnemyZhuJiangLV, CurrentEnemyShiBingShuLiang);
         NodeXinXiText[3].text = "部队军资:" + (500 + CurrentEnemyShiBingShuLiang * 150) + "\r\n部队军粮:" + shul;
         PlayerPrefs.SetInt("E_JunLiang", shul);
+        PlayerPrefs.SetInt("E_JunZi", 500 + CurrentEnemyShiBingShuLiang * 150);
         // CurrentNodeTag and CurrentDiTuTag come from the last XuanZeNode call, so a node must
         // have been picked first.
         PlayerPrefs.SetInt("CurrentNode", CurrentNodeTag);
@@ -364,6 +365,7 @@ public class ChuangGuanController : MonoBehaviour
         shul = YuZhiShuju.DiJunJunLiang(CurrentEnemyZhuJiangLV, CurrentEnemyShiBingShuLiang);
         NodeXinXiText[3].text = "部队军资:" + (500 + CurrentEnemyShiBingShuLiang * 150) + "\r\n部队军粮:" + shul;
         PlayerPrefs.SetInt("E_JunLiang", shul);
+        PlayerPrefs.SetInt("E_JunZi", 500 + CurrentEnemyShiBingShuLiang * 150);
         PlayerPrefs.SetInt("CurrentNode", CurrentNodeTag);
         PlayerPrefs.SetInt("BatterSound", 1);
         PlayerPrefs.SetInt("BatterTag", 1);

@@ -197,10 +197,10 @@ public class DataManagement: MonoBehaviour {
     {
         //玩家DM
         PlayerPrefs.SetString("PLAYEY_NAME", "Token");
-        // Together with PLAYEY_CurrentExp, this is the player's own level track, separate from the
+        // Together with PLAYEY_NextExp, this is the player's own level track, separate from the
         // per-character LV and EXP keys in DATA.
         PlayerPrefs.SetInt("PLAYEY_LV", 1);
-        PlayerPrefs.SetInt("PLAYEY_CurrentExp", 0);
+        PlayerPrefs.SetInt("PLAYEY_NextExp", 0);
         // 999999999 fits in a 32-bit int, whose maximum is 2147483647. Adding more than 1147483648
         // to this value overflows a plain int sum.
         PlayerPrefs.SetInt("PLAYEY_MONEY", 999999999);

@@ -2365,7 +2365,7 @@ public class MoveController : MonoBehaviour {
                 PlayerPrefs.SetString(PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_Node_ShiLi",
                     "叛军");
                 PlayerPrefs.SetInt(
-                    PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_ZhuJiangLV",
+                    PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_Node_ZhuJiangLV",
                     PlayerPrefs.GetInt("99_Node_ZhuJiangLV"));
                 PlayerPrefs.SetInt(
                     "ZhanYi_DiJunJinGongJianGe",

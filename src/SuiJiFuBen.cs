@@ -81,7 +81,7 @@ public class SuiJiFuBen : MonoBehaviour
                 + "\r\n击杀士兵:" + PlayerPrefs.GetInt("ZhanYi_ShiBing")
                 + "\r\n获得金币奖励:" + ZZJB
                 + "\r\n获得点券奖励:" + ZZJBA
-                + "\r\n获得经验值:" + (int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.5 + PlayerPrefs.GetInt("ZhanYi_JiangLing")) 
+                + "\r\n获得经验值:" + (int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.2 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 0.5) 
                 + "\r\n新的战役开始了!" + "\r\n目标:占领敌方首都!";
             PlayerPrefs.SetInt("NewZhanDou", 0);
         }
@@ -159,6 +159,18 @@ public class SuiJiFuBen : MonoBehaviour
             // values.
             dataManagement.DrugData();
             dataManagement.DATA();
+            // The protagonist is handed on as commander: roster entry 0, formation slot 0.
+            PlayerPrefs.SetString("JueSe_0", "ZhuJue");
+            PlayerPrefs.SetInt("JueSeHaoMa_0", 0);
+            PlayerPrefs.SetInt("JueSeDengJi_0", PlayerPrefs.GetInt("ZhuJue_LV"));
+            PlayerPrefs.SetInt("JueSeExp_0", 0);
+            PlayerPrefs.SetString("JueSeWuQi_0", PlayerPrefs.GetString("ZhuJue_WEAPON"));
+            PlayerPrefs.SetString("JueSeHuJia_0", PlayerPrefs.GetString("ZhuJue_BODY"));
+            PlayerPrefs.SetString("JueSeShiPin_0", PlayerPrefs.GetString("ZhuJue_ACCESSORIES"));
+            PlayerPrefs.SetInt("JueSeWuQiQiangHua_0", PlayerPrefs.GetInt("ZhuJue_WEAPON_QiangHua"));
+            PlayerPrefs.SetInt("JueSeHuJiaQiangHua_0", PlayerPrefs.GetInt("ZhuJue_BODY_QiangHua"));
+            PlayerPrefs.SetInt("JueSeShiPinQiangHua_0", PlayerPrefs.GetInt("ZhuJue_ACCESSORIES_QiangHua"));
+            PlayerPrefs.SetInt("0Hero_JueSeHaoMa", 0);
             PlayerPrefs.SetInt("ZhanYi_ShiBing", 0);
             PlayerPrefs.SetInt("ZhanYi_JiangLing", 0);
             PlayerPrefs.SetInt("TiLiYaoJi_DURGQUANTITY", 5);
@@ -178,9 +190,9 @@ public class SuiJiFuBen : MonoBehaviour
         else if (PlayerPrefs.GetString("1_Node_ShiLi") == PlayerPrefs.GetString("Player_ShiLi"))
         {
             
-            // Only campaign 1 ends the whole run with a final reward here. Any other campaign
-            // index just shows the button to advance to the next map.
-            if (PlayerPrefs.GetInt("NewZhanDou") == 1)
+            // Only the last campaign map ends the whole run with a final reward here. Any earlier
+            // map just shows the button to advance to the next map.
+            if (PlayerPrefs.GetInt("NewZhanDou") == zhanYiJieDianGuanLis.Length)
             {
 
                 // Full victory rates: 0.8 per soldier and 1.2 per general plus a flat 10. With 10
@@ -213,7 +225,7 @@ public class SuiJiFuBen : MonoBehaviour
                 TongGuanTiShi.SetActive(true);
                 TongGuanTiShitext.text = "恭喜您消灭了整个大陆的敌人,一个由您谱写的新时代即将开始!" + "\r\n击杀将领:" + PlayerPrefs.GetInt("ZhanYi_JiangLing")
                     + "\r\n击杀士兵:" + PlayerPrefs.GetInt("ZhanYi_ShiBing") + "\r\n获得金币奖励:" + ZZJB + "\r\n获得点券奖励:" + ZZJBA
-                    + "\r\n获得经验值:" + (int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.8 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 1.2);
+                    + "\r\n获得经验值:" + ((int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.8 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 1.2) + 10);
             }
             else
             {
@@ -318,7 +330,7 @@ public class SuiJiFuBen : MonoBehaviour
         XiaYiGuanTiShi.SetActive(true);
         XiaYiGuanTiShitext.text = "该战区已占领!" + "\r\n击杀将领:" + PlayerPrefs.GetInt("ZhanYi_JiangLing")
             + "\r\n击杀士兵:" + PlayerPrefs.GetInt("ZhanYi_ShiBing") + "\r\n获得金币奖励:" + ZZJB + "\r\n获得点券奖励:" + ZZJBA
-            + "\r\n获得经验值:" + (PlayerPrefs.GetInt("ZhanYi_ShiBing") * 5 + PlayerPrefs.GetInt("ZhanYi_JiangLing") +10);
+            + "\r\n获得经验值:" + ((int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.8 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 1.2) + 10);
     }
     /// <summary>
     /// Pays the sector reward, then moves to the next campaign map.

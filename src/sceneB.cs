@@ -127,12 +127,12 @@ public class sceneB : MonoBehaviour
 
         if (PlayerPrefs.GetInt("SceneBSound") == 0)
         {
-            camera.GetComponent<AudioListener>().enabled = true;
+            camera.GetComponent<AudioSource>().enabled = true;
             SoundsButtonText.text = "背景音乐开";
         }
         else
         {
-            camera.GetComponent<AudioListener>().enabled = false;
+            camera.GetComponent<AudioSource>().enabled = false;
             SoundsButtonText.text = "背景音乐关";
         }
 
@@ -226,7 +226,7 @@ public class sceneB : MonoBehaviour
         audio.PlayOneShot(Sounds[0], 1.5f);
         PlayerPrefs.SetString(PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_Node_ShiLi", "叛军");
 
-        PlayerPrefs.SetInt( PlayerPrefs.GetInt("99_Node_JinGongMuBiao")+"_ZhuJiangLV",PlayerPrefs.GetInt("99_Node_ZhuJiangLV"));
+        PlayerPrefs.SetInt( PlayerPrefs.GetInt("99_Node_JinGongMuBiao")+"_Node_ZhuJiangLV",PlayerPrefs.GetInt("99_Node_ZhuJiangLV"));
         PlayerPrefs.SetInt("ZhanYi_DiJunJinGongJianGe", PlayerPrefs.GetInt("ZhanYi_HuiHe") + UnityEngine.Random.Range(1, 4));
         XinXiTiShiKuang.SetActive(true);
         XinXiTiShi.text = "我军放弃迎击," + "我军<color=green>" + PlayerPrefs.GetString(PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_Node_Name") + "</color>已被敌人占领!";
@@ -515,7 +515,7 @@ public class sceneB : MonoBehaviour
         GoldTextShow();
         int PlayerLV = PlayerPrefs.GetInt("PLAYEY_LV");
         PlayerName.text = PlayerPrefs.GetString("PLAYEY_NAME") + " LV:" + PlayerLV;
-        PlayerExp.text = "EXP:" + PlayerPrefs.GetInt("PLAYEY_CurrentExp") + " / " + ((int)(50 * (((PlayerLV - 1) * 0.3) + 1)));
+        PlayerExp.text = "EXP:" + PlayerPrefs.GetInt("PLAYEY_NextExp") + " / " + ((int)(50 * (((PlayerLV - 1) * 0.3) + 1)));
     }
 
     /// <summary>
