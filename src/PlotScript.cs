@@ -66,9 +66,7 @@ public class PlotScript : MonoBehaviour
                 }
             }         
         }
-        // This block also runs after the first block when IFS is 0, so a looping plot can advance
-        // isPlay twice in one call.
-        if (ifLoopPlot == true) //如果该阶段的对话可以循环播放，则不用判断IFS                            
+        else if (ifLoopPlot == true) //如果该阶段的对话可以循环播放，则不用判断IFS                            
         {                       
             Cavas.SetActive(true);
             if (isPlay < PlotTEXT.Length)
