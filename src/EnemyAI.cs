@@ -505,7 +505,7 @@ void RecentlyDistanceCotroller ()
 
 			if (Otherheros.gameObject.GetComponent<PlayerHealth> ().CurrentHp < Otherheros.gameObject.GetComponent<PlayerHealth> ().MaxHp) {
 			
-				Hprate = Otherheros.gameObject.GetComponent<PlayerHealth> ().CurrentHp / Otherheros.gameObject.GetComponent<PlayerHealth> ().MaxHp;
+				Hprate = (float)Otherheros.gameObject.GetComponent<PlayerHealth> ().CurrentHp / Otherheros.gameObject.GetComponent<PlayerHealth> ().MaxHp;
 				if (Hprate < minHPrate) {
 					minHPrate = Hprate;
 					CurrentEnemy = Otherheros;
@@ -1015,10 +1015,10 @@ void RecentlyEnemyControlle ()
 	//当前技能的类型
 	switch (AttackPattern) {
 	case 0:
-		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_1") + "_Type");
+		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_0") + "_Type");
 		break;
 	case 1:
-		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_2") + "_Type");
+		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_1") + "_Type");
 		break;
 	default:
 		CurrentSkillType = "";
@@ -1090,7 +1090,7 @@ void RecentlyEnemyControlle ()
 	for (int i = 0; i < listEnemy.Count; i++) {
 
 
-		HpRate = listEnemy [i].GetComponent<PlayerHealth> ().CurrentHp / listEnemy [i].GetComponent<PlayerHealth> ().MaxHp;
+		HpRate = (float)listEnemy [i].GetComponent<PlayerHealth> ().CurrentHp / listEnemy [i].GetComponent<PlayerHealth> ().MaxHp;
 
 		if (HpRate < testHpRate) {
 			testHpRate = HpRate;
@@ -1241,9 +1241,7 @@ public void GongJiFangShi ()
 
 
 	if (skills.Count > 1) {
-		// The random value is taken from 0 to skills.Count-1 and then used directly as the skill
-		// slot.
-		AttackPattern = Random.Range (0, skills.Count);
+		AttackPattern = skills [Random.Range (0, skills.Count)];
 	} else {
 		AttackPattern = 0;
 	}

@@ -1355,8 +1355,6 @@ public class MoveController : MonoBehaviour {
     }
 
     public void ColliderIsTrue(string Tag) {
-        // Only "Player" and "Enemy" are handled. Other tags, such as "SceneObject", leave
-        // colliders unchanged.
         switch (Tag) {
             case "Player":
                 // PlayerRoal is replaced by the current scene's tagged objects, so it no longer
@@ -1370,6 +1368,12 @@ public class MoveController : MonoBehaviour {
                 EnemyRoal = GameObject.FindGameObjectsWithTag("Enemy");
 
                 foreach (var D1 in EnemyRoal) D1.GetComponent<BoxCollider2D>().enabled = true;
+                break;
+
+            case "SceneObject":
+                SceneObjects = GameObject.FindGameObjectsWithTag("SceneObject");
+
+                foreach (var D1 in SceneObjects) D1.GetComponent<BoxCollider2D>().enabled = true;
                 break;
         }
     }
@@ -1386,6 +1390,12 @@ public class MoveController : MonoBehaviour {
                 EnemyRoal = GameObject.FindGameObjectsWithTag("Enemy");
 
                 foreach (var D1 in EnemyRoal) D1.GetComponent<BoxCollider2D>().enabled = false;
+                break;
+
+            case "SceneObject":
+                SceneObjects = GameObject.FindGameObjectsWithTag("SceneObject");
+
+                foreach (var D1 in SceneObjects) D1.GetComponent<BoxCollider2D>().enabled = false;
                 break;
         }
     }
@@ -2308,7 +2318,7 @@ public class MoveController : MonoBehaviour {
 
                 if (WuZi != "")
                     ClosAnAccount.text = ClosAnAccount.text + "\r\n获得的物资奖励:" +
-                                         PlayerPrefs.GetString(WuZi + "_DURGNAM") + "数量+5!";
+                                         PlayerPrefs.GetString(WuZi + "_DURGNAME") + "数量+5!";
 
                 PlayerPrefs.SetInt("ZhanYi_HuiHe",
                     PlayerPrefs.GetInt("ZhanYi_HuiHe") + 1);
@@ -2327,7 +2337,7 @@ public class MoveController : MonoBehaviour {
             CameraPoint.GetComponent<BatterSound>().WinSound(true);
             WoFangShangWang();
         }
-        else if (_PlayerbossCunHuo == false) {
+        else if (_PlayerbossCunHuo == false && !GameOver.activeSelf) {
             isKongZhi = false; //操作不了界面
             isWin.text = "胜败乃兵家常事,请将军再接再厉!";
             ShowImage.SetActive(false);
@@ -2392,7 +2402,7 @@ public class MoveController : MonoBehaviour {
     /// </summary>
     public void GengXinZongJieXianShi() {
         if (IfWin)
-            ClosAnAccount.text = "战斗总结:\r\n击杀将领:" + Herodead + "人  击杀士兵:" + Sodierdead + "人\r\n我方伤亡:" + Herodead_WanJian + "人\r\n获得军资:" + eWaiJunZiJiangLi + "\r\n缴获军粮:" + JunLiangJiaoHuo + "\r\n(搜刮率" + (PlayerPrefs.GetInt("SouGua") * PlayerPrefs.GetFloat("SouGua_ZengFu") + 20).ToString("0.00") + "%)\r\n获得点券:" + eWaiDianQuanJiangLi + "\r\n缴获装备物品:\r\n" + HuoDeWuPinZongHe;
+            ClosAnAccount.text = "战斗总结:\r\n击杀将领:" + Herodead + "人  击杀士兵:" + Sodierdead + "人\r\n我方伤亡:" + Herodead_WanJian + "人\r\n获得军资:" + eWaiJunZiJiangLi + "\r\n缴获军粮:" + JunLiangJiaoHuo + "\r\n(搜刮率" + (PlayerPrefs.GetInt("SouGua") * PlayerPrefs.GetFloat("SouGua_ZengFu") + 20).ToString("0.00") + "%)\r\n获得点券:" + eWaiDianQuanJiangLi + "\r\n缴获装备物品:\r\n" + HuoDeWuPinZongHe + ClosAnAccount.text;
         else
             ClosAnAccount.text = "战斗总结:\r\n击杀将领:" + Herodead + "人  击杀士兵:" + Sodierdead + "人\r\n我方伤亡:" + Herodead_WanJian + "人\r\n获得军资:" + eWaiJunZiJiangLi + "  损失军粮:" + JunLiangJiaoHuo + "\r\n获得点券:" + eWaiDianQuanJiangLi + "\r\n缴获装备物品:\r\n" + HuoDeWuPinZongHe;
         // Rewards are saved here, not in IsWin, so this should run once after the result screen.

@@ -111,11 +111,11 @@ public class PlayerHealth : MonoBehaviour
                 PlayerPrefs.SetString("0Hero_ZhuangTai", "重伤");
             }
 
-            // This searches the saved hero slots 1 to 7 for the one whose role number matches this
+            // This searches the saved hero slots 1 to 8 for the one whose role number matches this
             // unit. Only the first match is updated, and slot 0 is handled separately above for
             // the player boss.
             int j = GetComponent<VariableController>().RoalTags;
-            for (int n = 1; n < 8; n++)
+            for (int n = 1; n <= 8; n++)
             {
                 if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == j)
                 {
@@ -135,7 +135,7 @@ public class PlayerHealth : MonoBehaviour
                         // This picks which equipped item, or a fallback potion, the fallen hero
                         // leaves behind. An empty tag means no item in that slot, and nothing is
                         // dropped then.
-                        int qq = Random.Range(0, 3);
+                        int qq = Random.Range(0, 4);
 
                         switch (qq)
                         {
@@ -481,7 +481,7 @@ public class PlayerHealth : MonoBehaviour
             }
 
             int j = GetComponent<VariableController>().RoalTags;
-            for (int n = 1; n < 8; n++)
+            for (int n = 1; n <= 8; n++)
             {
                 if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == j)
                 {
@@ -496,7 +496,7 @@ public class PlayerHealth : MonoBehaviour
 
                         VariableController ss = GetComponent<VariableController>();
 
-                        int qq = Random.Range(0, 3);
+                        int qq = Random.Range(0, 4);
 
                         switch (qq)
                         {

@@ -299,9 +299,7 @@ public class SkillAnimation : MonoBehaviour {
         if (ISAttackWay == 3)
         {
             sunrise = new Vector3(transform.position.x+30, transform.position.y+30);
-            // startTime takes Time.deltaTime here, while Update measures against Time.time.
-            // Changing either side changes where the arc begins partway through.
-            startTime = Time.deltaTime;
+            startTime = Time.time;
             sunset = Point;
             UpdateisFire = true;
         }

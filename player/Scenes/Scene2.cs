@@ -193,6 +193,7 @@ public static partial class Scenes
             g.AddComponent<BoxCollider2D>().isTrigger = true;
             g.GetComponent<BoxCollider2D>().size = new Vector2(20, 20);
             var s = g.AddComponent<SkillAnimation>();
+            s.ISAttackWay = id == 26 ? 3 : 0;
             s.ScopeKind = id >= 26 && id <= 30 || id >= 33 && id <= 40 ? 1 : 0;
             s.IFRestore = id >= 33 && id <= 40;
             s.CT = id == 4 || id == 6;
