@@ -81,7 +81,7 @@ public static partial class Scenes
     }
 
     /// <summary>A 100x100 cell collider (the grid is 100 units a cell).</summary>
-    static BoxCollider2D Cell(GameObject g)
+    static BoxCollider2D Scene2Cell(GameObject g)
     {
         var box = g.AddComponent<BoxCollider2D>();
         box.size = new Vector2(100, 100);
@@ -89,18 +89,18 @@ public static partial class Scenes
     }
 
     /// <summary>A range tile prefab: its tag and layer are what MoveController and EnemyAI test.</summary>
-    static GameObject Tile(string tag, int layer)
+    static GameObject Scene2Tile(string tag, int layer)
     {
         return Engine.Prefab(tag, g =>
         {
             g.tag = tag;
             g.layer = layer;
-            Cell(g);
+            Scene2Cell(g);
             g.AddComponent<SpriteRenderer>();
         });
     }
 
-    static Slider Bar(string name, GameObject parent)
+    static Slider Scene2Bar(string name, GameObject parent)
     {
         var s = Add<Slider>(name, parent);
         s.value = 1;
@@ -111,9 +111,9 @@ public static partial class Scenes
     /// A unit: collider, VariableController and PlayerHealth on the root, the sprite ("Roal") with its
     /// animator, whose animation events (AttackEnemy, RestIdle) reach AnimatorManageController.
     /// </summary>
-    static GameObject Unit(GameObject g, string nameTag, Units u)
+    static GameObject Scene2Unit(GameObject g, string nameTag, Scene2Units u)
     {
-        Cell(g);
+        Scene2Cell(g);
         var v = g.AddComponent<VariableController>();
         var h = g.AddComponent<PlayerHealth>();
         v.NameTag = nameTag;
@@ -140,10 +140,10 @@ public static partial class Scenes
         v.RoleDeadeSound = Clips("RoleDeadeSound", 1);
         v.RoleCombatText = new[] { "!" };
         h.XueTiaoLanTiao = Obj("XueTiaoLanTiao", g);
-        h.PlayerHpSlider = Bar("PlayerHp", h.XueTiaoLanTiao);
-        h.EnemyHpSlider = Bar("EnemyHp", h.XueTiaoLanTiao);
-        h.HuDunHpSlider = Bar("HuDunHp", h.XueTiaoLanTiao);
-        h.MpSlider = Bar("Mp", h.XueTiaoLanTiao);
+        h.PlayerHpSlider = Scene2Bar("PlayerHp", h.XueTiaoLanTiao);
+        h.EnemyHpSlider = Scene2Bar("EnemyHp", h.XueTiaoLanTiao);
+        h.HuDunHpSlider = Scene2Bar("HuDunHp", h.XueTiaoLanTiao);
+        h.MpSlider = Scene2Bar("Mp", h.XueTiaoLanTiao);
         h.JiaoDiBiaoZhi = Objs("JiaoDiBiaoZhi", 2, g, false);
         h.TouDingBiaoZhi = Objs("TouDingBiaoZhi", 2, g, false);
         h.ZhenWangXuePo = Objs("ZhenWangXuePo", 2, g, false);
@@ -156,14 +156,14 @@ public static partial class Scenes
     }
 
     /// <summary>The prefabs units and scripts instantiate.</summary>
-    class Units
+    class Scene2Units
     {
         public GameObject HitEffect, DamgeShowA, DamageShow, MinCamare, ChiXuHit, WuPin;
     }
 
-    static Units Scene2Prefabs()
+    static Scene2Units Scene2Prefabs()
     {
-        var u = new Units();
+        var u = new Scene2Units();
         u.HitEffect = Engine.Prefab("HitEffect", g => g.AddComponent<TeXiaoLife>());
         u.DamgeShowA = Engine.Prefab("DamgeShowA", g =>
         {
@@ -186,7 +186,7 @@ public static partial class Scenes
     }
 
     /// <summary>Skill projectiles by skill id (JiNengGuanLi: ids 0-31, then 32 on).</summary>
-    static GameObject JiNeng(int id, Units u)
+    static GameObject Scene2JiNeng(int id, Scene2Units u)
     {
         return Engine.Prefab("JiNeng" + id, g =>
         {
@@ -216,7 +216,7 @@ public static partial class Scenes
         Scene2HandOff();
         var u = Scene2Prefabs();
         var unitPrefabs = Scene2Heroes.Concat(Scene2Templates)
-            .ToDictionary(t => t, t => Engine.Prefab(t, g => Unit(g, t, u)));
+            .ToDictionary(t => t, t => Engine.Prefab(t, g => Scene2Unit(g, t, u)));
         GameObject[] Pick(params string[] tags) => tags.Select(t => unitPrefabs[t]).ToArray();
 
         var cam = MainCamera();
@@ -232,8 +232,8 @@ public static partial class Scenes
         main.AddComponent<ZhaungBeiShuJu>();
         main.AddComponent<AudioSource>();
         var jiNeng = main.AddComponent<JiNengGuanLi>();
-        jiNeng.JiNengPrefabs = Enumerable.Range(0, 32).Select(i => JiNeng(i, u)).ToArray();
-        jiNeng.JiNengPrefabsA = Enumerable.Range(32, 11).Select(i => JiNeng(i, u)).ToArray();
+        jiNeng.JiNengPrefabs = Enumerable.Range(0, 32).Select(i => Scene2JiNeng(i, u)).ToArray();
+        jiNeng.JiNengPrefabsA = Enumerable.Range(32, 11).Select(i => Scene2JiNeng(i, u)).ToArray();
         var guan = main.AddComponent<JueSeShuXingGuanLi>();
         guan.zhuangBeiGuanLi = main.AddComponent<ZhuangBeiGuanLi>();
         guan.zhuangBeiGuanLi.ZhuangBeiTags = Scene2ZhuangBei;
@@ -242,9 +242,9 @@ public static partial class Scenes
         var ai = main.AddComponent<EnemyAI>();
         var mm = main.AddComponent<MainManagerController>();
 
-        var moveGeZi = Tile("MoveGeZi", 0);
-        var attackGeZi = Tile("AttackGeZi", 8);
-        var scopeGeZi = Tile("ScopeRangeGeZi", 10);
+        var moveGeZi = Scene2Tile("MoveGeZi", 0);
+        var attackGeZi = Scene2Tile("AttackGeZi", 8);
+        var scopeGeZi = Scene2Tile("ScopeRangeGeZi", 10);
 
         // The map: 主城, the default one too (an empty or unknown DiTuTag keeps these values).
         var diTu = Obj("DiTuChaungJian");
@@ -252,7 +252,7 @@ public static partial class Scenes
         var zhuCheng = Obj("DiTu_主城", diTu);
         foreach (var p in new[] { new Vector2(800, 400), new Vector2(800, 1000), new Vector2(1500, 300), new Vector2(1500, 1100) })
         {
-            var box = Unit(Obj("MuXiang", zhuCheng), "MuXiang", u);
+            var box = Scene2Unit(Obj("MuXiang", zhuCheng), "MuXiang", u);
             box.tag = "SceneObject";
             box.transform.position = p;
             box.GetComponent<VariableController>().NameShow = "木箱";
@@ -262,7 +262,7 @@ public static partial class Scenes
         var junYing = Obj("JunYing", zhuCheng);
         junYing.tag = "JunYing";
         junYing.transform.position = new Vector2(200, 700);
-        Cell(junYing);
+        Scene2Cell(junYing);
         junYing.AddComponent<ZhaoMuDian>();
         ditu.mainManagerController = mm;
         ditu.DiTuTags = new[] { "主城" };
@@ -354,7 +354,7 @@ public static partial class Scenes
         move.XiaFangTouXiang = Add<Image>("XiaFangTouXiang", move.ShowImage).gameObject;
         move._name = Label("ShowName", move.ShowImage);
         move._property = Labels("ShowProperty", 14, move.ShowImage);
-        move.XiaFangHPMPSlider = new[] { Bar("ShowHp", move.ShowImage), Bar("ShowMp", move.ShowImage) };
+        move.XiaFangHPMPSlider = new[] { Scene2Bar("ShowHp", move.ShowImage), Scene2Bar("ShowMp", move.ShowImage) };
         move.WuQiTuBiao = Objs("ShowWuQiTuBiao", 9, move.ShowImage, false);
         move.ZhuangTaiTuBiao = Objs("ShowZhuangTaiTuBiao", 9, move.ShowImage, false);
         move.ZhuangTaiTeXt = Labels("ShowZhuangTaiText", 9, move.ShowImage);
@@ -366,11 +366,11 @@ public static partial class Scenes
         var particular = Obj("RoleParticular", canvas);
         move.TouXiangImage = Add<Image>("ParticularTouXiang", particular).gameObject;
         move.Property = Labels("ParticularProperty", 11, particular);
-        move.PropertySlider = Enumerable.Range(0, 8).Select(i => Bar("ParticularSlider" + i, particular)).ToArray();
+        move.PropertySlider = Enumerable.Range(0, 8).Select(i => Scene2Bar("ParticularSlider" + i, particular)).ToArray();
         move._RoleImageSkill = Label("ParticularSkill", particular);
         move.ZhanDouShaungFangInterFace = Obj("ZhanDouShaungFangInterFace", canvas);
         move.ZhanDouShaungFangInterText = Labels("ZhanDouText", 14, move.ZhanDouShaungFangInterFace);
-        move.ShuangFangZhanLiDuiBi = Bar("ShuangFangZhanLiDuiBi", move.ZhanDouShaungFangInterFace);
+        move.ShuangFangZhanLiDuiBi = Scene2Bar("ShuangFangZhanLiDuiBi", move.ZhanDouShaungFangInterFace);
         move.GameOver = Obj("GameOver", canvas, false);
         move.isWin = Label("isWin", move.GameOver);
         move.ClosAnAccount = Label("ClosAnAccount", move.GameOver);
