@@ -182,6 +182,7 @@ public class BattleInterfaceController : MonoBehaviour
     public void BatterStart()
     {
         _numberOfRounds = 1;
+        _endOfBattle = false;
         _roundText.text = "回合:" + _numberOfRounds;
         SortBySpeed();
         _currentRoleTag = 0;
@@ -201,12 +202,12 @@ public class BattleInterfaceController : MonoBehaviour
     /// </summary>
     public void NextRole()
     {
-        if (!_endOfBattle && _numberOfRounds <= _roundlimit)
+        if (!_endOfBattle && (_currentRoleTag < allRoles.Count - 1 || _numberOfRounds < _roundlimit))
         {
             if (_currentRoleTag < allRoles.Count - 1)
             {
-                // Roles removed when they die shorten allRoles, so this index moves to whichever
-                // role now follows.
+                // Roles removed when they die shorten allRoles; allRolesListRestructuring keeps
+                // this index on the role that acted, so the role that follows it is next.
                 _currentRoleTag++;
                 allRoles[_currentRoleTag].GetComponent<RoleManagerController>().abilityToAct = true;
             }
@@ -226,9 +227,8 @@ public class BattleInterfaceController : MonoBehaviour
         }
         else
         {
-            // Running out of rounds is checked before the win flag, so a battle still open when
-            // the limit passes ends in a draw.
-            if(_numberOfRounds > _roundlimit)
+            // A battle still open after the last role of the last round ends in a draw.
+            if(!_endOfBattle)
             {
                 Debug.Log("平局");
                 GetComponent<SceneMainManagerContorller>().DrawInBattle(allRoles);
@@ -253,7 +253,9 @@ public class BattleInterfaceController : MonoBehaviour
     public void allRolesListRestructuring(GameObject reMoveGameObject)
     {
         
+        int index = allRoles.IndexOf(reMoveGameObject);
         allRoles.Remove(reMoveGameObject);
+        if (index >= 0 && index < _currentRoleTag) _currentRoleTag--;//排在当前行动角色之前的角色被移除时，当前位置随之前移
         
         EndOfBattle();
     }

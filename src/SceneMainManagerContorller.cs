@@ -382,8 +382,7 @@ public class SceneMainManagerContorller : MonoBehaviour
         RMC._spi = (int)(PlayerPrefs.GetInt(roleTag + "_SPI") * (1 + (0.1 * lv)));//角色精神=（角色报牌速写_SPI）*（1+（0.1*等级为参数））
         RMC._pdef = (int)(PlayerPrefs.GetInt(roleTag + "_PDEF") * (1 + (0.1 * lv)));//角色物防=（角色报牌速写_PDEF）*（1+（0.1*等级为参数））
         RMC._mdef = (int)(PlayerPrefs.GetInt(roleTag + "_MDEF") * (1 + (0.1 * lv)));//角色魔抗=（角色报牌速写_MDEF）*（1+（0.1*等级为参数））
-        // This key has no underscore before "CRI", unlike the other stat keys.
-        RMC._Cri = (int)(PlayerPrefs.GetInt(roleTag + "CRI") * (1 + (0.1 * lv)));//角色暴击率=（角色报牌速写CRI）*（1+（0.1*等级为参数））
+        RMC._Cri = (int)(PlayerPrefs.GetInt(roleTag + "_CRI") * (1 + (0.1 * lv)));//角色暴击率=（角色报牌速写_CRI）*（1+（0.1*等级为参数））
         RMC._spe = (int)(PlayerPrefs.GetInt(roleTag + "_SPE") * (1 + (0.1 * lv)));//角色命中率=（角色报牌速写_SPE）*（1+（0.1*等级为参数））
         // Skill lists are added to, not replaced; index 0/1/2 lines up across name, damage (pow
         // ×1, ×1.5, ×2.5), MP cost (0/20/50) and CD (0/1/3).
@@ -420,7 +419,7 @@ public class SceneMainManagerContorller : MonoBehaviour
         RMC._spi = (int)(PlayerPrefs.GetInt(roleTag + "_SPI") * (1 + (0.1 * lv)));
         RMC._pdef = (int)(PlayerPrefs.GetInt(roleTag + "_PDEF") * (1 + (0.1 * lv)));
         RMC._mdef = (int)(PlayerPrefs.GetInt(roleTag + "_MDEF") * (1 + (0.1 * lv)));
-        RMC._Cri = (int)(PlayerPrefs.GetInt(roleTag + "CRI") * (1 + (0.1 * lv)));
+        RMC._Cri = (int)(PlayerPrefs.GetInt(roleTag + "_CRI") * (1 + (0.1 * lv)));
         RMC._spe = (int)(PlayerPrefs.GetInt(roleTag + "_SPE") * (1 + (0.1 * lv)));
         RS.SkillName.Add("一般攻击");//角色技能名字 增加一般攻击
         RS.SkillName.Add("重击");//角色技能名字 增加重击
@@ -502,7 +501,7 @@ public class SceneMainManagerContorller : MonoBehaviour
 
     /// <summary>
     /// Slots are refilled from index 0 in list order, so survivors end up packed forward; slots
-    /// past roles.Count keep whatever they held before.
+    /// past roles.Count are emptied.
     /// </summary>
     public void EndOfBattleRoleData(List<GameObject> roles, ArmyProperty armyProperty)
     {
@@ -517,6 +516,11 @@ public class SceneMainManagerContorller : MonoBehaviour
 
             // This runs after EXP and level are copied back, so battle EXP can raise the level.
             armyProperty.LvIncrease(i);//部队属性的升级函数[i]
+        }
+        for (int i = roles.Count; i < armyProperty.RoleNameTags.Length; i++)//阵亡角色的位置清空
+        {
+            armyProperty.RoleNameTags[i] = "";
+            armyProperty.RoleHp[i] = 0;
         }
     }
     /// <summary>
