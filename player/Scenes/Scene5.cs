@@ -17,12 +17,10 @@ public static partial class Scenes
         var battle = manager.AddComponent<BattleInterfaceController>();
         manager.AddComponent<EnemyAIScene5>();
 
-        var prompt = Obj("InformationPromptBox", null, false);
-        main.informationPromptBox = prompt;
-        main.informationPromptText = Label("InformationPromptText", prompt);
-
         // The strategic map: nodes, their links, the armies on them and the node's action box.
         var map = main._strategicInterface = battle._strategicInterface = Obj("StrategicInterface");
+        var prompt = main.informationPromptBox = Obj("InformationPromptBox", map, false);
+        main.informationPromptText = Label("InformationPromptText", prompt);
         main.checkCircle = Obj("CheckCircle", map);
         main._actionBox = Obj("ActionBox", map, false);
         main._actionBox_ALayer = Obj("ActionBoxALayer", map, false);
