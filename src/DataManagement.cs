@@ -641,8 +641,8 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("LiLu_LV", 1);//当前等级
         PlayerPrefs.SetInt("LiLu_ShangJin", 300);//赏金
         //技能
-        PlayerPrefs.SetInt("LiLu_SKILL_1", 14);//14	
-        PlayerPrefs.SetInt("LiLu_SKILL_2", 13);//13		
+        PlayerPrefs.SetInt("LiLu_SKILL_0", 14);//14	
+        PlayerPrefs.SetInt("LiLu_SKILL_1", 13);//13		
                                                  //被动技
         PlayerPrefs.SetInt("LiLu_BeiDong_1", 2);
         PlayerPrefs.SetInt("LiLu_BeiDong_2", 6);
@@ -674,8 +674,8 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("ZuoMing_LV", 1);//当前等级
         PlayerPrefs.SetInt("ZuoMing_ShangJin", 300);//赏金
         //技能
-        PlayerPrefs.SetInt("ZuoMing_SKILL_1", 1);//1	
-        PlayerPrefs.SetInt("ZuoMing_SKILL_2", 6);//6	
+        PlayerPrefs.SetInt("ZuoMing_SKILL_0", 1);//1	
+        PlayerPrefs.SetInt("ZuoMing_SKILL_1", 6);//6	
                                               //被动技
         PlayerPrefs.SetInt("ZuoMing_BeiDong_1", 3);
         PlayerPrefs.SetInt("ZuoMing_BeiDong_2", 7);
@@ -707,8 +707,8 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_LV", 1);//当前等级
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_ShangJin", 300);//赏金
         //技能
-        PlayerPrefs.SetInt("GongZhuSuoFeiYa_SKILL_1", 17);//17	
-        PlayerPrefs.SetInt("GongZhuSuoFeiYa_SKILL_2", 37);//37		
+        PlayerPrefs.SetInt("GongZhuSuoFeiYa_SKILL_0", 17);//17	
+        PlayerPrefs.SetInt("GongZhuSuoFeiYa_SKILL_1", 37);//37		
                                                  //被动技
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_BeiDong_1", 3);
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_BeiDong_2", 5);
@@ -740,8 +740,8 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("LaKeSi_LV", 1);//当前等级
         PlayerPrefs.SetInt("LaKeSi_ShangJin", 300);//赏金
         //技能
-        PlayerPrefs.SetInt("LaKeSi_SKILL_1", 29);//29	
-        PlayerPrefs.SetInt("LaKeSi_SKILL_2", 30);//30		
+        PlayerPrefs.SetInt("LaKeSi_SKILL_0", 29);//29	
+        PlayerPrefs.SetInt("LaKeSi_SKILL_1", 30);//30		
                                                  //被动技
         PlayerPrefs.SetInt("LaKeSi_BeiDong_1", 2);
         PlayerPrefs.SetInt("LaKeSi_BeiDong_2", 4);

@@ -51,37 +51,37 @@ public class InnateSkillScript : MonoBehaviour
             //技能
             case 0:
                 // The bonus is per-level attack times level, e.g. 3 per level at level 4 shows 12.
-                innateText.text = "剑术精进:" + PlayerPrefs.GetInt("JianShu") + "\r\n[剑术攻击加成:" + PlayerPrefs.GetInt("JianShu_Atk") * PlayerPrefs.GetInt("JianShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("JianShu");
+                innateText.text = "剑术精进:" + PlayerPrefs.GetInt("JianShu") + "\r\n[剑术攻击加成:" + PlayerPrefs.GetInt("JianShu_Atk") * PlayerPrefs.GetInt("JianShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("JianShu_Atk");
                 innateNameTag = "JianShu";
                 break;
 
             case 1:
-                innateText.text = "枪术精进:" + PlayerPrefs.GetInt("QiangShu") + "\r\n[枪术攻击加成:" + PlayerPrefs.GetInt("QiangShu_Atk") * PlayerPrefs.GetInt("QiangShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("QiangShu");
+                innateText.text = "枪术精进:" + PlayerPrefs.GetInt("QiangShu") + "\r\n[枪术攻击加成:" + PlayerPrefs.GetInt("QiangShu_Atk") * PlayerPrefs.GetInt("QiangShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("QiangShu_Atk");
                 innateNameTag = "QiangShu";
                 break;
 
             case 2:
-                innateText.text = "斧技精进:" + PlayerPrefs.GetInt("FuJi") + "\r\n[斧技攻击加成:" + PlayerPrefs.GetInt("FuJi_Atk") * PlayerPrefs.GetInt("FuJi") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("FuJi");
+                innateText.text = "斧技精进:" + PlayerPrefs.GetInt("FuJi") + "\r\n[斧技攻击加成:" + PlayerPrefs.GetInt("FuJi_Atk") * PlayerPrefs.GetInt("FuJi") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("FuJi_Atk");
                 innateNameTag = "FuJi";
                 break;
 
             case 3:
-                innateText.text = "刀术精进:" + PlayerPrefs.GetInt("DaoShu") + "\r\n[刀术攻击加成:" + PlayerPrefs.GetInt("DaoShu_Atk") * PlayerPrefs.GetInt("DaoShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("DaoShu");
+                innateText.text = "刀术精进:" + PlayerPrefs.GetInt("DaoShu") + "\r\n[刀术攻击加成:" + PlayerPrefs.GetInt("DaoShu_Atk") * PlayerPrefs.GetInt("DaoShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("DaoShu_Atk");
                 innateNameTag = "DaoShu";
                 break;
 
             case 4:
-                innateText.text = "弓术精进:" + PlayerPrefs.GetInt("GongShu") + "\r\n[弓术攻击加成:" + PlayerPrefs.GetInt("GongShu_Atk") * PlayerPrefs.GetInt("GongShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("GongShu");
+                innateText.text = "弓术精进:" + PlayerPrefs.GetInt("GongShu") + "\r\n[弓术攻击加成:" + PlayerPrefs.GetInt("GongShu_Atk") * PlayerPrefs.GetInt("GongShu") + "]\r\n每级增加物理攻击:" + PlayerPrefs.GetInt("GongShu_Atk");
                 innateNameTag = "GongShu";
                 break;
 
             case 5:
-                innateText.text = "魔法精进:" + PlayerPrefs.GetInt("MoFa") + "\r\n[魔法攻击加成:" + PlayerPrefs.GetInt("MoFa_Atk") * PlayerPrefs.GetInt("MoFa") + "]\r\n每级增加魔法攻击:" + PlayerPrefs.GetInt("MoFa");
+                innateText.text = "魔法精进:" + PlayerPrefs.GetInt("MoFa") + "\r\n[魔法攻击加成:" + PlayerPrefs.GetInt("MoFa_Atk") * PlayerPrefs.GetInt("MoFa") + "]\r\n每级增加魔法攻击:" + PlayerPrefs.GetInt("MoFa_Atk");
                 innateNameTag = "MoFa";
                 break;
 
             case 6:
-                innateText.text = "兵法精进:" + PlayerPrefs.GetInt("BingFa") + "\r\n[兵法攻击加成:" + PlayerPrefs.GetInt("BingFa_Atk") * PlayerPrefs.GetInt("BingFa") + "]\r\n每级增加魔法攻击:" + PlayerPrefs.GetInt("BingFa");
+                innateText.text = "兵法精进:" + PlayerPrefs.GetInt("BingFa") + "\r\n[兵法攻击加成:" + PlayerPrefs.GetInt("BingFa_Atk") * PlayerPrefs.GetInt("BingFa") + "]\r\n每级增加魔法攻击:" + PlayerPrefs.GetInt("BingFa_Atk");
                 innateNameTag = "BingFa";
                 break;
 

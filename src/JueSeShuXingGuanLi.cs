@@ -372,8 +372,9 @@ public class JueSeShuXingGuanLi : MonoBehaviour {
 		switch(WuQiType){
             case "剑": TFATK += PlayerPrefs.GetInt("JianShu") * PlayerPrefs.GetInt("JianShu_Atk"); break;//剑数*点数=天赋武力值
             case "枪": TFATK += PlayerPrefs.GetInt("QiangShu") * PlayerPrefs.GetInt("QiangShu_Atk"); break;//枪数*点数=天赋武力值
-            case "斧": TFATK += PlayerPrefs.GetInt("DaoShu") * PlayerPrefs.GetInt("DaoShu_Atk"); break;//刀数*点数=天赋武力值
-            case "刀": TFATK += PlayerPrefs.GetInt("FuJi") * PlayerPrefs.GetInt("FuJi_Atk"); break;//斧数*点数=天赋武力值
+            case "斧": TFATK += PlayerPrefs.GetInt("FuJi") * PlayerPrefs.GetInt("FuJi_Atk"); break;//斧数*点数=天赋武力值
+            case "刀": TFATK += PlayerPrefs.GetInt("DaoShu") * PlayerPrefs.GetInt("DaoShu_Atk"); break;//刀数*点数=天赋武力值
+            case "弓": TFATK += PlayerPrefs.GetInt("GongShu") * PlayerPrefs.GetInt("GongShu_Atk"); break;//弓数*点数=天赋武力值
             case "杖": TFINT += PlayerPrefs.GetInt("MoFa") * PlayerPrefs.GetInt("MoFa_Atk"); break;//模法数*点数=天赋智力值
             case "兵书": TFINT += PlayerPrefs.GetInt("BingFa") * PlayerPrefs.GetInt("BingFa_Atk"); break;//兵法数*点数=天赋智力值
 		}

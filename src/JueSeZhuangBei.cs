@@ -207,16 +207,16 @@ public class JueSeZhuangBei : MonoBehaviour
     }
 
     /// <summary>
-    /// Only skill 2 is rerolled, whatever CurrentSkill holds; Random.Range(1,38) gives 1 to 37
-    /// since the upper bound is exclusive.
+    /// Only the second skill (_SKILL_1) is rerolled, whatever CurrentSkill holds; Random.Range(1,38)
+    /// gives 1 to 37 since the upper bound is exclusive.
     /// </summary>
     public void JiNengGengHuan()
     {
-        PlayerPrefs.SetInt(CurrentRole + "_SKILL_2",  Random.Range(1,38));
+        PlayerPrefs.SetInt(CurrentRole + "_SKILL_1",  Random.Range(1,38));
         JiNengGengHuanText.text = "技能更换成功！";
         
-        ShuXingText[9].text = PlayerPrefs.GetString("Skill_" + PlayerPrefs.GetInt(CurrentRole + "_SKILL_1"));
-        ShuXingText[10].text = PlayerPrefs.GetString("Skill_" + PlayerPrefs.GetInt(CurrentRole + "_SKILL_2"));
+        ShuXingText[9].text = PlayerPrefs.GetString("Skill_" + PlayerPrefs.GetInt(CurrentRole + "_SKILL_0"));
+        ShuXingText[10].text = PlayerPrefs.GetString("Skill_" + PlayerPrefs.GetInt(CurrentRole + "_SKILL_1"));
 
     }
 

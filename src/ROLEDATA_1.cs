@@ -631,8 +631,6 @@ public class ROLEDATA_1 : MonoBehaviour
 		#region 将军FA
 		//职业　名称　PRO
 		PlayerPrefs.SetString ("JiangJun_Fa_NAME", "军师");
-		// This block and the next three all write under the "JiangJun_Fa" prefix. Because the
-		// statements run in order, the values that remain after Awake are the ones written last.
 		PlayerPrefs.SetInt ("JiangJun_Fa_PRO", 8);
 
 		//　生命　攻击　智力　防御　魔防　魔法　移动力　永久金　赏金
@@ -803,91 +801,91 @@ public class ROLEDATA_1 : MonoBehaviour
 
 		#region JiangJun_Fa_shaman
 		//职业　名称　PRO
-		PlayerPrefs.SetString ("JiangJun_Fa_NAME", "巫术师");
-		PlayerPrefs.SetInt ("JiangJun_Fa_PRO", 8);
+		PlayerPrefs.SetString ("WuShuShi_NAME", "巫术师");
+		PlayerPrefs.SetInt ("WuShuShi_PRO", 8);
 
 		//　生命　攻击　智力　防御　魔防　魔法　移动力　永久金　赏金
 		//MHP    ATK    INT    DEF    MAC    CS     MOVE  YONGJIN　SHANGJIN
-		PlayerPrefs.SetInt ("JiangJun_Fa_MHP", 170);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ATK", 40);
-		PlayerPrefs.SetInt ("JiangJun_Fa_INT", 90);
-		PlayerPrefs.SetInt ("JiangJun_Fa_DEF", 70);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MAC", 85);
-		PlayerPrefs.SetInt ("JiangJun_Fa_CS", 5);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MOVE", 3);
-		PlayerPrefs.SetInt ("JiangJun_Fa_YONGJIN", 2200);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ShangJin", 320);
+		PlayerPrefs.SetInt ("WuShuShi_MHP", 170);
+		PlayerPrefs.SetInt ("WuShuShi_ATK", 40);
+		PlayerPrefs.SetInt ("WuShuShi_INT", 90);
+		PlayerPrefs.SetInt ("WuShuShi_DEF", 70);
+		PlayerPrefs.SetInt ("WuShuShi_MAC", 85);
+		PlayerPrefs.SetInt ("WuShuShi_CS", 5);
+		PlayerPrefs.SetInt ("WuShuShi_MOVE", 3);
+		PlayerPrefs.SetInt ("WuShuShi_YONGJIN", 2200);
+		PlayerPrefs.SetInt ("WuShuShi_ShangJin", 320);
 
 		//武器类型 护甲类型
 		//WeaponType　 BodyType
-		PlayerPrefs.SetString ("JiangJun_Fa_WeaponType", "杖");
+		PlayerPrefs.SetString ("WuShuShi_WeaponType", "杖");
 
 		//初始装备
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_0", 29);
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_1", 27);
+		PlayerPrefs.SetInt ("WuShuShi_SKILL_0", 29);
+		PlayerPrefs.SetInt ("WuShuShi_SKILL_1", 27);
 		//被动技能
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_1", 4);
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_2", 2);
+		PlayerPrefs.SetInt ("WuShuShi_BeiDong_1", 4);
+		PlayerPrefs.SetInt ("WuShuShi_BeiDong_2", 2);
 
 		#endregion
 
 		#region JiangJun_Fa_owner
 		//职业　名称　PRO
-		PlayerPrefs.SetString ("JiangJun_Fa_NAME", "大名");
-		PlayerPrefs.SetInt ("JiangJun_Fa_PRO", 8);
+		PlayerPrefs.SetString ("DaMing_NAME", "大名");
+		PlayerPrefs.SetInt ("DaMing_PRO", 8);
 
 		//　生命　攻击　智力　防御　魔防　魔法　移动力　永久金　赏金
 		//MHP    ATK    INT    DEF    MAC    CS     MOVE  YONGJIN　SHANGJIN
-		PlayerPrefs.SetInt ("JiangJun_Fa_MHP", 170);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ATK", 40);
-		PlayerPrefs.SetInt ("JiangJun_Fa_INT", 90);
-		PlayerPrefs.SetInt ("JiangJun_Fa_DEF", 70);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MAC", 85);
-		PlayerPrefs.SetInt ("JiangJun_Fa_CS", 5);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MOVE", 3);
-		PlayerPrefs.SetInt ("JiangJun_Fa_YONGJIN", 2300);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ShangJin", 350);
+		PlayerPrefs.SetInt ("DaMing_MHP", 170);
+		PlayerPrefs.SetInt ("DaMing_ATK", 40);
+		PlayerPrefs.SetInt ("DaMing_INT", 90);
+		PlayerPrefs.SetInt ("DaMing_DEF", 70);
+		PlayerPrefs.SetInt ("DaMing_MAC", 85);
+		PlayerPrefs.SetInt ("DaMing_CS", 5);
+		PlayerPrefs.SetInt ("DaMing_MOVE", 3);
+		PlayerPrefs.SetInt ("DaMing_YONGJIN", 2300);
+		PlayerPrefs.SetInt ("DaMing_ShangJin", 350);
 
 		//武器类型 护甲类型
 		//WeaponType　 BodyType
-		PlayerPrefs.SetString ("JiangJun_Fa_WeaponType", "杖");
+		PlayerPrefs.SetString ("DaMing_WeaponType", "杖");
 
 		//初始装备
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_0", 29);
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_1", 27);
+		PlayerPrefs.SetInt ("DaMing_SKILL_0", 29);
+		PlayerPrefs.SetInt ("DaMing_SKILL_1", 27);
 		//被动技能
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_1", 4);
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_2", 2);
+		PlayerPrefs.SetInt ("DaMing_BeiDong_1", 4);
+		PlayerPrefs.SetInt ("DaMing_BeiDong_2", 2);
 
 		#endregion
 
 		#region JiangJun_Fa_tenren
 		//职业　名称　PRO
-		PlayerPrefs.SetString ("JiangJun_Fa_NAME", "天忍");
-		PlayerPrefs.SetInt ("JiangJun_Fa_PRO", 8);
+		PlayerPrefs.SetString ("TianRen_NAME", "天忍");
+		PlayerPrefs.SetInt ("TianRen_PRO", 8);
 
 		//　生命　攻击　智力　防御　魔防　魔法　移动力　永久金　赏金
 		//MHP    ATK    INT    DEF    MAC    CS     MOVE  YONGJIN　SHANGJIN
-		PlayerPrefs.SetInt ("JiangJun_Fa_MHP", 170);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ATK", 40);
-		PlayerPrefs.SetInt ("JiangJun_Fa_INT", 90);
-		PlayerPrefs.SetInt ("JiangJun_Fa_DEF", 70);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MAC", 85);
-		PlayerPrefs.SetInt ("JiangJun_Fa_CS", 5);
-		PlayerPrefs.SetInt ("JiangJun_Fa_MOVE", 5);
-		PlayerPrefs.SetInt ("JiangJun_Fa_YONGJIN", 2300);
-		PlayerPrefs.SetInt ("JiangJun_Fa_ShangJin", 350);
+		PlayerPrefs.SetInt ("TianRen_MHP", 170);
+		PlayerPrefs.SetInt ("TianRen_ATK", 40);
+		PlayerPrefs.SetInt ("TianRen_INT", 90);
+		PlayerPrefs.SetInt ("TianRen_DEF", 70);
+		PlayerPrefs.SetInt ("TianRen_MAC", 85);
+		PlayerPrefs.SetInt ("TianRen_CS", 5);
+		PlayerPrefs.SetInt ("TianRen_MOVE", 5);
+		PlayerPrefs.SetInt ("TianRen_YONGJIN", 2300);
+		PlayerPrefs.SetInt ("TianRen_ShangJin", 350);
 
 		//武器类型 护甲类型
 		//WeaponType　 BodyType
-		PlayerPrefs.SetString ("JiangJun_Fa_WeaponType", "杖");
+		PlayerPrefs.SetString ("TianRen_WeaponType", "杖");
 
 		//初始装备
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_0", 29);
-		PlayerPrefs.SetInt ("JiangJun_Fa_SKILL_1", 27);
+		PlayerPrefs.SetInt ("TianRen_SKILL_0", 29);
+		PlayerPrefs.SetInt ("TianRen_SKILL_1", 27);
 		//被动技能
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_1", 4);
-		PlayerPrefs.SetInt ("JiangJun_Fa_BeiDong_2", 0);
+		PlayerPrefs.SetInt ("TianRen_BeiDong_1", 4);
+		PlayerPrefs.SetInt ("TianRen_BeiDong_2", 0);
 
 		#endregion
 
