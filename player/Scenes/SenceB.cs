@@ -59,26 +59,13 @@ public static partial class Scenes
         hub.DuiZhanQueRenKuangText = Label("DuiZhanQueRenKuangText", hub.DuiZhanQueRenKuang);
         hub.DuiZhanQueRenButton = Obj("DuiZhanQueRenButton", hub.DuiZhanQueRenKuang);
 
-        // Placeholders: settings, hero hire, clinic, officer, drug box, talents, mall.
+        // Placeholders: settings and the drug box (only shown or hidden).
         hub.SheZhiImage = Obj("SheZhiImage", g, false);
         hub.XuanZhongKuang = Obj("XuanZhongKuang", g, false);
         hub._Button_1 = Obj("_Button_1", g);
         hub.ExitZhaoMuButton = Obj("ExitZhaoMuButton", g, false);
-        hub.ZhaoMuShow = Obj("ZhaoMuShow", g);
-        hub.ZhaoMuShow.AddComponent<Animator>();
-        hub.HeroInFormations = new ZhaoMuHeroInFormation[0];
-        hub.HeroZhaoMuInterFace = new GameObject[0];
-        hub.HeroZhaoMuInformation = Obj("HeroZhaoMuInformation", g, false);
-        hub.HeroZhaoMuInformationText = Label("HeroZhaoMuInformationText", hub.HeroZhaoMuInformation);
-        hub.HospitalButton = Obj("HospitalButton", g);
         hub.ExitHospitalButton = Obj("ExitHospitalButton", g, false);
-        hub.HospitalShow = Obj("HospitalShow", g, false);
-        hub.RoleInformationImage = Obj("RoleInformationImage", g, false);
-        hub.RoleInformationButton = Obj("RoleInformationButton", g);
-        hub.ZhuangBeiButton = Obj("ZhuangBeiButton", g, false);
         hub.ConfirmationBox_Drug = Obj("ConfirmationBox_Drug", g, false);
-        hub.InnateSkillInterface = Obj("InnateSkillInterface", g, false);
-        hub.ShangChengInterface = Obj("ShangChengInterface", g, false);
         hub.InformationCueImage1 = Obj("InformationCueImage1", g, false);
         hub.InformationCueText1 = Label("InformationCueText1", hub.InformationCueImage1);
         hub.Heros = new GameObject[0];
