@@ -92,6 +92,8 @@ public static partial class Scenes
         battle._roundText = Label("RoundText", fight);
         battle._roundlimit = 3;
         main.allRoles = new[] { Role("ZHANSHI"), Role("MINBING") };
+        manager.AddComponent<RoundController>();
+        manager.AddComponent<RoleGameManager>().Roles = main.allRoles;
     }
 
     /// <summary>An army standing on a node, with its nine slots (name tag, level, EXP, HP).</summary>
@@ -128,6 +130,8 @@ public static partial class Scenes
             g.AddComponent<RoleHealth>().HpSlider = screen.bar = Add<Slider>("HpSlider", g);
             screen.view = Label("Role", g);
             g.AddComponent<RoleSkill>();
+            g.AddComponent<HPYinYing>().HP = Add<Slider>("HpYinYing", g);
+            g.AddComponent<EnemyHealth>();
             g.AddComponent<BoxCollider2D>().size = new Vector2(100, 100);
             var anim = Obj("Anim", g);
             role.animRole = anim.AddComponent<Animator>();

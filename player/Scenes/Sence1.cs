@@ -36,6 +36,10 @@ public static partial class Scenes
     {
         var camera = MainCamera();
         DataObject().AddComponent<ChengChiShuJu>();
+        // The older scene's test objects: the arc experiment and the tween plug-in's samples.
+        Add<shiyan>("ShiYan");
+        var sample = Add<SampleInfo>("iTweenSample");
+        sample.gameObject.AddComponent<RotateSample>();
 
         var map = Obj("MapMain");
         var manager = map.AddComponent<MapConrollerManger>();

@@ -25,6 +25,31 @@ public static partial class Scenes
         PartyB(b);
         ShopsB(b);
         CampaignB(b);
+        SmallB(b);
+    }
+
+    /// <summary>The campaign map's army marker with its move tiles, and the turn banner that slides
+    /// across the hub when it opens.</summary>
+    static void SmallB(SenceBParts b)
+    {
+        var marker = Add<SuiJiFuBenWanJia>("SuiJiFuBenWanJia", b.Campaign.gameObject);
+        marker.GeZi = Objs("WanJiaGeZi", 4, marker.gameObject, false);
+        var banner = Obj("BoutShow", b.Canvas);
+        var bout = banner.AddComponent<sceneBBoutShow>();
+        bout.Fu = Obj("BoutFu", banner, false);
+        bout.CurrentObject = Obj("BoutImage", bout.Fu);
+        banner.AddComponent<sceneBoutShowA>().BoutText = Label("BoutText", bout.CurrentObject, "新的回合");
+        var points = new[] { -1200, -100, 100, 1200 };
+        var t = new Transform[4];
+        for (int i = 0; i < 4; i++)
+        {
+            t[i] = Obj("BoutPoint" + i, banner).transform;
+            t[i].position = new Vector3(points[i], 300, 0);
+        }
+        bout.StatrPoint = t[0];
+        bout.EndPointA = t[1];
+        bout.EndPointB = t[2];
+        bout.EndPointC = t[3];
     }
 
     // ------------------------------------------------------------------ hub (sceneB)
