@@ -60,7 +60,7 @@ public class MainManagerController : MonoBehaviour {
     //电量显示
     public GameObject DianLiangImage;
 
-    GameState state;
+    public GameState state;
 
     public int BoutNumber = 1;
 
@@ -316,7 +316,7 @@ public class MainManagerController : MonoBehaviour {
     /// enemy attacks, ZhengShiKaiShi_1 calls BoutOver at once, and that gives the enemy the first
     /// move.
     /// </summary>
-    enum GameState
+    public enum GameState
     {
         RedPlayer,
         RedEnd,

@@ -69,9 +69,11 @@ public class MaoXianMoShiController : MonoBehaviour
         CurrentGuanQias = Instantiate(GuanQias);
 		//回合设置
 		MainManager.GetComponent<MainManagerController>().BoutNumber = 1;
-		// The round counter is reset before the refresh and the announcement so that both show
-		// round 1.
-		MainManager.GetComponent<MainManagerController>().Traverse();
+		// The round counter is reset before the hand-over and the announcement so that both show
+		// round 1. The new stage opens on the player's turn, so the turn is handed over as at the
+		// end of an enemy turn (Traverse in the player's turn would arm and tick the new enemies).
+		MainManager.GetComponent<MainManagerController>().state = MainManagerController.GameState.BluePlayer;
+		MainManager.GetComponent<MainManagerController>().BoutOver();
 		MainManager.GetComponent<MainManagerController>()._BoBao("回合1 我方回合", "green", 0);
 		//打开AI脚本
 		MainManager.GetComponent<EnemyAI>().enabled = true;

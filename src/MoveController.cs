@@ -1704,6 +1704,8 @@ public class MoveController : MonoBehaviour {
         RoleEquipmentPicture(EquipmentPicture[0], variableController.Weapontag, variableController);
         RoleEquipmentPicture(EquipmentPicture[1], variableController.Bodytag, variableController);
         RoleEquipmentPicture(EquipmentPicture[2], variableController.Accessoriestag, variableController);
+        for (var i = 0; i < GoodsColumnGrid.Length; i++)
+            GoodsColumnGrid[i].GetComponent<WareHouseGridScript>().EquipTag = PlayerPrefs.GetString("Grid_" + i);
         UpdateRoleParticular(variableController);
     }
 
@@ -1816,7 +1818,7 @@ public class MoveController : MonoBehaviour {
     /// </summary>
     public void EquipTheEquipment() {
         var variableController = CurrentRole.GetComponent<VariableController>();
-        var roleName = variableController.NameTag;
+        var haoMa = variableController.RoalTags;
         var EquipmentType = PlayerPrefs.GetString(CurrentEquipTag + "_KIND");
         // Equipment whose upgrade level is above the role's level is not equipped. The turn is
         // still spent below.
@@ -1824,22 +1826,22 @@ public class MoveController : MonoBehaviour {
         {
             switch (EquipmentType) {
                 case "武器":
-                    PlayerPrefs.SetString(roleName + "_WEAPON", CurrentEquipTag);
-                    PlayerPrefs.SetInt(roleName + "_WEAPON_QiangHua", CurrentEquipQiangHua);
+                    PlayerPrefs.SetString("JueSeWuQi_" + haoMa, CurrentEquipTag);
+                    PlayerPrefs.SetInt("JueSeWuQiQiangHua_" + haoMa, CurrentEquipQiangHua);
                     // This is a swap: the grid slot gets the item that was equipped before, with
                     // its upgrade level, so nothing is lost.
                     PlayerPrefs.SetString("Grid_" + CurrentGridTag, variableController.Weapontag);
                     PlayerPrefs.SetInt("Grid_" + CurrentGridTag + "_QiangHua", variableController.WeaponQiangHua);
                     break;
                 case "护甲":
-                    PlayerPrefs.SetString(roleName + "_BODY", CurrentEquipTag);
-                    PlayerPrefs.SetInt(roleName + "_BODY_QiangHua", CurrentEquipQiangHua);
+                    PlayerPrefs.SetString("JueSeHuJia_" + haoMa, CurrentEquipTag);
+                    PlayerPrefs.SetInt("JueSeHuJiaQiangHua_" + haoMa, CurrentEquipQiangHua);
                     PlayerPrefs.SetString("Grid_" + CurrentGridTag, variableController.Bodytag);
                     PlayerPrefs.SetInt("Grid_" + CurrentGridTag + "_QiangHua", variableController.BodyQiangHua);
                     break;
                 case "饰品":
-                    PlayerPrefs.SetString(roleName + "_ACCESSORIES", CurrentEquipTag);
-                    PlayerPrefs.SetInt(roleName + "_ACCESSORIES_QiangHua", CurrentEquipQiangHua);
+                    PlayerPrefs.SetString("JueSeShiPin_" + haoMa, CurrentEquipTag);
+                    PlayerPrefs.SetInt("JueSeShiPinQiangHua_" + haoMa, CurrentEquipQiangHua);
                     PlayerPrefs.SetString("Grid_" + CurrentGridTag, variableController.Accessoriestag);
                     PlayerPrefs.SetInt("Grid_" + CurrentGridTag + "_QiangHua", variableController.AccessoriesQiangHua);
                     break;
@@ -1955,25 +1957,25 @@ public class MoveController : MonoBehaviour {
     public void RemoveEquipment() {
         var variableController = CurrentRole.GetComponent<VariableController>();
         if (CurrentRole.tag == "Player" && variableController.IfHero && variableController.IsFire) {
-            var roleName = variableController.NameTag;
+            var haoMa = variableController.RoalTags;
             var EquipCode = "";
             var EquipQiangHua = 0;
             switch (CurrentRoleEquip) {
                 case "_WEAPON":
-                    PlayerPrefs.SetString(roleName + "_WEAPON", "");
-                    PlayerPrefs.SetInt(roleName + "_WEAPON_QiangHua", 0);
+                    PlayerPrefs.SetString("JueSeWuQi_" + haoMa, "");
+                    PlayerPrefs.SetInt("JueSeWuQiQiangHua_" + haoMa, 0);
                     EquipCode = variableController.Weapontag;
                     EquipQiangHua = variableController.WeaponQiangHua;
                     break;
                 case "_BODY":
-                    PlayerPrefs.SetString(roleName + "_BODY", "");
-                    PlayerPrefs.SetInt(roleName + "_BODY_QiangHua", 0);
+                    PlayerPrefs.SetString("JueSeHuJia_" + haoMa, "");
+                    PlayerPrefs.SetInt("JueSeHuJiaQiangHua_" + haoMa, 0);
                     EquipCode = variableController.Bodytag;
                     EquipQiangHua = variableController.BodyQiangHua;
                     break;
                 case "_ACCESSORIES":
-                    PlayerPrefs.SetString(roleName + "_ACCESSORIES", "");
-                    PlayerPrefs.SetInt(roleName + "_ACCESSORIES_QiangHua", 0);
+                    PlayerPrefs.SetString("JueSeShiPin_" + haoMa, "");
+                    PlayerPrefs.SetInt("JueSeShiPinQiangHua_" + haoMa, 0);
                     EquipCode = variableController.Accessoriestag;
                     EquipQiangHua = variableController.AccessoriesQiangHua;
                     break;

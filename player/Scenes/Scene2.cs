@@ -41,8 +41,9 @@ public static partial class Scenes
 
     /// <summary>
     /// Scene2 started on its own, without the hub's hand-off (no "E_ZhuJiang" key): a new game's tables
-    /// (DataManagement.NewGames), the protagonist ZhuJue seated as commander in formation slot 0, and a
-    /// one-enemy node (JunShi_Jian Lv1, no soldiers, no deputies) on the 主城 map.
+    /// (DataManagement.NewGames), the protagonist ZhuJue seated as commander in formation slot 0, the
+    /// new campaign's potions, and a one-enemy node (JunShi_Jian Lv1, no soldiers, no deputies) on the
+    /// 主城 map.
     /// </summary>
     static void Scene2HandOff()
     {
@@ -60,6 +61,8 @@ public static partial class Scenes
             PlayerPrefs.SetInt(i + "Hero_JueSeHaoMa", i == 0 ? 0 : 999);
             PlayerPrefs.SetString(i + "Hero_ZhuangTai", "正常");
         }
+        PlayerPrefs.SetInt("TiLiYaoJi_DURGQUANTITY", 5);
+        PlayerPrefs.SetInt("JingShenYaoJi_DURGQUANTITY", 5);
         PlayerPrefs.SetInt("ZhanYi_JunZi", 3500);
         PlayerPrefs.SetInt("ZhanYi_JunLiang", 10000);
         PlayerPrefs.SetInt("ZhanYi_DengJi", 1);
@@ -386,7 +389,7 @@ public static partial class Scenes
         move.CameraPoint = cam;
         move.otherClip = Clips("otherClip", 11);
         move.MoveClip = Clips("MoveClip", 1);
-        var cangKu = Obj("CangKu", canvas, false);
+        var cangKu = Obj("CangKu", particular);
         move.GoodsColumnGrid = new Transform[50];
         for (int i = 0; i < 50; i++)
         {
@@ -400,7 +403,7 @@ public static partial class Scenes
         move.EquipmentIntroductionText = Labels("EquipText", 2, move.EquipInformationImage);
         move.EquipmentPicture = Enumerable.Range(0, 3).Select(i => Add<Image>("EquipPicture" + i, particular).gameObject).ToArray();
         move.EquipmentIntroductionImageButton = new[] { "ZhuangBeiButton", "XieXiaButton", "ChuShouButton" }
-            .Select(n => Label(n, move.EquipInformationImage).gameObject).ToArray();
+            .Zip(new[] { "装备", "卸下", "出售" }, (n, t) => Label(n, move.EquipInformationImage, t).gameObject).ToArray();
         move._skillsIntroduceInterface = Obj("SkillsIntroduce", canvas, false);
         move._skillsIntroduceText = Labels("SkillsIntroduceText", 4, move._skillsIntroduceInterface);
         move._RoleCombatDialogbox = Obj("RoleCombatDialogbox", null, false);
