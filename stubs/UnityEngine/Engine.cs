@@ -41,6 +41,8 @@ namespace UnityEngine
         /// <summary>Forgets every object, timer, scene and stored value: a fresh engine.</summary>
         public static void Reset(int seed)
         {
+            // The old objects are gone: references kept in static fields compare equal to null.
+            foreach (var g in objects) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
             objects.Clear(); timers.Clear(); coroutines.Clear(); doomed.Clear(); scenes.Clear();
             Errors.Clear(); GuiLines.Clear(); AudioSource.Played.Clear();
             pendingScene = null; pendingAsync = null; QuitRequested = false; SceneName = null;
