@@ -1867,8 +1867,8 @@ public class MoveController : MonoBehaviour {
         var variableController = CurrentRole.GetComponent<VariableController>();
         PlayerPrefs.SetString("Grid_" + CurrentGridTag, "");
         PlayerPrefs.SetInt("Grid_" + CurrentGridTag + "_QiangHua", 0);
-        // Selling pays the full base gold, not the 35% price shown in the panel.
-        PlayerPrefs.SetInt("ZhanYi_JunZi", PlayerPrefs.GetInt("ZhanYi_JunZi") + PlayerPrefs.GetInt(CurrentEquipTag + "_GOLD"));
+        // Selling pays the price shown in the panel.
+        PlayerPrefs.SetInt("ZhanYi_JunZi", PlayerPrefs.GetInt("ZhanYi_JunZi") + (int)(PlayerPrefs.GetInt(CurrentEquipTag + "_GOLD") * 0.35 + CurrentEquipQiangHua * 25));
 
         WareHouse_Open(variableController);
         EquipInformationImage.SetActive(false);

@@ -41,8 +41,10 @@ public class BattleItemTests
         int junZi = Play.Int("ZhanYi_JunZi");
         play.Do("tap 1100 700", "click MainManagerContrller ParticularInterFaceShow", "click Grid1 EquipmentIntroductionInforMation");
         Assert.False(Play.Active("ZhuangBeiButton"));
+        int price = (int)(Play.Int("LiangChanGongJian_GOLD") * 0.35);
+        Assert.Contains("价格:" + price, Text("EquipText1"));
         play.Do("click MainManagerContrller EquipTheSell");
-        Assert.Equal(junZi + Play.Int("LiangChanGongJian_GOLD"), Play.Int("ZhanYi_JunZi"));
+        Assert.Equal(junZi + price, Play.Int("ZhanYi_JunZi"));
         Assert.Equal("", Play.Str("Grid_1"));
 
         play.Do("click Grid0 EquipmentIntroductionInforMation");
