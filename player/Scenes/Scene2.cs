@@ -147,12 +147,15 @@ public static partial class Scenes
         h.EnemyHpSlider = Scene2Bar("EnemyHp", h.XueTiaoLanTiao);
         h.HuDunHpSlider = Scene2Bar("HuDunHp", h.XueTiaoLanTiao);
         h.MpSlider = Scene2Bar("Mp", h.XueTiaoLanTiao);
+        // The trailing bar under the HP bar: the heroes' drains slower than the enemies'.
+        if (Scene2Heroes.Contains(nameTag)) g.AddComponent<HPYinYing_Player>().HP = Scene2Bar("HpYinYing", h.XueTiaoLanTiao);
+        else g.AddComponent<HPYinYing_Enemy>().HP = Scene2Bar("HpYinYing", h.XueTiaoLanTiao);
         h.JiaoDiBiaoZhi = Objs("JiaoDiBiaoZhi", 2, g, false);
         h.TouDingBiaoZhi = Objs("TouDingBiaoZhi", 2, g, false);
         h.ZhenWangXuePo = Objs("ZhenWangXuePo", 2, g, false);
         h.DamageSound = Clips("DamageSound", 1);
         h.DeadSound = Clips("DeadSound", 1);
-        h.DamageSpecial = new[] { u.HitEffect };
+        h.DamageSpecial = new[] { u.HitEffect, u.HitEffectB };
         h.damageshow = u.DamgeShowA;
         h.TeShushow = u.DamageShow;
         return g;
@@ -161,13 +164,14 @@ public static partial class Scenes
     /// <summary>The prefabs units and scripts instantiate.</summary>
     class Scene2Units
     {
-        public GameObject HitEffect, DamgeShowA, DamageShow, MinCamare, ChiXuHit, WuPin;
+        public GameObject HitEffect, HitEffectB, DamgeShowA, DamageShow, MinCamare, ChiXuHit, WuPin;
     }
 
     static Scene2Units Scene2Prefabs()
     {
         var u = new Scene2Units();
         u.HitEffect = Engine.Prefab("HitEffect", g => g.AddComponent<TeXiaoLife>());
+        u.HitEffectB = Engine.Prefab("HitEffectB", g => g.AddComponent<HitEffectController>());
         u.DamgeShowA = Engine.Prefab("DamgeShowA", g =>
         {
             var d = g.AddComponent<DamgeShowA>();
@@ -224,6 +228,8 @@ public static partial class Scenes
 
         var cam = MainCamera();
         var sound = cam.AddComponent<BatterSound>();
+        cam.AddComponent<FllowTarget>();
+        FllowTarget.target = cam;
         sound.OrdinarySounds = Clip("BGM");
         sound.IsWinSound = Clips("IsWinSound", 2);
         var minCamera = Add<Camera>("MinCamera");
@@ -244,6 +250,8 @@ public static partial class Scenes
         var move = main.AddComponent<MoveController>();
         var ai = main.AddComponent<EnemyAI>();
         var mm = main.AddComponent<MainManagerController>();
+        // After the script object, so the heroes it places have their name labels made.
+        Add<NameShow>("NameShow").Name = Engine.Prefab("Name", g => Label("NameText", g, "★"));
 
         var moveGeZi = Scene2Tile("MoveGeZi", 0);
         var attackGeZi = Scene2Tile("AttackGeZi", 8);
@@ -349,6 +357,14 @@ public static partial class Scenes
         var zhaoMu = move.ZhaoMuInformationImage.AddComponent<ZhaoMuController>();
         zhaoMu.ZhaoMuText = Label("ZhaoMuText", move.ZhaoMuInformationImage);
         zhaoMu.ZhaoMuButton = Label("ZhaoMuButton", move.ZhaoMuInformationImage, "招募").gameObject;
+        // The recruit card of the barracks' soldier: the militia template.
+        var card = Add<ZhanMuRole>("ZhanMuRole", move.ZhaoMuInformationImage);
+        card.RoleTag = "ZhanShi";
+        card.ShuXing = Label("ZhanMuShuXing", card.gameObject);
+        card.TeShuShuXing = Label("ZhanMuTeShuShuXing", card.gameObject);
+        card.ZhiYeJiNeng = Label("ZhanMuZhiYeJiNeng", card.gameObject);
+        card.NameLV = Label("ZhanMuNameLV", card.gameObject);
+        card.JiaGeText = Label("ZhanMuJiaGe", card.gameObject);
         move.PlayerRoal = new GameObject[0];
         move.EnemyRoal = new GameObject[0];
         move.SceneObjects = new GameObject[0];

@@ -37,7 +37,8 @@ public static partial class Scenes
         var camera = MainCamera();
         DataObject().AddComponent<ChengChiShuJu>();
         // The older scene's test objects: the arc experiment and the tween plug-in's samples.
-        Add<shiyan>("ShiYan");
+        var shiYan = Add<shiyan>("ShiYan");
+        Add<JianShiBullet>("JianShi").enemyRoal = shiYan.transform;
         var sample = Add<SampleInfo>("iTweenSample");
         sample.gameObject.AddComponent<RotateSample>();
 
