@@ -360,13 +360,13 @@ namespace UnityEngine
 
         internal static void RequestLoad(string name)
         {
-            if (!scenes.ContainsKey(name)) throw new ArgumentException("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+            if (name == null || !scenes.ContainsKey(name)) throw new ArgumentException("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings.");
             pendingScene = name;
         }
 
         internal static AsyncOperation RequestLoadAsync(string name)
         {
-            if (!scenes.ContainsKey(name)) throw new ArgumentException("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings.");
+            if (name == null || !scenes.ContainsKey(name)) throw new ArgumentException("Scene '" + name + "' couldn't be loaded because it has not been added to the build settings.");
             pendingAsync = new AsyncOperation { scene = name };
             return pendingAsync;
         }
