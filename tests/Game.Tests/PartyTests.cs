@@ -6,27 +6,20 @@ using Xunit;
 /// screen hero i at (-700+200i, 700); storage grid i at (1000+100i, 400).</summary>
 public class PartyTests
 {
-    /// <summary>Title, new game, a new campaign, then recruits written as the tavern's
-    /// JiuGuanZhaoMu.QueRenZhaoMu writes them (the tavern is set up in another section).</summary>
+    /// <summary>Title, new game, a new campaign, then recruits hired in the tavern: each offer the
+    /// tavern rolled is set to the wanted tag (heroes' offers for the hero tags), with funds to pay.</summary>
     static Play Party(params string[] tags)
     {
         var play = new Play("Sence0");
-        play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1", "click SuiJiFuBen NewMaoXian");
+        play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1", "click SuiJiFuBen NewMaoXian", "click JiuGuan JinRuJiuGuan");
+        PlayerPrefs.SetInt("ZhanYi_JunZi", 100000);
         foreach (var tag in tags.Length > 0 ? tags : new[] { "JunShi_Fu", "JunShi_Gong" })
         {
-            int dnegji = Play.Int("JueSeDengJi_" + Play.Int("0Hero_JueSeHaoMa")), i = 0;
-            while (Play.Int("JueSeHaoMa_" + i) != 999) i++;
-            PlayerPrefs.SetString("JueSe_" + i, tag);
-            PlayerPrefs.SetInt("JueSeDengJi_" + i, dnegji);
-            PlayerPrefs.SetInt("JueSeExp_" + i, 0);
-            PlayerPrefs.SetInt("JueSeHaoMa_" + i, i);
-            PlayerPrefs.SetString("JueSeWuQi_" + i, Play.Str(tag + "_WEAPON"));
-            PlayerPrefs.SetString("JueSeHuJia_" + i, Play.Str(tag + "_BODY"));
-            PlayerPrefs.SetString("JueSeShiPin_" + i, Play.Str(tag + "_ACCESSORIES"));
-            PlayerPrefs.SetInt("JueSeWuQiQiangHua_" + i, dnegji);
-            PlayerPrefs.SetInt("JueSeHuJiaQiangHua_" + i, dnegji);
-            PlayerPrefs.SetInt("JueSeShiPinQiangHua_" + i, dnegji);
+            bool hero = PlayerPrefs.HasKey(tag + "_ShangJin");
+            PlayerPrefs.SetString((hero ? "JiuGuan_" : "JiuGuanShiBing_") + "0", tag);
+            play.Do("click JiuGuan ZhaoMuJueSeJieMian" + (hero ? "" : "_ShiBing"), "click JiuGuan XuanZe 0", "click JiuGuan QueRenZhaoMu");
         }
+        PlayerPrefs.SetInt("ZhanYi_JunZi", 3500);
         return play;
     }
 
