@@ -132,7 +132,7 @@ public static partial class Scenes
         v._TeShuZhuangTaiXianShi = Objs("ZhuangTai", 16, g, false);
         v._TeShuZhuangTaiXianShi_0 = Obj("ZhuangTaiDi", g, false);
         v.WuQiTuBiao = Add<Image>("WuQiTuBiao", g).gameObject;
-        v.WuQiTuBiaoKu = Enumerable.Range(0, 7).Select(i => Resources.Load<Sprite>("WuQiTuBiao/" + i)).ToArray();
+        v.WuQiTuBiaoKu = Enumerable.Range(0, 7).Select(i => Resources.Load("WuQiTuBiao/" + i, typeof(Sprite)) as Sprite).ToArray();
         v.WuQiGameObject = Add<SpriteRenderer>("WuQi", v.Roal).gameObject;
         v.DunTuBiao = Add<SpriteRenderer>("Dun", v.Roal, false).gameObject;
         v.YiDongHuiChen = Obj("YiDongHuiChen", g, false);

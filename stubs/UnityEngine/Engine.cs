@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public static class Engine
     {
-        class Timer { public Component owner; public string name; public float due, repeat; public Action action; }
+        class Timer { public Component owner; public string name; public float due; public Action action; }
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Timer> timers = new List<Timer>();
@@ -31,7 +31,7 @@ namespace UnityEngine
         public static bool QuitRequested { get; internal set; }
         /// <summary>Where Debug.Log goes; null drops it.</summary>
         public static TextWriter LogOut;
-        /// <summary>Where script exceptions and Debug.LogError go, as the engine's console shows them.</summary>
+        /// <summary>Where script exceptions go, as the engine's console shows them.</summary>
         public static TextWriter ErrorOut = Console.Error;
         /// <summary>Every script exception of the run, newest last.</summary>
         public static readonly List<string> Errors = new List<string>();
@@ -165,7 +165,7 @@ namespace UnityEngine
 
         // ---------------------------------------------------------------- Instantiate
 
-        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation, Transform parent)
+        internal static Object Clone(Object original, Vector3? position, Quaternion? rotation)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject source = original as GameObject ?? ((Component)original).gameObject;
@@ -181,7 +181,6 @@ namespace UnityEngine
             finally { loadingDepth--; }
             copy.transform.localPosition = position ?? source.transform.position;
             copy.transform.localRotation = rotation ?? source.transform.rotation;
-            if (parent != null) copy.transform.SetParent(parent, position.HasValue);
             if (copy.activeInHierarchy) ActiveChanged(copy, true);
             return original is GameObject ? copy : map[original];
         }
@@ -282,31 +281,25 @@ namespace UnityEngine
 
         // ---------------------------------------------------------------- timers and coroutines
 
-        internal static void AddInvoke(MonoBehaviour owner, string name, float delay, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string name, float delay)
         {
-            timers.Add(new Timer { owner = owner, name = name, due = Time.time + delay, repeat = repeat, action = () => Call(owner, name) });
+            timers.Add(new Timer { owner = owner, name = name, due = Time.time + delay, action = () => Call(owner, name) });
         }
         internal static void CancelInvoke(MonoBehaviour owner, string name) { timers.RemoveAll(t => t.owner == owner && t.name != null && (name == null || t.name == name)); }
-        internal static bool IsInvoking(MonoBehaviour owner, string name) { return timers.Any(t => t.owner == owner && t.name == name); }
 
         /// <summary>Runs an action after a delay while its owner's object exists and is active.</summary>
         public static void Schedule(Component owner, float delay, Action action)
         {
-            timers.Add(new Timer { owner = owner, due = Time.time + delay, repeat = -1, action = () => { if (owner.gameObject.activeInHierarchy) action(); } });
+            timers.Add(new Timer { owner = owner, due = Time.time + delay, action = () => { if (owner.gameObject.activeInHierarchy) action(); } });
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string method = null)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            var c = new Coroutine { owner = owner, routine = routine, method = method };
+            var c = new Coroutine { owner = owner, routine = routine };
             if (routine == null) return c;
             Step(c);
             if (!c.done) coroutines.Add(c);
             return c;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner, Func<Coroutine, bool> which)
-        {
-            foreach (var c in coroutines.Where(c => c.owner == owner && which(c)).ToList()) { c.done = true; coroutines.Remove(c); }
         }
 
         static bool Ready(object wait)
@@ -405,7 +398,7 @@ namespace UnityEngine
             {
                 if (!timers.Contains(t)) continue;
                 if (t.owner != null && t.owner.destroyed) { timers.Remove(t); continue; }
-                if (t.repeat >= 0) t.due += Math.Max(t.repeat, FixedStep); else timers.Remove(t);
+                timers.Remove(t);
                 t.action();
             }
             foreach (var c in coroutines.ToList())

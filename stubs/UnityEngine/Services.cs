@@ -24,7 +24,6 @@ namespace UnityEngine
         public TouchPhase phase;
         public int fingerId;
     }
-    public enum KeyCode { None, Escape = 27, Space = 32 }
 
     public static class Input
     {
@@ -36,8 +35,6 @@ namespace UnityEngine
         public static Touch GetTouch(int index) { throw new ArgumentException("Index out of bounds: no touches."); }
         public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
-        public static bool GetMouseButtonUp(int button) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
         /// <summary>A click at a screen point, pressed for the next frame.</summary>
         public static void Tap(float x, float y) { mousePosition = new Vector3(x, y, 0); down = held = true; }
         internal static void EndFrame() { down = held = false; }
@@ -92,8 +89,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Engine.LogOut?.WriteLine(message); }
-        public static void LogWarning(object message) { Engine.LogOut?.WriteLine(message); }
-        public static void LogError(object message) { Engine.ErrorOut?.WriteLine(message); }
     }
 
     public class Sprite : Object { }
@@ -108,18 +103,15 @@ namespace UnityEngine
             if (!sprites.TryGetValue(path, out var s)) sprites[path] = s = new Sprite { name = path };
             return s;
         }
-        public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
     }
 
     public static class Screen
     {
-        public static int width { get { return 1920; } }
         public static int height { get { return 1080; } }
     }
 
     public class Camera : Behaviour
     {
-        public float orthographicSize = 5;
         public static Camera main
         {
             get { return GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null); }
@@ -143,7 +135,7 @@ namespace UnityEngine
 
     public class BoxCollider2D : Collider2D
     {
-        public Vector2 size = Vector2.one;
+        public Vector2 size = new Vector2(1, 1);
         internal (float x0, float y0, float x1, float y1) Box()
         {
             Vector3 s = transform.localScale;
@@ -159,13 +151,6 @@ namespace UnityEngine
             var a = Box(); var b = o.Box();
             return a.x0 < b.x1 && b.x0 < a.x1 && a.y0 < b.y1 && b.y0 < a.y1;
         }
-    }
-
-    public class Rigidbody2D : Component
-    {
-        public Vector2 velocity;
-        public float gravityScale = 1;
-        public bool isKinematic;
     }
 
     public struct RaycastHit2D
@@ -226,14 +211,12 @@ namespace UnityEngine
     public class Renderer : Behaviour
     {
         public int sortingOrder;
-        public string sortingLayerName = "Default";
     }
 
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX, flipY;
     }
 
     /// <summary>
@@ -242,7 +225,6 @@ namespace UnityEngine
     /// </summary>
     public class Animator : Behaviour
     {
-        public float speed = 1;
         public Dictionary<string, object> parameters = new Dictionary<string, object>();
         public List<(string parameter, object value, string method, float delay)> events = new List<(string, object, string, float)>();
 
@@ -262,12 +244,7 @@ namespace UnityEngine
         }
         public void SetInteger(string name, int value) { Set(name, value); }
         public void SetBool(string name, bool value) { Set(name, value); }
-        public void SetFloat(string name, float value) { Set(name, value); }
-        public void SetTrigger(string name) { Set(name, true); }
         public int GetInteger(string name) { return parameters.TryGetValue(name, out var v) && v is int i ? i : 0; }
-        public bool GetBool(string name) { return parameters.TryGetValue(name, out var v) && v is bool b && b; }
-        public float GetFloat(string name) { return parameters.TryGetValue(name, out var v) && v is float f ? f : 0; }
-        public void Play(string state) { }
     }
 
     public class AudioClip : Object { }
@@ -277,20 +254,16 @@ namespace UnityEngine
     {
         public static readonly List<string> Played = new List<string>();
         public AudioClip clip;
-        public float volume = 1;
-        public bool loop, mute, playOnAwake = true;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; Played.Add(clip == null ? "(none)" : clip.name); }
+        public bool loop;
+        public void Play() { Played.Add(clip == null ? "(none)" : clip.name); }
         public void PlayOneShot(AudioClip c) { Played.Add(c == null ? "(none)" : c.name); }
         public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
-        public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
     }
 
     // ------------------------------------------------------------------ immediate-mode GUI
 
     public class GUIStyle { public int fontSize; }
-    public class GUISkin { public GUIStyle label = new GUIStyle(); public GUIStyle button = new GUIStyle(); }
+    public class GUISkin { public GUIStyle label = new GUIStyle(); }
 
     /// <summary>Records what is drawn; no button is ever pressed.</summary>
     public static class GUI
@@ -298,8 +271,6 @@ namespace UnityEngine
         public static Color color = Color.white;
         public static GUISkin skin = new GUISkin();
         public static void Label(Rect position, string text) { Engine.GuiLines.Add(text); }
-        public static void Label(Rect position, string text, GUIStyle style) { Engine.GuiLines.Add(text); }
-        public static bool Button(Rect position, string text) { Engine.GuiLines.Add("[" + text + "]"); return false; }
     }
 
     public static class GUILayout
@@ -318,13 +289,11 @@ namespace UnityEngine
         internal float seconds, until;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
     public class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-        internal string method;
         internal object wait;
         internal bool done;
         internal int frame = -1;
@@ -342,15 +311,13 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : Attribute { public TooltipAttribute(string tooltip) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : Attribute { public RangeAttribute(float min, float max) { } }
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
     [AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
-    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type type) { } }
 }
 
 namespace UnityEngine.Serialization
 {
+    /// <summary>Imported by a script; nothing in it is used.</summary>
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class FormerlySerializedAsAttribute : Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
 }
 

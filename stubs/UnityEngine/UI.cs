@@ -11,8 +11,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction> listeners = new List<UnityAction>();
         public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
     }
 
@@ -20,7 +18,6 @@ namespace UnityEngine.Events
     {
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-        public void RemoveAllListeners() { listeners.Clear(); }
         public void Invoke(T0 arg) { foreach (var l in listeners.ToArray()) l(arg); }
     }
 }
@@ -32,7 +29,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public bool raycastTarget = true;
     }
     public class MaskableGraphic : Graphic { }
 
@@ -45,7 +41,6 @@ namespace UnityEngine.UI
     public class Image : MaskableGraphic
     {
         public Sprite sprite;
-        public float fillAmount = 1;
     }
 
     public class Selectable : Behaviour
@@ -71,8 +66,8 @@ namespace UnityEngine.UI
 
     public class Slider : Selectable
     {
-        public float minValue, maxValue = 1;
         float v;
-        public float value { get { return v; } set { v = Mathf.Clamp(value, minValue, maxValue); } }
+        /// <summary>From 0 to 1.</summary>
+        public float value { get { return v; } set { v = Mathf.Clamp01(value); } }
     }
 }
