@@ -71,7 +71,7 @@ public class sence0 : MonoBehaviour
 
     public void ExitNewGameB() {
         ImageA.SetActive(false);
-        StartGameButton.SetActive(true);
+        IfDate();
         NewGameAButton.SetActive(true);
         ExitGameButton.SetActive(true);
         ClareGameButton.SetActive(true);
@@ -91,7 +91,7 @@ public class sence0 : MonoBehaviour
 
     public void ExitClareGameB() {
         ImageB.SetActive(false);
-        StartGameButton.SetActive(true);
+        IfDate();
         NewGameAButton.SetActive(true);
         ExitGameButton.SetActive(true);
         ClareGameButton.SetActive(true);

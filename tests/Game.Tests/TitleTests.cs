@@ -32,6 +32,7 @@ public class TitleTests
         play.Do("click Canvas ExitNewGameB");
         Assert.False(Play.Active("ImageA"));
         Assert.True(Play.Active("NewGameAButton"));
+        Assert.False(Play.Active("StartGameButton"));
         play.Do("click Canvas NewGameA", "click Canvas NewGameB");
         Assert.Equal("LoadingSence", play.Scene);
         Assert.False(PlayerPrefs.HasKey("Stale"));
