@@ -54,7 +54,6 @@ namespace UnityEngine
         }
 
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
-        public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 
         /// <summary>Builds a prefab: objects made inside are assets, out of the scene, never updated.</summary>
         public static GameObject Prefab(string name, Action<GameObject> fill)
