@@ -39,50 +39,6 @@ public static partial class Scenes
         "TeXiaoJingShenYaoJi", "HuiFuYaoShui", "DaPingHuiFuYaoShui",
     };
 
-    /// <summary>
-    /// Scene2 started on its own, without the hub's hand-off (no "E_ZhuJiang" key): a new game's tables
-    /// (DataManagement.NewGames), the protagonist ZhuJue seated as commander in formation slot 0, the
-    /// new campaign's potions, and a one-enemy node (JunShi_Jian Lv1, no soldiers, no deputies) on the
-    /// 主城 map.
-    /// </summary>
-    static void Scene2HandOff()
-    {
-        if (PlayerPrefs.HasKey("E_ZhuJiang")) return;
-        Engine.Prefab("NewGameData", g => g.AddComponent<DataManagement>()).GetComponent<DataManagement>().NewGames();
-        PlayerPrefs.SetString("JueSe_0", "ZhuJue");
-        PlayerPrefs.SetInt("JueSeHaoMa_0", 0);
-        PlayerPrefs.SetInt("JueSeDengJi_0", 1);
-        PlayerPrefs.SetInt("JueSeExp_0", 0);
-        PlayerPrefs.SetString("JueSeWuQi_0", PlayerPrefs.GetString("ZhuJue_WEAPON"));
-        PlayerPrefs.SetString("JueSeHuJia_0", PlayerPrefs.GetString("ZhuJue_BODY"));
-        PlayerPrefs.SetString("JueSeShiPin_0", PlayerPrefs.GetString("ZhuJue_ACCESSORIES"));
-        for (int i = 0; i < 9; i++)
-        {
-            PlayerPrefs.SetInt(i + "Hero_JueSeHaoMa", i == 0 ? 0 : 999);
-            PlayerPrefs.SetString(i + "Hero_ZhuangTai", "正常");
-        }
-        PlayerPrefs.SetInt("TiLiYaoJi_DURGQUANTITY", 5);
-        PlayerPrefs.SetInt("JingShenYaoJi_DURGQUANTITY", 5);
-        PlayerPrefs.SetInt("ZhanYi_JunZi", 3500);
-        PlayerPrefs.SetInt("ZhanYi_JunLiang", 10000);
-        PlayerPrefs.SetInt("ZhanYi_DengJi", 1);
-        PlayerPrefs.SetInt("ZhanYi_HuiHe", 1);
-        PlayerPrefs.SetString("E_ZhuJiang", "JunShi_Jian");
-        PlayerPrefs.SetString("E_ShiLi", "叛军");
-        PlayerPrefs.SetInt("E_ZhuJiangLv", 1);
-        PlayerPrefs.SetInt("E_ShiBingShuLiang", 0);
-        PlayerPrefs.SetInt("E_ShiBingLv", 1);
-        PlayerPrefs.SetString("E_ShiBingLeiXing", "人类1-5");
-        for (int i = 1; i <= 4; i++) PlayerPrefs.SetString("E_FuJiang" + i, "");
-        PlayerPrefs.SetInt("E_JunLiang", YuZhiShuju.DiJunJunLiang(1, 0));
-        PlayerPrefs.SetInt("E_JunZi", 500);
-        PlayerPrefs.SetInt("CurrentNode", 3);
-        PlayerPrefs.SetInt("BatterSound", 1);
-        PlayerPrefs.SetInt("BatterTag", 1);
-        PlayerPrefs.SetString("DiTuTag", "主城");
-        PlayerPrefs.SetString("ZhanDouJinCheng", "开始");
-    }
-
     /// <summary>A 100x100 cell collider (the grid is 100 units a cell).</summary>
     static BoxCollider2D Scene2Cell(GameObject g)
     {
@@ -215,12 +171,10 @@ public static partial class Scenes
     /// <summary>
     /// The grid battle. The object "MainManagerContrller" holds the scripts the code finds there; the
     /// map is DiTuChaungJian's "主城" (20x15 cells of 100 units, obstacles tagged SceneObject and a
-    /// barracks tagged JunYing). The hand-off comes from the hub's PlayerPrefs (see Scene2HandOff when
-    /// started alone).
+    /// barracks tagged JunYing). The hand-off is what the hub's node or Sence1's march wrote to PlayerPrefs.
     /// </summary>
     static void Scene2()
     {
-        Scene2HandOff();
         var u = Scene2Prefabs();
         var unitPrefabs = Scene2Heroes.Concat(Scene2Templates)
             .ToDictionary(t => t, t => Engine.Prefab(t, g => Scene2Unit(g, t, u)));
@@ -233,6 +187,10 @@ public static partial class Scenes
         sound.OrdinarySounds = Clip("BGM");
         sound.IsWinSound = Clips("IsWinSound", 2);
         var minCamera = Add<Camera>("MinCamera");
+
+        // The stage object before the script object, so its Start has made the stage and counted the
+        // enemies when MainManagerController.Start shows them.
+        var maoXian = Add<MaoXianMoShiController>("GuanQia");
 
         // The script object: the data seeders first, so their tables exist when the set-up reads them.
         var main = Obj("MainManagerContrller");
@@ -468,7 +426,6 @@ public static partial class Scenes
             z.JuQingObjects = new GameObject[0];
             z.MinCamare = u.MinCamare;
         });
-        var maoXian = Add<MaoXianMoShiController>("GuanQia");
         maoXian.GuanQias = guanQia;
         maoXian.MainManager = main;
         maoXian.Camera = cam;

@@ -15,11 +15,11 @@ public class BattleChainTests
     [Fact]
     public void ACampaignBattleWonInTheGridIsCarriedOnInTheHub()
     {
-        var play = new Play("Sence0");
-        play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1", "click SuiJiFuBen NewMaoXian", "click ArmyShow Show");
         // The commander's gear enhanced (as the hub's gear screen writes it), so he outlasts the node.
-        foreach (var k in new[] { "JueSeWuQiQiangHua_0", "JueSeHuJiaQiangHua_0", "JueSeShiPinQiangHua_0" }) PlayerPrefs.SetInt(k, 60);
-        play.Do("click Node3 XuanZeNode", "click ChuangGuanController NanDuXuanZe 1", "click ChuangGuanController QueRenButton", "wait 1");
+        var play = Play.Battle(() =>
+        {
+            foreach (var k in new[] { "JueSeWuQiQiangHua_0", "JueSeHuJiaQiangHua_0", "JueSeShiPinQiangHua_0" }) PlayerPrefs.SetInt(k, 60);
+        });
         Assert.Equal("Scene2", play.Scene);
         int junZi = Play.Int("ZhanYi_JunZi");
 

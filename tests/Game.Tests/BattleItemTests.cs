@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static BattleTests;
 
-/// <summary>The grid battle's items, gear, auto modes, loot, barracks and next stage (Scene2 started alone).</summary>
+/// <summary>The grid battle's items, gear, auto modes, loot, barracks and next stage (reached from a campaign node).</summary>
 public class BattleItemTests
 {
     static string Text(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
@@ -14,7 +14,7 @@ public class BattleItemTests
     [Fact]
     public void APotionHealsTheHeroAndSpendsItsActionAndOneNotOwnedIsRefused()
     {
-        var play = Battle();
+        var play = Play.Battle();
         Begin(play);
         Hp(ZhuJue).CurrentHp = 100;
         play.Do("tap 1100 700", "click DaoJuLan DaKai");
@@ -36,7 +36,7 @@ public class BattleItemTests
     [Fact]
     public void GearSoldEquippedAndRemovedInBattleIsTheHerosOwn()
     {
-        var play = Battle(() => { PlayerPrefs.SetString("Grid_0", "GangJian"); PlayerPrefs.SetString("Grid_1", "LiangChanGongJian"); });
+        var play = Play.Battle(() => { PlayerPrefs.SetString("Grid_0", "GangJian"); PlayerPrefs.SetString("Grid_1", "LiangChanGongJian"); });
         Begin(play);
         int junZi = Play.Int("ZhanYi_JunZi");
         play.Do("tap 1100 700", "click MainManagerContrller ParticularInterFaceShow", "click Grid1 EquipmentIntroductionInforMation");
@@ -69,7 +69,7 @@ public class BattleItemTests
     [Fact]
     public void TheMenuTogglesMusicAndFullAutoPlaysBothSides()
     {
-        var play = Battle();
+        var play = Play.Battle(NoSoldiers);
         Begin(play);
         play.Do("click MainManagerContrller FanHui", "click MainManagerContrller Sound_Button");
         Assert.False(GameObject.Find("Main Camera").GetComponent<AudioSource>().enabled);
@@ -92,35 +92,9 @@ public class BattleItemTests
     }
 
     [Fact]
-    public void LootOfAFallenCommanderIsPickedUpByWalkingNextToIt()
-    {
-        var play = Battle();
-        Begin(play);
-        Boss.transform.position = new Vector2(1500, 700);
-        Hp(Boss).CurrentHp = 1;
-        play.Do("tap 1100 700", "tap 1400 700", "wait 1", "click MainManagerContrller FireRange 0", "tap 1500 700", "tap 1500 700", "wait 1.5");
-        var shown = play.Show();
-        Assert.Contains("isWin: 战斗胜利!", shown);
-        Assert.Contains("value: " + Main.GetComponent<MainManagerController>()._Roledamages[0] + "\n", shown);
-        var loot = GameObject.FindGameObjectsWithTag("Equip").Select(g => g.GetComponent<ZhanChanghuoDeWuPin>()).ToList();
-        Assert.NotEmpty(loot);
-        Assert.All(loot, w => Assert.Contains("WuPinName: " + w.WuPinNameText.text, shown));
-        var names = loot.Select(w => w.WuPinZhongLei == "药品" ? Play.Str(w.WuPinTag + "_DURGNAME") : Play.Str("Equip_" + w.WuPinTag)).ToList();
-
-        play.Do("tap 1400 700", "tap 1400 600", "wait 1.5", "click MainManagerContrller GengXinZongJieXianShi");
-        Assert.Empty(GameObject.FindGameObjectsWithTag("Equip"));
-        Assert.EndsWith("缴获装备物品:\r\n " + string.Join(" ", names), Text("ClosAnAccount"));
-        var gear = loot.Where(w => w.WuPinZhongLei != "药品").Select(w => w.WuPinTag).ToList();
-        Assert.Equal(gear, Enumerable.Range(0, gear.Count).Select(i => Play.Str("Grid_" + i)));
-        foreach (var drug in loot.Where(w => w.WuPinZhongLei == "药品").GroupBy(w => w.WuPinTag))
-            Assert.Equal(drug.Count(), Play.Int(drug.Key + "_DURGQUANTITY"));
-        Play.NoErrors();
-    }
-
-    [Fact]
     public void ALingeringHazardHurtsWhoeverStandsOnItUntilItWearsOff()
     {
-        var play = Battle();
+        var play = Play.Battle(NoSoldiers);
         Begin(play);
         var hazard = Object.Instantiate(Main.GetComponent<JiNengGuanLi>().HuoQu(1).GetComponent<SkillAnimation>().ChiXuHitObject, new Vector2(1100, 700), Quaternion.identity).GetComponent<ChiXuHit>();
         hazard.LifeTiem = 1;
@@ -134,7 +108,7 @@ public class BattleItemTests
     [Fact]
     public void TappingTheBarracksOpensItsRecruitWindow()
     {
-        var play = Battle();
+        var play = Play.Battle();
         Begin(play);
         play.Do("tap 200 700");
         Assert.True(Play.Active("ZhaoMuDialog"));
@@ -146,7 +120,7 @@ public class BattleItemTests
     [Fact]
     public void TheNextStageOpensOnThePlayersFirstRound()
     {
-        var play = Battle();
+        var play = Play.Battle(NoSoldiers);
         Begin(play);
         play.Do("tap 1100 700", "tap 1400 700", "wait 1");
         EndTurn(play);

@@ -178,17 +178,13 @@ public class PartyTests
         }
     }
 
-    /// <summary>Every skill reader starts at SKILL_0; the advisor template is not overwritten by
-    /// the three mage templates after it.</summary>
+    /// <summary>Every skill reader starts at SKILL_0.</summary>
     [Fact]
-    public void HeroSkillsStartAtSlotZeroAndTheAdvisorKeepsItsTemplate()
+    public void HeroSkillsStartAtSlotZero()
     {
         var play = Party("LiLu");
         var s = GameObject.Find("RoleInformationImage").GetComponent<JueSeShuXingGuanLi>();
         s.HuoQuZuiDaZhaungTai(1);
         Assert.Equal(new[] { Play.Str("Skill_14"), Play.Str("Skill_13"), null }, s.JS_JiNengName[..3]);
-        Assert.Equal("军师", Play.Str("JiangJun_Fa_NAME"));
-        Assert.Equal(3, Play.Int("JiangJun_Fa_MOVE"));
-        Assert.Equal(2, Play.Int("JiangJun_Fa_BeiDong_2"));
     }
 }

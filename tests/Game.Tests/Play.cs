@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -14,6 +15,21 @@ public class Play
         Engine.ErrorOut = null;
         Player = new Player(seed);
         Player.Load(scene);
+    }
+
+    /// <summary>
+    /// A grid battle reached as the player reaches it: the title, a new game, a new campaign, node 3 at
+    /// the first difficulty and QueRenButton; <paramref name="arrange"/> then changes what the test's
+    /// rule needs while the loading screen shows, before Scene2 reads it.
+    /// </summary>
+    public static Play Battle(Action arrange = null)
+    {
+        var play = new Play("Sence0");
+        play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1", "click SuiJiFuBen NewMaoXian",
+            "click Node3 XuanZeNode", "click ChuangGuanController NanDuXuanZe 1", "click ChuangGuanController QueRenButton");
+        arrange?.Invoke();
+        play.Do("wait 1");
+        return play;
     }
 
     /// <summary>Runs command lines and returns what the last one printed.</summary>

@@ -67,6 +67,8 @@ public class Sence1Tests
         Assert.Equal("LoadingSence", play.Scene);
         play.Do("wait 1");
         Assert.Equal("Scene2", play.Scene);
+        Assert.Equal(2, Play.Int("PL"));
+        Assert.Equal(2, Play.Int("PLAYEY_GQ"));
         Play.NoErrors();
     }
 

@@ -37,7 +37,7 @@ public class SmallScriptTests
     [Fact]
     public void BattleUnitsGetNameLabelsAndTheRecruitCardShowsTheSoldier()
     {
-        var play = new Play("Scene2");
+        var play = Play.Battle();
         play.Do("click MainManagerContrller StartZhanDou", "wait 6", "tap 200 700");
         Assert.Contains(GameObject.FindGameObjectsWithTag("Player"), p => p.transform.Find("Name") != null);
         Assert.Contains("ZhanMuNameLV: 民兵", play.Show());

@@ -87,6 +87,7 @@ public class TitleTests
     {
         var dir = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid());
         Directory.CreateDirectory(Path.Combine(dir, "SaveData"));
+        string dataPath = Application.dataPath;
         Application.dataPath = dir;
         var play = new Play("Sence0");
         play.Do("click DataManager NewGame");
@@ -97,13 +98,15 @@ public class TitleTests
         File.Delete(file);
         play.Do("click DataManager ContinueGame");
         Assert.Contains("FileNotFoundException", string.Join("", Engine.Errors));
+        Application.dataPath = dataPath;
     }
 
     [Fact]
-    public void SeedersWriteTheirTablesInEveryScene()
+    public void TheHubHasTheTablesAfterNewGamesWipe()
     {
         var play = new Play("Sence0");
-        play.Do("wait 0.1");
+        play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1");
+        Assert.Equal("senceB", play.Scene);
         Assert.Equal("民兵", Play.Str("ZhanShi_NAME"));
         Assert.Equal("量产配剑", Play.Str("Equip_LiangChanPeiJian"));
         Assert.Equal("战士", Play.Str("ZHANSHI_NAME"));
