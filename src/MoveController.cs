@@ -2328,6 +2328,10 @@ public class MoveController : MonoBehaviour {
             }
 
             PlayerPrefs.SetString("ZhanDouJinCheng", "结束");
+            // The commander's remaining HP and MP are kept for the clinic and the next battle.
+            var zhuJiang = GetComponent<MainManagerController>().PGeneral[0];
+            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CHP", zhuJiang.GetComponent<PlayerHealth>().CurrentHp);
+            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CMP", zhuJiang.GetComponent<PlayerHealth>().CurrentMp);
 
             // 操作权还回来
             isKongZhi = true;
@@ -2394,6 +2398,10 @@ public class MoveController : MonoBehaviour {
             }
 
             PlayerPrefs.SetString("ZhanDouJinCheng", "结束");
+            // The commander's remaining HP and MP are kept for the clinic and the next battle.
+            var zhuJiang = GetComponent<MainManagerController>().PGeneral[0];
+            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CHP", zhuJiang.GetComponent<PlayerHealth>().CurrentHp);
+            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CMP", zhuJiang.GetComponent<PlayerHealth>().CurrentMp);
 
             CameraPoint.GetComponent<BatterSound>().WinSound(false);
             WoFangShangWang();

@@ -171,6 +171,8 @@ public class SuiJiFuBen : MonoBehaviour
             PlayerPrefs.SetInt("JueSeHuJiaQiangHua_0", PlayerPrefs.GetInt("ZhuJue_BODY_QiangHua"));
             PlayerPrefs.SetInt("JueSeShiPinQiangHua_0", PlayerPrefs.GetInt("ZhuJue_ACCESSORIES_QiangHua"));
             PlayerPrefs.SetInt("0Hero_JueSeHaoMa", 0);
+            // No HP kept from an earlier campaign: he starts full.
+            PlayerPrefs.SetInt("ZhuJue_CHP", 0);
             PlayerPrefs.SetInt("ZhanYi_ShiBing", 0);
             PlayerPrefs.SetInt("ZhanYi_JiangLing", 0);
             PlayerPrefs.SetInt("TiLiYaoJi_DURGQUANTITY", 5);

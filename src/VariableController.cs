@@ -595,6 +595,13 @@ public class VariableController : MonoBehaviour
             GetComponent<PlayerHealth>().CurrentHp = MHP;
             //当前MP状态
             GetComponent<PlayerHealth>().CurrentMp = MMP;
+            // The commander goes on with the HP and MP kept from his last battle; none kept (0 HP)
+            // means full.
+            if (GetComponent<PlayerHealth>()._ifPalyerBoss && PlayerPrefs.GetInt(NameTag + "_CHP") > 0)
+            {
+                GetComponent<PlayerHealth>().CurrentHp = PlayerPrefs.GetInt(NameTag + "_CHP");
+                GetComponent<PlayerHealth>().CurrentMp = PlayerPrefs.GetInt(NameTag + "_CMP");
+            }
         }
         GetComponent<PlayerHealth>().StateUpdate();
     }

@@ -93,6 +93,7 @@ public static partial class Scenes
         hub.HospitalButton = Label("HospitalButton", b.Canvas, "战斗医院").gameObject;
         hub.HospitalShow = Obj("HospitalShow", b.Canvas);
         var yiLiao = Add<YiLiaoDian>("YiLiaoDian", hub.HospitalShow);
+        yiLiao.gameObject.AddComponent<JueSeShuXingGuanLi>();
         yiLiao.JunZiText = Label("YiLiaoJunZi", yiLiao.gameObject);
         yiLiao.XinXiTiShiText = Label("YiLiaoXinXiTiShi", yiLiao.gameObject);
         yiLiao.JueSeXinXi = Label("YiLiaoJueSeXinXi", yiLiao.gameObject);

@@ -178,17 +178,44 @@ public class ShopTests
     }
 
     [Fact]
-    public void ClinicChargesNothingSinceNoHeroStateIsKept()
+    public void ClinicHealsTheCommanderForWhatHisBattleCost()
     {
         var play = Campaign();
+        string[] toBattle = { "click Node3 XuanZeNode", "click ChuangGuanController NanDuXuanZe 1", "click ChuangGuanController QueRenButton", "wait 1" };
+        string[] retreat = { "click MainManagerContrller TuiChuZhanDou", "click MainManagerContrller FanHuiButton", "wait 1" };
+        System.Func<PlayerHealth> commander = () => GameObject.Find("MainManagerContrller").GetComponent<MainManagerController>().PGeneral[0].GetComponent<PlayerHealth>();
+        // A battle: the commander walks up and spends MP on a skill, is hit back, then retreats.
+        play.Do(toBattle);
+        play.Do("click MainManagerContrller StartZhanDou", "wait 6", "tap 1100 700", "tap 1500 700", "wait 1",
+            "click MainManagerContrller FireRange 1", "tap 1600 700", "tap 1600 700", "wait 1.5");
+        int hp = commander().CurrentHp, mp = commander().CurrentMp, maxHp = commander().MaxHp, maxMp = commander().MaxMp;
+        Assert.True(hp < maxHp && mp < maxMp);
+        play.Do(retreat);
+        // The next battle goes on from what he kept.
+        play.Do(toBattle);
+        Assert.Equal(hp, commander().CurrentHp);
+        Assert.Equal(mp, commander().CurrentMp);
+        play.Do(retreat);
+        Assert.Equal("senceB", play.Scene);
+
+        int junZi = Play.Int("ZhanYi_JunZi");
         play.Do("click sceneB HospitalShows", "click YiLiaoDian Show");
-        Assert.Equal("完全恢复英雄需要花费10军资(暂时只能恢复主角的)", Text("YiLiaoXinXiTiShi"));
+        Assert.Equal("角色信息\r\n赵枫 Lv:1\r\nHp:" + hp + "/" + maxHp + "\r\nMp:" + mp + "/" + maxMp, Text("YiLiaoJueSeXinXi"));
+        Assert.Equal("完全恢复英雄需要花费13军资(暂时只能恢复主角的)", Text("YiLiaoXinXiTiShi"));
+        play.Do("click YiLiaoDian QueRenButton");
+        Assert.Equal("回复完成!", Text("YiLiaoXinXiTiShi"));
+        Assert.Equal("角色信息\r\n赵枫 Lv:1\r\nHp:" + maxHp + "/" + maxHp + "\r\nMp:" + maxMp + "/" + maxMp, Text("YiLiaoJueSeXinXi"));
+        Assert.Equal(junZi - 13, Play.Int("ZhanYi_JunZi"));
         play.Do("click YiLiaoDian QueRenButton");
         Assert.Equal("状态已满!", Text("YiLiaoXinXiTiShi"));
-        Assert.Equal(3500, Play.Int("ZhanYi_JunZi"));
-        PlayerPrefs.SetInt("ZhanYi_JunZi", 9);
+        Assert.Equal(junZi - 13, Play.Int("ZhanYi_JunZi"));
+        PlayerPrefs.SetInt("ZhanYi_JunZi", 12);
         play.Do("click YiLiaoDian QueRenButton");
         Assert.Equal("军资不够!", Text("YiLiaoXinXiTiShi"));
+
+        play.Do(toBattle);
+        Assert.Equal(maxHp, commander().CurrentHp);
+        Assert.Equal(maxMp, commander().CurrentMp);
         Play.NoErrors();
     }
 
