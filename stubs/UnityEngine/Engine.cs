@@ -44,7 +44,7 @@ namespace UnityEngine
             // The old objects are gone: references kept in static fields compare equal to null.
             foreach (var g in objects) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
             objects.Clear(); timers.Clear(); coroutines.Clear(); doomed.Clear(); scenes.Clear();
-            Errors.Clear(); GuiLines.Clear(); AudioSource.Played.Clear();
+            Errors.Clear(); GuiLines.Clear();
             pendingScene = null; pendingAsync = null; QuitRequested = false; SceneName = null;
             assetDepth = loadingDepth = 0;
             Time.time = 0; Time.frameCount = 0;
@@ -214,7 +214,7 @@ namespace UnityEngine
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsNotSerialized || f.IsInitOnly) continue;
-                    bool serialized = f.IsPublic || t.Assembly == engine || f.IsDefined(typeof(SerializeField), false);
+                    bool serialized = f.IsPublic || t.Assembly == engine;
                     if (serialized) f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
@@ -284,7 +284,7 @@ namespace UnityEngine
         {
             timers.Add(new Timer { owner = owner, name = name, due = Time.time + delay, action = () => Call(owner, name) });
         }
-        internal static void CancelInvoke(MonoBehaviour owner, string name) { timers.RemoveAll(t => t.owner == owner && t.name != null && (name == null || t.name == name)); }
+        internal static void CancelInvoke(MonoBehaviour owner, string name) { timers.RemoveAll(t => t.owner == owner && t.name == name); }
 
         /// <summary>Runs an action after a delay while its owner's object exists and is active.</summary>
         public static void Schedule(Component owner, float delay, Action action)
@@ -417,7 +417,7 @@ namespace UnityEngine
             if (pendingAsync != null && !pendingAsync.isDone)
             {
                 pendingAsync.progress = Math.Min(0.9f, pendingAsync.progress + 0.1f);
-                if (pendingAsync.progress >= 0.9f && pendingAsync.allowSceneActivation)
+                if (pendingAsync.progress >= 0.9f)
                 {
                     var op = pendingAsync;
                     pendingAsync = null;

@@ -26,8 +26,6 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Engine.Clone(original, position, rotation); }
 
@@ -81,15 +79,9 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public void Invoke(string methodName, float time) { Engine.AddInvoke(this, methodName, time); }
-        public void CancelInvoke() { Engine.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
         public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            var routine = (IEnumerator)Engine.Call(this, methodName, value == null ? new object[0] : new[] { value });
-            return Engine.StartCoroutine(this, routine);
-        }
+        public Coroutine StartCoroutine(string methodName) { return Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName)); }
     }
 
     public sealed class GameObject : Object
@@ -101,7 +93,6 @@ namespace UnityEngine
         public int layer;
         public Transform transform { get; internal set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -137,7 +128,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
         public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
-        public bool CompareTag(string t) { return tag == t; }
         public void SendMessage(string methodName, object value = null)
         {
             foreach (var c in components.OfType<MonoBehaviour>().ToList())
@@ -154,7 +144,7 @@ namespace UnityEngine
         [NonSerialized] internal List<Transform> children = new List<Transform>();
         public Vector3 localPosition;
         public Quaternion localRotation = Quaternion.identity;
-        public Vector3 localScale = Vector3.one;
+        public Vector3 localScale = new Vector3(1, 1, 1);
 
         public Transform parent { get { return _parent; } set { SetParent(value); } }
         public void SetParent(Transform p) { SetParent(p, true); }
@@ -181,9 +171,8 @@ namespace UnityEngine
         }
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
         public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
+        public Vector3 up { get { return rotation * new Vector3(0, 1, 0); } }
         public Vector3 right { get { return rotation * Vector3.right; } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Transform root { get { return _parent == null ? this : _parent.root; } }
         public Transform Find(string path)
         {

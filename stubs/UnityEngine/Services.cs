@@ -17,12 +17,11 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Moved, Ended }
     public struct Touch
     {
         public Vector2 position, deltaPosition;
         public TouchPhase phase;
-        public int fingerId;
     }
 
     public static class Input
@@ -128,7 +127,6 @@ namespace UnityEngine
     public class Collider2D : Behaviour
     {
         public bool isTrigger;
-        public Vector2 offset;
         internal virtual bool Contains(Vector2 p) { return false; }
         internal virtual bool Overlaps(Collider2D other) { return false; }
     }
@@ -140,7 +138,7 @@ namespace UnityEngine
         {
             Vector3 s = transform.localScale;
             for (var p = transform.parent; p != null; p = p.parent) s = new Vector3(s.x * p.localScale.x, s.y * p.localScale.y, 1);
-            Vector2 c = (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y);
+            Vector2 c = transform.position;
             float hw = Math.Abs(size.x * s.x) / 2, hh = Math.Abs(size.y * s.y) / 2;
             return (c.x - hw, c.y - hh, c.x + hw, c.y + hh);
         }
@@ -156,9 +154,6 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider { get; internal set; }
-        public Vector2 point { get; internal set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
     public static class Physics2D
@@ -174,9 +169,8 @@ namespace UnityEngine
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
             var hit = Colliders().FirstOrDefault(c => c.Contains(origin));
-            return new RaycastHit2D { collider = hit, point = origin };
+            return new RaycastHit2D { collider = hit };
         }
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) { return Raycast(origin, direction); }
 
         /// <summary>Sends OnTriggerEnter2D to both sides when a trigger starts to overlap another collider.</summary>
         internal static void Step()
@@ -249,15 +243,14 @@ namespace UnityEngine
 
     public class AudioClip : Object { }
 
-    /// <summary>Plays nothing; records what would be heard.</summary>
+    /// <summary>Plays nothing.</summary>
     public class AudioSource : Behaviour
     {
-        public static readonly List<string> Played = new List<string>();
         public AudioClip clip;
         public bool loop;
-        public void Play() { Played.Add(clip == null ? "(none)" : clip.name); }
-        public void PlayOneShot(AudioClip c) { Played.Add(c == null ? "(none)" : c.name); }
-        public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
+        public void Play() { }
+        public void PlayOneShot(AudioClip c) { }
+        public void PlayOneShot(AudioClip c, float volumeScale) { }
     }
 
     // ------------------------------------------------------------------ immediate-mode GUI
@@ -303,30 +296,26 @@ namespace UnityEngine
         internal string scene;
         public float progress { get; internal set; }
         public bool isDone { get; internal set; }
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     // ------------------------------------------------------------------ attributes
 
-    [AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class SpaceAttribute : Attribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
-    [AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class SpaceAttribute : Attribute { public SpaceAttribute(float height) { } }
+    [AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName, int order) { } }
 }
 
 namespace UnityEngine.Serialization
 {
     /// <summary>Imported by a script; nothing in it is used.</summary>
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class FormerlySerializedAsAttribute : Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class FormerlySerializedAsAttribute : Attribute { }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
-    {
-        public static void LoadScene(string name) { Engine.RequestLoad(name); }
-    }
+    /// <summary>Imported by scripts; nothing in it is used.</summary>
+    public static class SceneManager { }
 }
 
 namespace UnityEngine.EventSystems

@@ -4,15 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
-    public delegate void UnityAction();
     public delegate void UnityAction<T0>(T0 arg0);
-
-    public class UnityEvent
-    {
-        readonly List<UnityAction> listeners = new List<UnityAction>();
-        public void AddListener(UnityAction call) { listeners.Add(call); }
-        public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
-    }
 
     public class UnityEvent<T0>
     {
@@ -30,15 +22,14 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
     }
-    public class MaskableGraphic : Graphic { }
 
-    public class Text : MaskableGraphic
+    public class Text : Graphic
     {
         public string text = "";
         public int fontSize = 14;
     }
 
-    public class Image : MaskableGraphic
+    public class Image : Graphic
     {
         public Sprite sprite;
     }
@@ -48,11 +39,7 @@ namespace UnityEngine.UI
         public bool interactable = true;
     }
 
-    public class Button : Selectable
-    {
-        public class ButtonClickedEvent : UnityEvent { }
-        public ButtonClickedEvent onClick = new ButtonClickedEvent();
-    }
+    public class Button : Selectable { }
 
     public class Toggle : Selectable
     {

@@ -27,13 +27,13 @@ public class iTween : MonoBehaviour
         MoveTo(target, Hash("position", position, "time", time));
     }
 
-    /// <summary>Moves the object to "position" (a point, an object or a transform) by "time" or "speed".</summary>
+    /// <summary>Moves the object to "position" (a point or an object) by "time" or "speed".</summary>
     public static void MoveTo(GameObject target, Hashtable args)
     {
         Start(target, args, false);
     }
 
-    /// <summary>Turns the object by "x", "y" and "z" whole turns.</summary>
+    /// <summary>Turns the object by "x" whole turns.</summary>
     public static void RotateBy(GameObject target, Hashtable args)
     {
         Start(target, args, true);
@@ -43,6 +43,9 @@ public class iTween : MonoBehaviour
     {
         var table = new Hashtable(StringComparer.OrdinalIgnoreCase);
         foreach (DictionaryEntry e in args) table[e.Key] = e.Value;
+        // A new move (or turn) stops the object's running one; its oncomplete is never sent.
+        foreach (var old in target.GetComponents<iTween>())
+            if (old.rotate == rotate) { old.args = null; Destroy(old); }
         var tween = target.AddComponent<iTween>();
         tween.args = table;
         tween.rotate = rotate;
@@ -60,13 +63,13 @@ public class iTween : MonoBehaviour
         if (rotate)
         {
             from = transform.localEulerAngles;
-            to = from + new Vector3(Number(args["x"], 0), Number(args["y"], 0), Number(args["z"], 0)) * 360;
+            to = from + new Vector3(Number(args["x"], 0), 0, 0) * 360;
             duration = Number(args["time"], 1);
             return;
         }
         from = transform.position;
         object p = args["position"];
-        to = p is Vector3 v ? v : p is GameObject g ? g.transform.position : p is Transform tr ? tr.position : from;
+        to = p is Vector3 v ? v : p is GameObject g ? g.transform.position : from;
         duration = args.ContainsKey("speed") ? Vector3.Distance(from, to) / Number(args["speed"], 1) : Number(args["time"], 1);
     }
 
@@ -86,11 +89,10 @@ public class iTween : MonoBehaviour
         Vector3 value = from + (to - from) * k;
         if (rotate) transform.localEulerAngles = value; else transform.position = value;
         if (t < 1) return;
-        string loop = args["looptype"] as string;
-        if (loop == "pingPong" || loop == "loop")
+        if (args["looptype"] as string == "pingPong")
         {
             elapsed = 0;
-            if (loop == "pingPong") direction = -direction;
+            direction = -direction;
             return;
         }
         Destroy(this);
