@@ -2207,6 +2207,14 @@ public class MoveController : MonoBehaviour {
     #endregion
     #region 战斗胜负情况
     /// <summary>
+    /// The commander's remaining HP and MP, kept for the clinic and the next battle.
+    /// </summary>
+    void ZhuJiangZhuangTaiCunChu() {
+        var zhuJiang = GetComponent<MainManagerController>().PGeneral[0];
+        PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CHP", zhuJiang.GetComponent<PlayerHealth>().CurrentHp);
+        PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CMP", zhuJiang.GetComponent<PlayerHealth>().CurrentMp);
+    }
+    /// <summary>
     /// 胜利结算
     /// </summary>
     public void IsWin() {
@@ -2328,10 +2336,7 @@ public class MoveController : MonoBehaviour {
             }
 
             PlayerPrefs.SetString("ZhanDouJinCheng", "结束");
-            // The commander's remaining HP and MP are kept for the clinic and the next battle.
-            var zhuJiang = GetComponent<MainManagerController>().PGeneral[0];
-            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CHP", zhuJiang.GetComponent<PlayerHealth>().CurrentHp);
-            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CMP", zhuJiang.GetComponent<PlayerHealth>().CurrentMp);
+            ZhuJiangZhuangTaiCunChu();
 
             // 操作权还回来
             isKongZhi = true;
@@ -2398,10 +2403,7 @@ public class MoveController : MonoBehaviour {
             }
 
             PlayerPrefs.SetString("ZhanDouJinCheng", "结束");
-            // The commander's remaining HP and MP are kept for the clinic and the next battle.
-            var zhuJiang = GetComponent<MainManagerController>().PGeneral[0];
-            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CHP", zhuJiang.GetComponent<PlayerHealth>().CurrentHp);
-            PlayerPrefs.SetInt(zhuJiang.GetComponent<VariableController>().NameTag + "_CMP", zhuJiang.GetComponent<PlayerHealth>().CurrentMp);
+            ZhuJiangZhuangTaiCunChu();
 
             CameraPoint.GetComponent<BatterSound>().WinSound(false);
             WoFangShangWang();

@@ -29,8 +29,9 @@ public class YiLiaoDian : MonoBehaviour
         _CurrentLv = baozijuese.JS_LV;
         _MaxHp = baozijuese.JS_MHP;
         _MaxMp = baozijuese.JS_MMP;
-        _CurrentHp = PlayerPrefs.GetInt(_CurrentTag + "_CHP") > 0 ? PlayerPrefs.GetInt(_CurrentTag + "_CHP") : _MaxHp;
-        _CurrentMp = PlayerPrefs.GetInt(_CurrentTag + "_CHP") > 0 ? PlayerPrefs.GetInt(_CurrentTag + "_CMP") : _MaxMp;
+        bool kept = PlayerPrefs.GetInt(_CurrentTag + "_CHP") > 0;
+        _CurrentHp = kept ? PlayerPrefs.GetInt(_CurrentTag + "_CHP") : _MaxHp;
+        _CurrentMp = kept ? PlayerPrefs.GetInt(_CurrentTag + "_CMP") : _MaxMp;
         JunZiText.text = "剩余军资:" + (PlayerPrefs.GetInt("ZhanYi_JunZi"));
         // Cost is danjia plus 3 per hero level, e.g. level 5 costs 10 + 15 = 25.
         XinXiTiShiText.text = "完全恢复英雄需要花费" + (danjia + (3 * _CurrentLv)) + "军资(暂时只能恢复主角的)";
