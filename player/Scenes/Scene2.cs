@@ -386,6 +386,8 @@ public static partial class Scenes
         move.HuiHeAnNiu = mm._HuiHeButton;
 
         // EnemyAI
+        // The battle opens on the player's turn, so an auto pass at the start drives the player's side.
+        ai.PorEStart = true;
         ai.AttackFrame = attackGeZi;
         ai.GeZi = moveGeZi;
         ai.Camera_ = cam.GetComponent<Camera>();

@@ -263,7 +263,7 @@ namespace UnityEngine
                     }
                     x.destroyed = true;
                     coroutines.RemoveAll(r => r.owner.go == x);
-                    timers.RemoveAll(r => r.owner != null && r.owner.go == x);
+                    timers.RemoveAll(r => r.owner.go == x);
                 }
                 g.transform.parent?.children.Remove(g.transform);
                 objects.RemoveAll(x => x.destroyed);
@@ -342,7 +342,7 @@ namespace UnityEngine
         {
             if (!scenes.TryGetValue(name, out var build)) throw new ArgumentException("Scene '" + name + "' couldn't be loaded: it is not registered.");
             foreach (var g in objects.Where(g => !g.dontDestroy && g.transform.parent == null).ToList()) DestroyNow(g);
-            timers.RemoveAll(t => t.owner != null && t.owner.destroyed);
+            timers.RemoveAll(t => t.owner.destroyed);
             SceneName = name;
             loadingDepth++;
             try { build(); }
@@ -396,7 +396,7 @@ namespace UnityEngine
             foreach (var t in timers.Where(t => t.due <= Time.time + 1e-4f).OrderBy(t => t.due).ToList())
             {
                 if (!timers.Contains(t)) continue;
-                if (t.owner != null && t.owner.destroyed) { timers.Remove(t); continue; }
+                if (t.owner.destroyed) { timers.Remove(t); continue; }
                 timers.Remove(t);
                 t.action();
             }

@@ -88,6 +88,11 @@ public class BattleItemTests
         var mm = Main.GetComponent<MainManagerController>();
         Assert.Equal("当前:音乐关", mm.SoundShowText.text);
         Assert.Equal("当前:全军自动", mm.PlayerSelfMotionText.text);
+        // A battle that opens in full-auto plays the player's side first.
+        start = At(ZhuJue);
+        play.Do("click MainManagerContrller StartZhanDou", "wait 3");
+        Assert.NotEqual(start, At(ZhuJue));
+        Assert.True(mm.BoutNumber <= 2);
         Play.NoErrors();
     }
 
