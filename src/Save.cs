@@ -104,7 +104,8 @@ public class Save: MonoBehaviour {
         // 将根节点挂在文档上
         doc.AppendChild(rootNode);
 
-        // 保存创建的xml文件到指定路径
+        // 保存创建的xml文件到指定路径，SaveData文件夹不存在时先创建
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
         doc.Save(path);
         // 检测文件是否存在
         if (File.Exists(Application.dataPath + "/SaveData/SavePlayerData.text"))

@@ -86,7 +86,7 @@ public class TitleTests
     public void XmlSaveIsWrittenAndReadBack()
     {
         var dir = Path.Combine(Path.GetTempPath(), "game-tests-" + System.Guid.NewGuid());
-        Directory.CreateDirectory(Path.Combine(dir, "SaveData"));
+        Directory.CreateDirectory(dir);
         string dataPath = Application.dataPath;
         Application.dataPath = dir;
         var play = new Play("Sence0");
@@ -108,6 +108,8 @@ public class TitleTests
         play.Do("click Canvas NewGameA", "click Canvas NewGameB", "wait 1");
         Assert.Equal("senceB", play.Scene);
         Assert.Equal("民兵", Play.Str("ZhanShi_NAME"));
+        Assert.Equal("军师", Play.Str("JiangJun_Fa_NAME"));
+        Assert.Equal(3, Play.Int("JiangJun_Fa_MOVE"));
         Assert.Equal("量产配剑", Play.Str("Equip_LiangChanPeiJian"));
         Assert.Equal("战士", Play.Str("ZHANSHI_NAME"));
         Assert.Equal("战士", Play.Str("Name_ZhiYe_0"));
