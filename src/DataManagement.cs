@@ -403,6 +403,8 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("ZhaoFei_MAC", 65);//魔法防御力
         PlayerPrefs.SetInt("ZhaoFei_CS", 5);//暴击率
         PlayerPrefs.SetInt("ZhaoFei_MOVE", 3);//移动力   
+        PlayerPrefs.SetInt("ZhaoFei_EXP", 0);//EXP
+        PlayerPrefs.SetInt("ZhaoFei_NEXTEXP", 100);//升级所需经验值
         PlayerPrefs.SetInt("ZhaoFei_LV", 1);//当前等级
         PlayerPrefs.SetInt("ZhaoFei_SS", 0);//性别
         PlayerPrefs.SetInt("ZhaoFei_YONGJIN", 7500);//佣金 
@@ -423,7 +425,7 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("ZhaoFei_BeiDong_1", 11);
         PlayerPrefs.SetInt("ZhaoFei_SKILL_2", 16);
         PlayerPrefs.SetInt("ZhaoFei_BeiDong_2", 0);
-        PlayerPrefs.SetInt("ZhaoFei_BeiDong_2", 0);
+        PlayerPrefs.SetInt("ZhaoFei_BeiDong_3", 0);
         //强化等级
         PlayerPrefs.SetInt("ZhaoFei_WEAPON_QiangHua", 0);//武器
         PlayerPrefs.SetInt("ZhaoFei_BODY_QiangHua", 0);//衣服
@@ -635,8 +637,7 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("LiLu_MAC", 55);//魔法防御力
         PlayerPrefs.SetInt("LiLu_CS", 5);//暴击率
         PlayerPrefs.SetInt("LiLu_MOVE", 4);//移动力        
-        // No _EXP key is written for this character or the three after it, while other characters
-        // get one starting at 0. An unread key falls back to the PlayerPrefs default.
+        PlayerPrefs.SetInt("LiLu_EXP", 0);//EXP
         PlayerPrefs.SetInt("LiLu_NEXTEXP", 100);//升级所需经验值
         PlayerPrefs.SetInt("LiLu_LV", 1);//当前等级
         PlayerPrefs.SetInt("LiLu_ShangJin", 300);//赏金
@@ -670,6 +671,7 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("ZuoMing_MAC", 63);//魔法防御力
         PlayerPrefs.SetInt("ZuoMing_CS", 5);//暴击率
         PlayerPrefs.SetInt("ZuoMing_MOVE", 5);//移动力        
+        PlayerPrefs.SetInt("ZuoMing_EXP", 0);//EXP
         PlayerPrefs.SetInt("ZuoMing_NEXTEXP", 100);//升级所需经验值
         PlayerPrefs.SetInt("ZuoMing_LV", 1);//当前等级
         PlayerPrefs.SetInt("ZuoMing_ShangJin", 300);//赏金
@@ -703,6 +705,7 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_MAC", 85);//魔法防御力
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_CS", 5);//暴击率
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_MOVE", 4);//移动力        
+        PlayerPrefs.SetInt("GongZhuSuoFeiYa_EXP", 0);//EXP
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_NEXTEXP", 100);//升级所需经验值
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_LV", 1);//当前等级
         PlayerPrefs.SetInt("GongZhuSuoFeiYa_ShangJin", 300);//赏金
@@ -736,6 +739,7 @@ public class DataManagement: MonoBehaviour {
         PlayerPrefs.SetInt("LaKeSi_MAC", 83);//魔法防御力
         PlayerPrefs.SetInt("LaKeSi_CS", 5);//暴击率
         PlayerPrefs.SetInt("LaKeSi_MOVE", 4);//移动力        
+        PlayerPrefs.SetInt("LaKeSi_EXP", 0);//EXP
         PlayerPrefs.SetInt("LaKeSi_NEXTEXP", 100);//升级所需经验值
         PlayerPrefs.SetInt("LaKeSi_LV", 1);//当前等级
         PlayerPrefs.SetInt("LaKeSi_ShangJin", 300);//赏金

@@ -75,7 +75,10 @@ public class HubTests
 
         PlayerPrefs.SetInt("ZhanYi_ShiBing", 7);
         PlayerPrefs.SetInt("ZhanYi_JiangLing", 3);
+        PlayerPrefs.SetInt("ZhaoFei_EXP", 40);
         play.Do("click SuiJiFuBen NewMaoXian");
+        Assert.Equal(0, Play.Int("ZhaoFei_EXP"));
+        Assert.Equal(100, Play.Int("ZhaoFei_NEXTEXP"));
         Assert.Equal(2, Play.Int("PLAYEY_NextExp"));
         Assert.Equal(999999999 + 29, Play.Int("PLAYEY_MONEY"));
         Assert.Contains("获得经验值:2 /", play.Show());
