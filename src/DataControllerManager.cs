@@ -34,7 +34,7 @@ public class DataControllerManager : MonoBehaviour
         PlayerPrefs.SetInt("ZHANSHI_ACCESSORIES",0);
 
         //民兵
-        PlayerPrefs.SetString("MINBING_NAME", "战士");
+        PlayerPrefs.SetString("MINBING_NAME", "民兵");
         PlayerPrefs.SetInt("MINBING_MONEY", 0);
         PlayerPrefs.SetInt("MINBING_IFGM", 0);
         PlayerPrefs.SetInt("MINBING_PRO", 0);
