@@ -369,8 +369,8 @@ public class ChuangGuanController : MonoBehaviour
         PlayerPrefs.SetInt("CurrentNode", CurrentNodeTag);
         PlayerPrefs.SetInt("BatterSound", 1);
         PlayerPrefs.SetInt("BatterTag", 1);
-        // CurrentDiTuTag is not reloaded in this method, so the map tag comes from the last enemy
-        // node that was picked.
+        // The battle is fought on the map of the node under attack.
+        CurrentDiTuTag = PlayerPrefs.GetString(PlayerPrefs.GetInt("99_Node_JinGongMuBiao") + "_Node_DiTuTag");
         PlayerPrefs.SetString("DiTuTag", CurrentDiTuTag);
         PlayerPrefs.SetString("ZhanDouJinCheng", "开始");
 

@@ -542,11 +542,11 @@ public class EquipScript : MonoBehaviour
             QiangHuaJieMianText[1].text =
                        "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                        "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\r\n" +
-                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") * 0.02 * b) + "\r\n" +
-                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") * 0.02 * b) + "\r\n" +
-                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") * 0.02 * b) + "\r\n" +
-                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") * 0.02 * b) + "\r\n" +
-                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") * 0.02 * b) + "\r\n" +
+                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * b) + "\r\n" +
+                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * b) + "\r\n" +
+                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * b) + "\r\n" +
+                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * b) + "\r\n" +
+                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * b) + "\r\n" +
                        "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                        "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                        "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");
@@ -556,11 +556,11 @@ public class EquipScript : MonoBehaviour
             QiangHuaJieMianText[4].text =
                        "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                        "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\r\n" +
-                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") * 0.02 * b) + "\r\n" +
-                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") * 0.02 * b) + "\r\n" +
-                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") * 0.02 * b) + "\r\n" +
-                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") * 0.02 * b) + "\r\n" +
-                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") * 0.02 * b) + "\r\n" +
+                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * b) + "\r\n" +
+                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * b) + "\r\n" +
+                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * b) + "\r\n" +
+                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * b) + "\r\n" +
+                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * b) + "\r\n" +
                        "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                        "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                        "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");

@@ -46,7 +46,6 @@ public class JuDianKaiFa : MonoBehaviour
         // The cost check and the level cap are tested together, so a maxed node is never charged.
         if (PlayerPrefs.GetInt("ZhanYi_JunZi") >= (200 * _DangQianZuiDaDengJi * (_DangQianDengJi + 1)) && _DangQianDengJi < _DangQianZuiDaDengJi) {
                 
-                WenGuanDuiHuaXinXi.text = "升级成功!";
                 PlayerPrefs.SetInt("ZhanYi_JunZi", PlayerPrefs.GetInt("ZhanYi_JunZi") - (200 * _DangQianZuiDaDengJi * (_DangQianDengJi + 1)));
                 PlayerPrefs.SetInt(DangQianJuDian + "_Node_JunZiShouRu", (int)(_DangQianJunZiShouRu * 1.2f));
                 PlayerPrefs.SetInt(DangQianJuDian + "_Node_JunLiangShouRu", (int)(_DangQianJunLiangShouRu * 1.2f));
@@ -54,8 +53,10 @@ public class JuDianKaiFa : MonoBehaviour
 
                 JunZiJunLiangText.text ="军资:" + PlayerPrefs.GetInt("ZhanYi_JunZi") + " 军粮:" + PlayerPrefs.GetInt("ZhanYi_JunLiang");
                 sceneB.GouMaiSound();
-                // Re-running ShengJiButton refreshes both panels and the price for the new level.
+                // Re-running ShengJiButton refreshes both panels for the new level; the success
+                // line is written after it, since it sets the price text.
                 ShengJiButton();
+                WenGuanDuiHuaXinXi.text = "升级成功!";
             }
             else
             {

@@ -277,9 +277,9 @@ public class SuiJiFuBen : MonoBehaviour
                 DuQuJieDian();
                 DiJunJinGong();
             }
-            // Defeat by losing node 0 is checked separately from the turn limit. If both happen on
-            // the same call, both reward blocks run.
-            if (PlayerPrefs.GetString("0_Node_ShiLi") != PlayerPrefs.GetString("Player_ShiLi"))
+            // Defeat by losing node 0 is checked separately from the turn limit; a campaign that
+            // limit has just ended (NewZhanDou 0) is not paid a second time.
+            if (PlayerPrefs.GetInt("NewZhanDou") != 0 && PlayerPrefs.GetString("0_Node_ShiLi") != PlayerPrefs.GetString("Player_ShiLi"))
             {
                 int Exp = (int)(PlayerPrefs.GetInt("PLAYEY_NextExp") + PlayerPrefs.GetInt("ZhanYi_ShiBing") * 2.5 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 0.5);
                 int MaxExp = (int)(50 * ((PlayerPrefs.GetInt("PLAYEY_LV") - 1) * 0.3 + 1));

@@ -69,7 +69,9 @@ public class ZhaoMuScript : MonoBehaviour
         if (PlayerPrefs.GetInt("RenShu")+ JiangYaoZhaoMuDeRenShu > 0)
         {
 
-            JiangYaoHuaFeiDeJunZi = JiangYaoHuaFeiDeJunZi - (int)(DanJia*0.7);
+            // Undoing a recruit not yet confirmed takes back its full price; only dismissing a
+            // unit already hired returns 70%.
+            JiangYaoHuaFeiDeJunZi = JiangYaoHuaFeiDeJunZi - (JiangYaoZhaoMuDeRenShu > 0 ? DanJia : (int)(DanJia*0.7));
             JiangYaoZhaoMuDeRenShu = JiangYaoZhaoMuDeRenShu - 1;
             ZhaoMuXinXi.text = "减少" + JiangYaoZhaoMuDeRenShu + "人(" + DanJia + "/人)," + "将获得军资:" + (-1* JiangYaoHuaFeiDeJunZi) + ".（解散部队只能获得70%的雇佣费）";
         }

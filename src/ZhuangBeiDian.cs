@@ -189,6 +189,8 @@ public class ZhuangBeiDian : MonoBehaviour
                     return;
                 }
             }
+            WuPinJieShaoText.text = "仓库已满!";
+            sceneB.TuiChuSound();
         }
         else {
             WuPinJieShaoText.text = "军资不足!";

@@ -31,8 +31,8 @@ public class sceneBBoutShow : MonoBehaviour
     public void MoveB()
     {
         Debug.Log("开始移动");
-        // No position is given, so this step has no target point.
-        iTween.MoveTo(CurrentObject, iTween.Hash("Time", 1f, "easeType", "linear", "oncomplete", "MoveC", "oncompletetarget", gameObject));
+        Pos = new Vector3(EndPointB.position.x, EndPointB.position.y);
+        iTween.MoveTo(CurrentObject, iTween.Hash("position", Pos, "Time", 1f, "easeType", "linear", "oncomplete", "MoveC", "oncompletetarget", gameObject));
     }
 
 

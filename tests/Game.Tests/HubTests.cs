@@ -141,12 +141,14 @@ public class HubTests
         PlayerPrefs.SetInt("ZhanYi_DiJunJinGongJianGe", 2);
         play.Do("click SuiJiFuBen XiaHuiHe", "click sceneB DiJunJinGongImage");
         Assert.Contains("敌军对我军<color=green>王城</color>发起了攻击", Text("DiJunJinGongDuiHuaKuangText"));
-        play.Do("click sceneB DiJunJinGongImage_YingJi");
+        // A look at the enemy capital first: the defence is still fought on the home city's map.
+        play.Do("click Node1 XuanZeNode", "click sceneB DiJunJinGongImage_YingJi");
         Assert.Equal(1, GameObject.Find("ArmyShow").GetComponent<Animator>().GetInteger("Army"));
         play.Do("click ChuangGuanController QueRenButton");
         Assert.Equal("LoadingSence", play.Scene);
         Assert.Equal(Play.Str("99_Node_ZhuJiang"), Play.Str("E_ZhuJiang"));
         Assert.Equal("叛军进攻部队", Play.Str("E_ShiLi"));
+        Assert.Equal(Play.Str("0_Node_DiTuTag"), Play.Str("DiTuTag"));
         Assert.Equal(500 + Play.Int("99_Node_ShiBingShuLiang") * 150, Play.Int("E_JunZi"));
         Assert.Equal("正在进攻", Play.Str("ZhanYi_DiJunJinGong"));
         play.Do("wait 1");

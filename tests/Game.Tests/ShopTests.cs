@@ -154,6 +154,7 @@ public class ShopTests
         Assert.Equal(500, Play.Int("ZhanYi_JunZi"));
         Assert.Equal(720, Play.Int("0_Node_JunZiShouRu"));
         Assert.Equal(8640, Play.Int("0_Node_JunLiangShouRu"));
+        play.Do("click JuDianKaiFa ShengJiButton");
         Assert.Equal("升级该据点需要花费3000", Text("WenGuanDuiHuaXinXi"));
         play.Do("click JuDianKaiFa QueRenShengJiButton");
         Assert.Equal(2, Play.Int("0_Node_DengJi"));
@@ -165,7 +166,8 @@ public class ShopTests
     public void TroopsAreHiredUpToTheCommandLimitAndDismissedFor70Percent()
     {
         var play = Campaign();
-        play.Do("click ZhaoMuBuDui OpensZhaoMuJieMian", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui QueRenZhaoMuButton");
+        // A recruit added and taken back before confirming costs nothing.
+        play.Do("click ZhaoMuBuDui OpensZhaoMuJieMian", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui JianShaoButton", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui QueRenZhaoMuButton");
         Assert.Equal(7, Play.Int("RenShu"));
         Assert.Equal(3500 - 2 * 35, Play.Int("ZhanYi_JunZi"));
         play.Do("click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui ZengJiaButton", "click ZhaoMuBuDui ZengJiaButton");

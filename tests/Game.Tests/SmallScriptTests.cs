@@ -9,7 +9,10 @@ public class SmallScriptTests
     {
         var play = new Play("senceB");
         Assert.Contains("BoutText: 新的回合", play.Show());
-        play.Do("wait 10");
+        // From -1200 to A (-100) at speed 300, on to B (100) in a second, then out to C.
+        play.Do("wait 4.6");
+        Assert.InRange(GameObject.Find("BoutImage").transform.position.x, 0, 200);
+        play.Do("wait 5.4");
         Assert.False(Play.Active("BoutFu"));
         var marker = GameObject.Find("SuiJiFuBenWanJia").transform;
         float y = marker.position.y;
