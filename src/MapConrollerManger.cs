@@ -83,6 +83,7 @@ public class MapConrollerManger : MonoBehaviour
                     // Any earlier preview is removed first, so only one preview is shown at a
                     // time.
                     Destroy(PlayerRoalShow);
+                    ChuJiBackButton.SetActive(false);
                     Debug.Log("sssss");
                     CurrentRoal=ray.collider.gameObject;
                     for(int i=0;i<PlayerRoal.Length;i++){
@@ -95,6 +96,7 @@ public class MapConrollerManger : MonoBehaviour
                     }
                 }else if(ray.collider.GetComponent<RolaImageShowVariable>().isZhunBei&&!ray.collider.GetComponent<RolaImageShowVariable>().IsBenTy){
                     CurrentRoal=ray.collider.gameObject;
+                    ChuJiButton.SetActive(false);
                     ChuJiBackButton.SetActive(true);
                 }
             }
@@ -194,6 +196,8 @@ public class MapConrollerManger : MonoBehaviour
     public void JunShi_ChuZheng_ZB_Exit(){
         Destroy(PlayerRoalShow);
         DestroyGameObject();
+        ChuJiButton.SetActive(false);
+        ChuJiBackButton.SetActive(false);
         CityJunShi_ChuZheng_ZhunBei.SetActive(false);
         ChuZhengImage.SetActive(false);
         MianInterFaces.SetActive(true);
@@ -219,12 +223,17 @@ public class MapConrollerManger : MonoBehaviour
     public void CJBackButton(){
         GameObject[] PlayRola=GameObject.FindGameObjectsWithTag("PlayerShow");
         foreach(GameObject Temp in PlayRola){
-            // The original is found by name and released before the copy is destroyed.
+            // The original is found by name and released before the copy is destroyed; the copies
+            // right of it move one slot left, so the row has no gap.
             if(Temp.name==CurrentRoal.name){
                 Temp.GetComponent<RolaImageShowVariable>().isZhunBei=false;
+            }else if(!Temp.GetComponent<RolaImageShowVariable>().IsBenTy&&Temp.transform.position.x>CurrentRoal.transform.position.x){
+                Temp.transform.position-=new Vector3(60,0,0);
             }
         }
         Destroy(CurrentRoal);
+        floor1.Remove(CurrentRoal);
+        PL--;
         ChuJiBackButton.SetActive(false);
     }
     //出征按钮
@@ -330,7 +339,9 @@ public class MapConrollerManger : MonoBehaviour
         PlayerPrefs.SetInt("PLAYEY_MONEY",tempint);
         MoneyText.text=""+PlayerPrefs.GetInt("PLAYEY_MONEY");
         PlayerPrefs.SetInt(CurrentPlayerShopingName+"_IFGM",1);
-        // Reopening the shop rebuilds its entries with the updated money and bought state.
+        // Leaving and reopening the shop replaces its entries with ones showing the updated money
+        // and bought state.
+        MianInterFaces.GetComponent<MainInteFace>().ZM_Exit();
         MianInterFaces.GetComponent<MainInteFace>().ZM();
         GowMaiSecendQueRen.SetActive(false);
         ZMChengGongShow.SetActive(true);

@@ -35,6 +35,7 @@ public class Sence1Tests
         Assert.Equal(1, Play.Int("PL"));
         Assert.Equal(1, Play.Int("ZHANSHI_IFGM"));
         Assert.True(Play.Active("YiGuYong"));
+        Assert.Equal(2, GameObject.FindGameObjectsWithTag("ShopingShow").Length);
         play.Do("click MapMain ZMChengGongShow_Exit", "tap 1000 1000");
         Assert.False(Play.Active("GowMaiSecendQueRen"));
         PlayerPrefs.SetInt("PLAYEY_MONEY", 10000);
@@ -58,10 +59,18 @@ public class Sence1Tests
         Assert.Equal(2, Play.Int("PLAYEY_GQ"));
         play.Do("click Canvas SecendQRK", "click Canvas SecendQRK_Sure");
         Assert.False(Play.Active("ZYXZIntrFace"));
+        play.Do("tap 65 2000", "click MapMain JunShi_ChuZheng_ZB_Exit", "click Canvas SecendQRK_Sure");
+        Assert.False(Play.Active("ChuJiButton"));
         play.Do("tap 65 2000", "click MapMain CJButton", "tap 0 2000", "click MapMain CJButton");
         play.Do("tap 0 1800", "click MapMain CJBackButton", "tap 65 2000");
         Assert.True(Play.Active("ChuJiButton"));
-        play.Do("click MapMain CJButton", "click MapMain CZButton", "click MapMain CZButton_QueRen");
+        play.Do("tap 0 1800");
+        Assert.False(Play.Active("ChuJiButton"));
+        play.Do("tap 65 2000");
+        Assert.False(Play.Active("ChuJiBackButton"));
+        play.Do("click MapMain CJButton", "tap 0 1800");
+        Assert.True(Play.Active("ChuJiBackButton"));
+        play.Do("click MapMain CZButton", "click MapMain CZButton_QueRen");
         Assert.Equal("ZHANSHI", Play.Str("PlayerRoal1"));
         Assert.Equal("MINBING", Play.Str("PlayerRoal2"));
         Assert.Equal("LoadingSence", play.Scene);
