@@ -14,8 +14,8 @@ public class shiyan : MonoBehaviour
     void Start()
     {
         sunset1 = transform;
-        sunrise = new Vector3(sunset1.position.x, sunset1.position.y);
-        sunset = new Vector3(sunset1.position.x+100, sunset1.position.y);
+        sunrise = new Vector3(sunset1.position.x, sunset1.position.y, sunset1.position.z);
+        sunset = new Vector3(sunset1.position.x+100, sunset1.position.y, sunset1.position.z);
         startTime = Time.time;
     }
     void Update()
