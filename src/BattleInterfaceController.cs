@@ -67,6 +67,7 @@ public class BattleInterfaceController : MonoBehaviour
             // While an attack is pending, a click on any role, of either side, makes it the target
             // of the stored actor.
             _punchingBag = currentRole;
+            _prepareForAttack = false;
             RoleInformationDisplay_HideShow();
             _cancelActionButton.SetActive(false);
             AttackStart(_currentArmyProperty.gameObject, currentRole);
@@ -206,8 +207,8 @@ public class BattleInterfaceController : MonoBehaviour
         {
             if (_currentRoleTag < allRoles.Count - 1)
             {
-                // Roles removed when they die shorten allRoles; allRolesListRestructuring keeps
-                // this index on the role that acted, so the role that follows it is next.
+                // Roles removed when they die shorten allRoles; allRolesListRestructuring moves
+                // this index back with them, so the role that followed the actor is next.
                 _currentRoleTag++;
                 allRoles[_currentRoleTag].GetComponent<RoleManagerController>().abilityToAct = true;
             }
@@ -255,7 +256,7 @@ public class BattleInterfaceController : MonoBehaviour
         
         int index = allRoles.IndexOf(reMoveGameObject);
         allRoles.Remove(reMoveGameObject);
-        if (index >= 0 && index < _currentRoleTag) _currentRoleTag--;//排在当前行动角色之前的角色被移除时，当前位置随之前移
+        if (index >= 0 && index <= _currentRoleTag) _currentRoleTag--;//当前行动角色或排在它之前的角色被移除时，当前位置随之前移
         
         EndOfBattle();
     }

@@ -27,9 +27,7 @@ public class EnemyAIScene5 : MonoBehaviour
         AttackList.Clear();
         foreach(GameObject a in Roels)
         {
-            // The tag check runs before the null check, so a destroyed role still in the list is
-            // not skipped by it.
-            if (a.tag == "Player" && a != null)
+            if (a != null && a.tag == "Player")
             {
                 AttackList.Add(a);
             }

@@ -166,11 +166,15 @@ public class SceneMainManagerContorller : MonoBehaviour
     /// </summary>
     public void SupplyButton()
     {
-        // This needs a selected node and army; a node without a garrison leaves
-        // _currentArmyProperty null.
-        if (_currentNodeProperty._supply)//当前节点属性的补给属性为真时
+        // With no node selected, or a node without a garrison, this only shows a prompt.
+        if (_currentNodeProperty != null && _currentNodeProperty._supply)//当前节点属性的补给属性为真时
         {
-            if (_currentArmyProperty.tag == "Player")//如果当前部队的标签等于 玩家
+            if (_currentArmyProperty == null)//如果当前部队属性等于空
+            {
+                informationPromptBox.SetActive(true);//信息提示框设定为真
+                informationPromptText.text = "这里根本就没人，你想什么呢！";//信息提示文本为 这里根本就没人，你想什么呢
+            }
+            else if (_currentArmyProperty.tag == "Player")//如果当前部队的标签等于 玩家
             {
                 if (_currentArmyProperty._funds >= _currentArmyProperty._peoples * 2)//如果当前部队的资金大于等于当前部队的人数*2
                 {
@@ -212,9 +216,14 @@ public class SceneMainManagerContorller : MonoBehaviour
     /// </summary>
     public void TrainingButton()
     {
-        if (_currentNodeProperty._training)//当前节点属性如果可以训练
+        if (_currentNodeProperty != null && _currentNodeProperty._training)//当前节点属性如果可以训练
         {
-            if (_currentArmyProperty.tag == "Player")//当前部队的标签如果为 玩家
+            if (_currentArmyProperty == null)//如果当前部队属性等于空
+            {
+                informationPromptBox.SetActive(true);//信息提示框设定为真
+                informationPromptText.text = "这里根本就没人，你想什么呢！";//信息提示文本为 这里根本就没人，你想什么呢
+            }
+            else if (_currentArmyProperty.tag == "Player")//当前部队的标签如果为 玩家
             {
                 // Training uses the same gold check as supply, but at 5 per person.
                 if (_currentArmyProperty._funds >= _currentArmyProperty._peoples * 5)//如果当前部队的资金大于等于当前部队的人数*5

@@ -26,6 +26,7 @@ public class Scene5Tests
     {
         var play = new Play("Scene5");
         var army = Army("PlayerArmy");
+        Assert.Contains("这里根本就没人，你想什么呢！", play.Do("click Node1 ClickNode", "click MainManager SupplyButton", "show"));
         var shown = play.Do("click Node0 ClickNode", "click MainManager TroopsButton", "click MainManager TroopDetailsButton", "show");
         Assert.Contains("TroopInformation2: 部队数:3", shown);
         Assert.Contains("TroopInformation4: 补给(6G)", shown);
@@ -36,11 +37,12 @@ public class Scene5Tests
         Assert.Equal(9, army._funds);
         Assert.Contains("你的钱不够！", play.Do("click MainManager TrainingButton", "show"));
         Assert.Equal(9, army._funds);
-        play.Do("click MainManager MoveButton", "click MainManager CancelMove", "click Node1 ClickNode");
+        play.Do("click MainManager MoveButton", "click MainManager CancelMove", "click MainManager SupplyButton", "click Node1 ClickNode");
         Assert.Null(GameObject.Find("Node1").GetComponent<NodeProperty>().NodeGarrison);
         play.Do("click Node0 ClickNode", "click MainManager MoveButton", "click Node1 ClickNode");
         Assert.Equal(army.gameObject, GameObject.Find("Node1").GetComponent<NodeProperty>().NodeGarrison);
         Assert.Equal(GameObject.Find("Node1").transform.position, army.transform.position);
+        Assert.Contains("这里根本就没人，你想什么呢！", play.Do("click Node0 ClickNode", "click MainManager TrainingButton", "show"));
         play.Do("click Node1 ClickNode", "click MainManager MoveButton", "click Node4 ClickNode");
         Assert.True(Play.Active("BattleInterface"));
         Assert.False(Play.Active("StrategicInterface"));
@@ -71,18 +73,23 @@ public class Scene5Tests
     }
 
     [Fact]
-    public void TurnsGoBySpeedAndADeathBeforeTheActorSkipsNoOne()
+    public void TurnsGoBySpeedNoDeathSkipsATurnAndASecondTargetIsIgnored()
     {
         var play = new Play("Scene5");
         Army("PlayerArmy").RoleHp[0] = 10;
+        Army("PlayerArmy").RoleHp[2] = 10;
         play.Do("click Node0 ClickNode", "click MainManager MoveButton", "click Node2 ClickNode", "click MainManager BatterStart");
         var roles = Object.FindObjectOfType<BattleInterfaceController>().allRoles.ToList();
         var speeds = roles.Select(r => r.GetComponent<RoleManagerController>()._spe).ToList();
         Assert.Equal(speeds.OrderByDescending(s => s), speeds);
-        play.Do("tap 400 500", "click MainManager NormalAttack", "tap 800 500", "wait 3");
+        var shown = play.Do("tap 400 500", "click MainManager NormalAttack", "tap 800 500", "wait 0.1", "tap 800 280", "wait 3", "show");
+        Assert.Contains("Role: Player ZHANSHI (400, 500) HP 8%", shown);
+        Assert.Contains("Role: Enemy MINBING (800, 280) HP 100%", shown);
         play.Do("tap 400 280", "click MainManager NormalAttack", "tap 400 500", "wait 3");
-        Assert.Contains("Role: Player ZHANSHI (400, 60) HP 100% ◀", play.Show());
+        Assert.Contains("Role: Player ZHANSHI (400, 60) HP 9% ◀", play.Show());
         Assert.True(roles[2].GetComponent<RoleManagerController>().abilityToAct);
+        play.Do("tap 400 60", "click MainManager NormalAttack", "tap 400 60", "wait 2");
+        Assert.Equal(new Vector3(800, 500, 0), GameObject.Find("CheckBox").transform.position);
         Play.NoErrors();
     }
 
