@@ -3,7 +3,7 @@ using UnityEngine;
 public class ChiXuHit : MonoBehaviour {
 
     /// <summary>
-    /// Never reset to true, so once a target faces rotation y 0 every later hit uses false.
+    /// Set for each target hit: false when it faces rotation y 0.
     /// </summary>
     bool IsRight = true;
 
@@ -15,9 +15,7 @@ public class ChiXuHit : MonoBehaviour {
         foreach (var key in Role) {
             // Only targets on exactly this position are hit; any offset misses.
             if (key.transform.position == transform.position) {
-                if (key.GetComponent<VariableController>().Roal.transform.rotation.y == 0) {
-                    IsRight = false;
-                }
+                IsRight = key.GetComponent<VariableController>().Roal.transform.rotation.y != 0;
                 key.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
             }
         }
@@ -32,10 +30,7 @@ public class ChiXuHit : MonoBehaviour {
     public void HitStart(VariableController[] Role) {
         foreach (var key in Role) {
             if (key.transform.position == transform.position) {
-                if (key.Roal.transform.rotation.y == 0) {
-                    
-                    IsRight = false;
-                }
+                IsRight = key.Roal.transform.rotation.y != 0;
                 // Scene objects always take a flat 10 instead of CurrentScope.
                 if (key.tag == "SceneObject") {
                    key.GetComponent<PlayerHealth>().Damage(10, false, IsRight);
@@ -57,9 +52,7 @@ public class ChiXuHit : MonoBehaviour {
     /// </summary>
     public void HitStart(GameObject Role) {
         if (Role.transform.position == transform.position) {
-            if (Role.GetComponent<VariableController>().Roal.transform.rotation.y == 0) {
-                IsRight = false;
-            }
+            IsRight = Role.GetComponent<VariableController>().Roal.transform.rotation.y != 0;
             Role.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight); ;
         }
 

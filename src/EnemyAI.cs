@@ -175,7 +175,8 @@ public class EnemyAI : MonoBehaviour
 			// Execute_1 reads Role[ActionNumber] before the increment below. Every delayed call
 			// re-enters here for the next unit, so the units act one at a time, in array order.
 			if (ActionNumber < Role.Length) {
-				if (Role [ActionNumber] != null) {
+				// A unit that fell earlier in this turn keeps its object but has lost its scripts.
+				if (Role [ActionNumber] != null && Role [ActionNumber].GetComponent<VariableController> () != null) {
 					// With PlayerSelfMotion 1, units flagged IfPlayerHero are skipped and left for
 					// manual control. Modes 0 and 2 let the AI drive every unit.
 					if (PlayerPrefs.GetInt ("PlayerSelfMotion") == 0 || PlayerPrefs.GetInt ("PlayerSelfMotion") == 2) {
@@ -956,14 +957,13 @@ void moveE ()
 //		//寻找最近的可攻击目标，显示攻击框
 void RangeE ()
 {
-	// Only patterns 0 and 1 reset StrikingDistance. Any other pattern keeps the previous value.
 	switch (AttackPattern) {
 	case 0:
 		StrikingDistance = CurrentRole.gameObject.GetComponent<VariableController> ().AttackRange [0];
 
 		break;
-	case 1:
-		StrikingDistance = CurrentRole.gameObject.GetComponent<VariableController> ().AttackRange [1];
+	default:
+		StrikingDistance = CurrentRole.gameObject.GetComponent<VariableController> ().AttackRange [AttackPattern];
 
 		break;
 
@@ -1021,7 +1021,7 @@ void RecentlyEnemyControlle ()
 		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_1") + "_Type");
 		break;
 	default:
-		CurrentSkillType = "";
+		CurrentSkillType = PlayerPrefs.GetString (PlayerPrefs.GetInt (varr.NameTag + "_SKILL_" + AttackPattern) + "_Type");
 		break;
 	}
 
@@ -1184,10 +1184,10 @@ void JiNengZhiXing(){
 			}
 
 			break;
-		case 1:
-			if (varr.gameObject.GetComponent<PlayerHealth> ().CurrentMp >= varr.SkillConsum [1]) {
+		default:
+			if (varr.gameObject.GetComponent<PlayerHealth> ().CurrentMp >= varr.SkillConsum [AttackPattern]) {
 				varr.IfGainExp = true;
-				varr.CreatShangHaiFanWei (1);
+				varr.CreatShangHaiFanWei (AttackPattern);
 				varr.UseMagic ();
 				varr.AttackAnimation (0);
 				varr.ShiFouWeiFanJi = false;

@@ -802,12 +802,12 @@ public class MainManagerController : MonoBehaviour {
 
 
     /// <summary>
-    /// The visible state is saved in PlayerPrefs, so the panel's toggle carries over across
-    /// sessions.
+    /// Shows the panel when it is hidden and hides it when shown; the state is also saved in
+    /// PlayerPrefs.
     /// </summary>
     public void FanHui()
     {
-        if (PlayerPrefs.GetInt("FanHui") == 0)
+        if (!FanHuiImage.activeSelf)
         {
             FanHuiImage.SetActive(true);
             PlayerPrefs.SetInt("FanHui", 1);

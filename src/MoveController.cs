@@ -1956,7 +1956,10 @@ public class MoveController : MonoBehaviour {
     /// </summary>
     public void RemoveEquipment() {
         var variableController = CurrentRole.GetComponent<VariableController>();
-        if (CurrentRole.tag == "Player" && variableController.IfHero && variableController.IsFire) {
+        // With no empty storage slot the item stays on the role.
+        var kongGe = 0;
+        while (kongGe < GoodsColumnGrid.Length && PlayerPrefs.GetString("Grid_" + kongGe) != "") kongGe++;
+        if (CurrentRole.tag == "Player" && variableController.IfHero && variableController.IsFire && kongGe < GoodsColumnGrid.Length) {
             var haoMa = variableController.RoalTags;
             var EquipCode = "";
             var EquipQiangHua = 0;
@@ -2237,13 +2240,15 @@ public class MoveController : MonoBehaviour {
 
             // 根据杀敌人数为角色添加经验值
             var shaRenJingYanZhi = Herodead * 20 + Sodierdead * 5;
-            exp = PlayerPrefs.GetInt("ZhanYi_Exp") + shaRenJingYanZhi;
+            // The grade and the decay below apply to this battle's experience alone.
+            exp = shaRenJingYanZhi;
             // The level-up threshold is 100 + 10 per level. For example, level 5 needs 150.
             var lvUpExpTable = 100 + Level * 10;
             GetComponent<MainManagerController>().UpdateRoleDamageShow_JieSuan();
 
             // 我方等级高出敌方士兵等级3级以上，经验衰减
             if (Level - PlayerPrefs.GetInt("E_ShiBingLv") > 3) exp = (int)(exp * 0.2);
+            exp += PlayerPrefs.GetInt("ZhanYi_Exp");
             // At most one level is gained per battle, and the leftover experience carries over.
             if (exp >= lvUpExpTable) {
                 Level++;
@@ -2293,6 +2298,9 @@ public class MoveController : MonoBehaviour {
                     PlayerPrefs.GetInt("CurrentNode") +
                     "_Node_DianQuan");
 
+                // With no empty storage slot the equipment reward stays the node's.
+                var kongGe = 0;
+                while (kongGe < GoodsColumnGrid.Length && PlayerPrefs.GetString("Grid_" + kongGe) != "") kongGe++;
                 // 装备放入第一个空的仓库格子
                 if (PlayerPrefs.GetString(PlayerPrefs.GetInt("CurrentNode") +
                                           "_Node_ZhuangBei") != "")
@@ -2317,7 +2325,7 @@ public class MoveController : MonoBehaviour {
                 }
 
                 if (PlayerPrefs.GetString(PlayerPrefs.GetInt("CurrentNode") +
-                                          "_Node_ZhuangBei") != "") {
+                                          "_Node_ZhuangBei") != "" && kongGe < GoodsColumnGrid.Length) {
                     ClosAnAccount.text = ClosAnAccount.text + "\r\n获得的装备奖励:" +
                                          PlayerPrefs.GetString("Equip_" + PlayerPrefs.GetString(
                                              PlayerPrefs.GetInt("CurrentNode") +
@@ -2356,11 +2364,12 @@ public class MoveController : MonoBehaviour {
 
             var Level = PlayerPrefs.GetInt("ZhanYi_DengJi");
             var shaRenJingYanZhi = Herodead * 20 + Sodierdead * 5;
-            exp = PlayerPrefs.GetInt("ZhanYi_Exp") + shaRenJingYanZhi;
+            exp = shaRenJingYanZhi;
             var lvUpExpTable = 100 + Level * 10;
             GetComponent<MainManagerController>().UpdateRoleDamageShow_JieSuan();
 
             if (Level - PlayerPrefs.GetInt("E_ShiBingLv") > 3) exp = (int)(exp * 0.2);
+            exp += PlayerPrefs.GetInt("ZhanYi_Exp");
 
             if (exp >= lvUpExpTable) {
                 Level++;

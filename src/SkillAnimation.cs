@@ -390,9 +390,9 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 // The strength bonus is a whole-number multiplier. Because (int)
                                 // truncates, a gap of 150 gives ×2, a gap of 99 gives ×1, and a
-                                // gap of -150 gives ×0, which leaves no damage at all.
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                // gap of -100 or less gives ×0, which leaves no damage at all.
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -434,8 +434,8 @@ public class SkillAnimation : MonoBehaviour {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                     WuQiLeix = 2;
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -473,8 +473,8 @@ public class SkillAnimation : MonoBehaviour {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                     WuQiLeix = 2;
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -504,8 +504,8 @@ public class SkillAnimation : MonoBehaviour {
                                 {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -533,8 +533,8 @@ public class SkillAnimation : MonoBehaviour {
                             // and never checks for a shield.
                             default:
                                 CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().ZhiLi -
-                                    other.GetComponent<VariableController>().ZhiLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().ZhiLi -
+                                    other.GetComponent<VariableController>().ZhiLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().ZhiLi >
                                     other.GetComponent<VariableController>().ZhiLi)
                                 {
@@ -649,8 +649,8 @@ public class SkillAnimation : MonoBehaviour {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                     WuQiLeix = 2;
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -690,8 +690,8 @@ public class SkillAnimation : MonoBehaviour {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                     WuQiLeix = 2;
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -729,8 +729,8 @@ public class SkillAnimation : MonoBehaviour {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                     WuQiLeix = 2;
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -757,8 +757,8 @@ public class SkillAnimation : MonoBehaviour {
                                 {
                                     CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
                                 }
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
-                                    other.GetComponent<VariableController>().WuLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().WuLi -
+                                    other.GetComponent<VariableController>().WuLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().WuLi >
                                     other.GetComponent<VariableController>().WuLi)
                                 {
@@ -782,8 +782,8 @@ public class SkillAnimation : MonoBehaviour {
                                     break;
                             default:
                                 CurrentScope = ShangHaiJiSuan(BaoJi, other.GetComponent<VariableController>().DEF, other.GetComponent<VariableController>().MAC);
-                                CurrentScope *= 1 + (int)((AttackPlayer.GetComponent<VariableController>().ZhiLi -
-                                    other.GetComponent<VariableController>().ZhiLi) / 100.0f);
+                                CurrentScope *= System.Math.Max(0, 1 + (int)((AttackPlayer.GetComponent<VariableController>().ZhiLi -
+                                    other.GetComponent<VariableController>().ZhiLi) / 100.0f));
                                 if (AttackPlayer.GetComponent<VariableController>().ZhiLi >
                                     other.GetComponent<VariableController>().ZhiLi)
                                 {
@@ -1085,18 +1085,18 @@ public class SkillAnimation : MonoBehaviour {
 
     /// <summary>
     /// Turns the collider off, waits JianGeTime, then turns it back on so the target can be hit
-    /// again. The loop repeats only while GJNumber is greater than cishu. GJNumber starts at 0 and
-    /// is never reset, so in practice one pass runs per call.
+    /// again. GJNumber counts these repeats over all hits of this projectile, so it strikes again
+    /// cishu times and then stays on.
     /// </summary>
     IEnumerator ChiXuShangShai(int cishu,float JianGeTime)
     {
-        do
+        if (GJNumber < cishu)
         {
             gameObject.GetComponent<BoxCollider2D>().enabled = false;
             yield return new WaitForSeconds(JianGeTime);
             gameObject.GetComponent<BoxCollider2D>().enabled = true;
             GJNumber++;
-        } while (GJNumber>cishu);
+        }
     }
 
 

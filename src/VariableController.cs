@@ -541,7 +541,7 @@ public class VariableController : MonoBehaviour
         Locomoyivity = Guan.JS_MOVE;
 
         //状态转化
-        StateUpdate();
+        StateStartNow();
 
         // Non-protagonist stats get a ±5% spread with the upper bound excluded; for example MHP
         // 1000 becomes 950..1049.
@@ -849,7 +849,7 @@ public class VariableController : MonoBehaviour
                         if (_state[2] > 0)
                         {
                             _state[2] = 0;
-                            StateStart();
+                            StateStartNow();
                         }
                         _TeShuZhuangTaiXianShi[1].SetActive(true);
                         break;
@@ -950,7 +950,7 @@ public class VariableController : MonoBehaviour
                         if (_state[2] > 0)
                         {
                             _state[2] = 0;
-                            StateStart();
+                            StateStartNow();
                         }
                         break;
                     //灼烧
@@ -967,12 +967,12 @@ public class VariableController : MonoBehaviour
                         {
                             GetComponent<PlayerHealth>().Damage((int)(GetComponent<PlayerHealth>().CurrentHp * (0.01 * _state[2]) + LV * 2), false, true);
                         }
-                        // An active burn cancels a slow and recurses, which decrements the other
-                        // statuses again.
+                        // An active burn cancels a slow and shows the statuses again without
+                        // spending another turn of them.
                         if (_state[1] > 0)
                         {
                             _state[1] = 0;
-                            StateStart();
+                            StateStartNow();
                         }
                         break;
                     //中毒

@@ -107,9 +107,14 @@ public class ZhanChanghuoDeWuPin : MonoBehaviour
                             if (Role.tag == "Player")
                             {
                                 // Equipment goes in the first empty slot of 50; with all full the
-                                // item is lost silently.
+                                // item stays on the field.
                                 for (int i = 0; i < 50; i++)
                                 {
+                                    if (i == 49 && PlayerPrefs.GetString("Grid_" + i) != "")
+                                    {
+                                        _managerController._BoBao("仓库已满!", "red", 1);
+                                        return;
+                                    }
                                     if (PlayerPrefs.GetString("Grid_" + i) == "")
                                     {
 

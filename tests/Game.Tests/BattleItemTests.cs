@@ -67,6 +67,34 @@ public class BattleItemTests
     }
 
     [Fact]
+    public void WithTheStorageFullTheGearTheLootAndTheNodeRewardAreKept()
+    {
+        var play = Play.Battle(() =>
+        {
+            NoSoldiers();
+            PlayerPrefs.SetString("3_Node_ZhuangBei", "GangJian");
+            for (int i = 0; i < 50; i++) PlayerPrefs.SetString("Grid_" + i, "LiangChanGongJian");
+        });
+        Begin(play);
+        Main.GetComponent<MainManagerController>().CreatWuPin("GangJian", 0, new Vector2(1400, 600));
+        play.Do("tap 1100 700", "tap 1400 700", "wait 1.5");
+        Assert.Single(GameObject.FindGameObjectsWithTag("Equip"));
+        Assert.Equal("仓库已满!", Text("ZhanKuangBoBaoText"));
+        play.Do("click MainManagerContrller ParticularInterFaceShow", "click MainManagerContrller CurrentEquipment Weapontag", "click MainManagerContrller RemoveEquipment");
+        Assert.Equal("LiangChanPeiJian", Play.Str("JueSeWuQi_0"));
+        Assert.Equal("LiangChanPeiJian", ZhuJue.Weapontag);
+        Assert.True(ZhuJue.IsFire);
+        play.Do("click MainManagerContrller ParticularInterFaceShow_Exit");
+        Boss.transform.position = new Vector2(1500, 700);
+        Hp(Boss).CurrentHp = 1;
+        play.Do("click MainManagerContrller FireRange 0", "tap 1500 700", "tap 1500 700", "wait 1.5");
+        Assert.Contains("isWin: 战斗胜利!", play.Show());
+        Assert.DoesNotContain("获得的装备奖励", Move.ClosAnAccount.text);
+        Assert.Equal("GangJian", Play.Str("3_Node_ZhuangBei"));
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void TheMenuTogglesMusicAndFullAutoPlaysBothSides()
     {
         var play = Play.Battle(NoSoldiers);
