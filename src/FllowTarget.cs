@@ -57,10 +57,10 @@ public class FllowTarget : MonoBehaviour
 
         if (Input.touchCount > 0)
         {
-            if (Input.GetTouch(0).phase == TouchPhase.Ended)
+            if (Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled)
             {
-                // Only lifting the first finger stops the movement; a swipe keeps moving the
-                // target every frame until then.
+                // Only lifting the first finger, or the system cancelling its touch, stops the
+                // movement; a swipe keeps moving the target every frame until then.
                 moveDir = TouchMoveDir.idle;
             }
         }

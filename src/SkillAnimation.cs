@@ -877,6 +877,7 @@ public class SkillAnimation : MonoBehaviour {
                         StartCoroutine(ChiXuShangShai(ChiXuNumber, JianGeTime));
                     }
                     State(other.GetComponent<VariableController>());
+                    CurrentScope = System.Math.Max(0, Scope);
                     XiShou();
                 }
             }
@@ -902,6 +903,7 @@ public class SkillAnimation : MonoBehaviour {
                         StartCoroutine(ChiXuShangShai(ChiXuNumber, JianGeTime));
                     }
                     State(other.GetComponent<VariableController>());
+                    CurrentScope = System.Math.Max(0, Scope);
                     XiShou();
                 }
             }

@@ -357,6 +357,8 @@ public class SuiJiFuBen : MonoBehaviour
         int ZZJBA = (int)(PlayerPrefs.GetInt("ZhanYi_ShiBing") * 0.1 + PlayerPrefs.GetInt("ZhanYi_JiangLing") * 0.5) + 50;
         PlayerPrefs.SetInt("PLAYEY_MONEY", PlayerPrefs.GetInt("PLAYEY_MONEY") + ZZJB);
         PlayerPrefs.SetInt("PLAYEY_MONEYA", PlayerPrefs.GetInt("PLAYEY_MONEYA") + ZZJBA);
+        PlayerPrefs.SetInt("ZhanYi_ShiBing", 0);
+        PlayerPrefs.SetInt("ZhanYi_JiangLing", 0);
 
         // Advancing the index before GuDingJieDianUpDate makes the switch load the next campaign's
         // nodes.

@@ -17,7 +17,7 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
     }
 
-    public enum TouchPhase { Moved, Ended }
+    public enum TouchPhase { Moved, Ended, Canceled }
     public struct Touch
     {
         public Vector2 position, deltaPosition;

@@ -244,8 +244,8 @@ public class HubTests
         BackFromBattle(play, 2);
         Assert.Equal(0, Play.Int("NewZhanDou"));
         Assert.Contains("恭喜您消灭了整个大陆的敌人", Text("TongGuanTiShiText"));
-        Assert.Contains("获得经验值:24", Text("TongGuanTiShiText"));
-        Assert.Equal(48, Play.Int("PLAYEY_NextExp"));
+        Assert.Contains("获得经验值:10", Text("TongGuanTiShiText"));
+        Assert.Equal(34, Play.Int("PLAYEY_NextExp"));
         Play.NoErrors();
     }
 }
