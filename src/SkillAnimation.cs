@@ -145,26 +145,26 @@ public class SkillAnimation : MonoBehaviour {
 
     public void move()
     {
-        Vector2 v2 = Point;
-        Vector2 v3 = gameObject.transform.position;
-        Vector2 v4 = new Vector2(v2.x, 0);
-        Vector2 v5 = new Vector2(v3.x, 0);
+        Vector2 targetPos = Point;
+        Vector2 ownPos = gameObject.transform.position;
+        Vector2 targetX = new Vector2(targetPos.x, 0);
+        Vector2 ownX = new Vector2(ownPos.x, 0);
 
-        Vector2 v2s = new Vector2(0, v2.y);
-        Vector2 v3s = new Vector2(0, v3.y);
-        // Zong is the horizontal gap and Heng the vertical gap between the target Point and this
+        Vector2 targetY = new Vector2(0, targetPos.y);
+        Vector2 ownY = new Vector2(0, ownPos.y);
+        // gapX is the horizontal gap and gapY the vertical gap between the target Point and this
         // object. Their ratio decides whether the shot is treated as lying mostly sideways (_IF
         // true) or mostly up and down.
-        float Zong = Vector2.Distance(v4, v5);
-        float Heng = Vector2.Distance(v2s, v3s);
+        float gapX = Vector2.Distance(targetX, ownX);
+        float gapY = Vector2.Distance(targetY, ownY);
         bool _IF=true;
 
         if (ISC>0)
         {
 
-            // When Heng is 0 and Zong is above 0, the float division gives +Infinity and _IF is
+            // When gapY is 0 and gapX is above 0, the float division gives +Infinity and _IF is
             // true. When both are 0 the result is NaN, the comparison fails, and _IF is false.
-            if (Zong / Heng > 1.0f)
+            if (gapX / gapY > 1.0f)
             {
                 _IF = true;
             }
@@ -253,7 +253,7 @@ public class SkillAnimation : MonoBehaviour {
         }
         else
         {
-            if (Zong / Heng > 1.0f)
+            if (gapX / gapY > 1.0f)
             {
                 _IF = true;
             }
@@ -267,7 +267,7 @@ public class SkillAnimation : MonoBehaviour {
 
             if (_IF == false)     //当Y轴比X轴大就旋转为纵向
             {
-                if (v2[1] < v3[1] && ifRotate)
+                if (targetPos[1] < ownPos[1] && ifRotate)
                 {
                     gameObject.transform.eulerAngles = new Vector3(0, 0, 90);
                 }
@@ -282,7 +282,7 @@ public class SkillAnimation : MonoBehaviour {
 
             // Going left does not check ifRotate. It always resets the y angle to 0 and clears
             // IsRight, which later passes the hit direction on to Damage.
-            if (v2[0] < v3[0])     //当往左边走，让主角的脸朝向要放技能的敌人
+            if (targetPos[0] < ownPos[0])     //当往左边走，让主角的脸朝向要放技能的敌人
             {
 
                 gameObject.transform.eulerAngles = new Vector3(gameObject.transform.eulerAngles.x, 0, gameObject.transform.eulerAngles.z);
