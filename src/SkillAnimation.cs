@@ -358,8 +358,7 @@ public class SkillAnimation : MonoBehaviour {
 
                 if (HitEffect.Length!=0)
                 {
-                    int _a=Random.Range(0,HitEffect.Length);
-                    Transform HitEffectOH= Instantiate(HitEffect[_a], other.transform.position, Quaternion.identity);
+                    Instantiate(HitEffect[Random.Range(0,HitEffect.Length)], other.transform.position, Quaternion.identity);
                 }
 
                     // WuQiLeix is passed to Damage. 0 means the attacker has the advantage (half
@@ -402,8 +401,7 @@ public class SkillAnimation : MonoBehaviour {
                                 // damage to 80%.
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -443,8 +441,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -482,8 +479,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -515,8 +511,7 @@ public class SkillAnimation : MonoBehaviour {
                                 // without a shield always takes 120%.
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.5f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -621,8 +616,7 @@ public class SkillAnimation : MonoBehaviour {
 
                 if (HitEffect.Length != 0)
                 {
-                    int _a = Random.Range(0, HitEffect.Length);
-                    Transform HitEffectOH = Instantiate(HitEffect[_a], other.transform.position, Quaternion.identity);
+                    Instantiate(HitEffect[Random.Range(0, HitEffect.Length)], other.transform.position, Quaternion.identity);
                 }
 
                     int WuQiLeix = 2;
@@ -658,8 +652,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -699,8 +692,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -738,8 +730,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.8f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -766,8 +757,7 @@ public class SkillAnimation : MonoBehaviour {
                                 }
                                 if (other.GetComponent<VariableController>().ShiPinLeiXing == "盾")
                                 {
-                                    int oh = Random.Range(0, 100);
-                                    if (oh >= 50)
+                                    if (Random.Range(0, 100) >= 50)
                                     {
                                         CurrentScope = (int)(CurrentScope * 0.5f);
                                         other.GetComponent<PlayerHealth>().TeShuShow(2);
@@ -1061,12 +1051,12 @@ public class SkillAnimation : MonoBehaviour {
     /// </summary>
     public void XiShou()
     {
-        string oh = _absorption;
-        if (oh == "吸血")
+        string absorptionType = _absorption;
+        if (absorptionType == "吸血")
         {
             AttackPlayer.GetComponent<PlayerHealth>().DamageA(CurrentScope* _absorptionProbability / 100, false, false, AttackPlayer);
         }
-        else if (oh == "吸蓝")
+        else if (absorptionType == "吸蓝")
         {
             AttackPlayer.GetComponent<PlayerHealth>().DamageB(CurrentScope* _absorptionProbability / 100, false, false, AttackPlayer);
         }
