@@ -306,12 +306,12 @@ public class VariableController : MonoBehaviour
             // it at the caster and lets it travel toward the tile.
             if (HuoQu.GetComponent<SkillAnimation>().ISAttackWay == 4)
             {
-                Hello = Instantiate(HuoQu, new Vector2(floor1[i].transform.position.x, floor1[i].transform.position.y), Quaternion.identity) as GameObject;
+                Hello = Instantiate(HuoQu, new Vector2(floor1[i].transform.position.x, floor1[i].transform.position.y), Quaternion.identity);
                 Hello.GetComponent<SkillAnimation>().FirePoint = Point;
             }
             else
             {
-                Hello = Instantiate(HuoQu, new Vector2(transform.position.x, transform.position.y), Quaternion.identity) as GameObject;
+                Hello = Instantiate(HuoQu, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
                 Hello.GetComponent<SkillAnimation>().FirePoint = Point;
             }
             Hello.GetComponent<SkillAnimation>().Point = new Vector3(floor1[i].transform.position.x, floor1[i].transform.position.y);
@@ -627,9 +627,8 @@ public class VariableController : MonoBehaviour
             for (int j = 0; j < a; j++)
             {
                 //实例化子弹
-                GameObject H = Instantiate(ScopeRangeGeZi, new Vector2(i * 100 + EnemyGameObject.transform.position.x - ScopeRange[CurrenSkill] * 100,
-                    j * 100 + EnemyGameObject.transform.position.y - y * 100), Quaternion.identity) as GameObject;
-                floor1.Add(H);
+                floor1.Add(Instantiate(ScopeRangeGeZi, new Vector2(i * 100 + EnemyGameObject.transform.position.x - ScopeRange[CurrenSkill] * 100,
+                    j * 100 + EnemyGameObject.transform.position.y - y * 100), Quaternion.identity));
             }
             if (i < ScopeRange[CurrenSkill])
             {
@@ -702,12 +701,10 @@ public class VariableController : MonoBehaviour
                     //射击轨迹
                     Vector3 EnenmyP = FanJiDuiXiang.gameObject.transform.position;
                     Vector3 PlayerP = gameObject.transform.position;
-                    Vector3 n = Vector3.right;
-                    Vector3 b = EnenmyP - PlayerP;
                     // Vector3.Angle is unsigned (0..180), so attackers above and below at the same
                     // offset give the same angle.
-                    float z = Vector3.Angle(n, b);
-                    gameObject.GetComponent<VariableController>().angers = z;//角度
+                    float angle = Vector3.Angle(Vector3.right, EnenmyP - PlayerP);
+                    gameObject.GetComponent<VariableController>().angers = angle;//角度
 
                     //点击
                     gameObject.GetComponent<VariableController>()._CurrrentDianJi = new Vector2(FanJiDuiXiang.transform.position.x, FanJiDuiXiang.transform.position.y);
@@ -776,8 +773,7 @@ public class VariableController : MonoBehaviour
             for (int j = 0; j < a; j++)
             {
                 //实例化子弹
-                GameObject H = Instantiate(AttackFrame, new Vector2(i * 100 + transform.position.x - b * 100, j * 100 + transform.position.y - y * 100), Quaternion.identity) as GameObject;
-                floor1.Add(H);
+                floor1.Add(Instantiate(AttackFrame, new Vector2(i * 100 + transform.position.x - b * 100, j * 100 + transform.position.y - y * 100), Quaternion.identity));
             }
             if (i < b)
             {
