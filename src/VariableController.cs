@@ -276,7 +276,7 @@ public class VariableController : MonoBehaviour
         // This local array hides the floor1 field and holds every "ScopeRangeGeZi" tile in the
         // scene, so one projectile is spawned per tile, whichever unit created it.
         GameObject[] floor1 = GameObject.FindGameObjectsWithTag("ScopeRangeGeZi");
-        GameObject HuoQu = null;
+        GameObject JiNengPrefab = null;
         // A counter-attack always uses skill slot 0 at 95% of its power; for example Scope[0] =
         // 120 gives (int)(114.0) = 114 damage.
         if(ShiFouWeiFanJi&&EnemyGameObject!=null)
@@ -285,10 +285,10 @@ public class VariableController : MonoBehaviour
             CurrentHarm = (int)(Scope[0] * 0.95);
         }
         //获取技能
-        HuoQu = HuoQuJiNeng(SkillTag[CurrenSkill]);
+        JiNengPrefab = HuoQuJiNeng(SkillTag[CurrenSkill]);
         // Both branches set the same point; the choice between attack ways only matters for where
         // the projectile spawns in the loop below.
-        if (HuoQu.GetComponent<SkillAnimation>().ISAttackWay == 4)
+        if (JiNengPrefab.GetComponent<SkillAnimation>().ISAttackWay == 4)
         {
             PointX = transform.position.x;
             PointY = transform.position.y;
@@ -301,30 +301,30 @@ public class VariableController : MonoBehaviour
         for (int i = 0; i < floor1.Length; i++)
         {
             //实例化子弹
-            GameObject Hello;
+            GameObject ZiDan;
             // Attack way 4 spawns the effect directly on each target tile; every other way spawns
             // it at the caster and lets it travel toward the tile.
-            if (HuoQu.GetComponent<SkillAnimation>().ISAttackWay == 4)
+            if (JiNengPrefab.GetComponent<SkillAnimation>().ISAttackWay == 4)
             {
-                Hello = Instantiate(HuoQu, new Vector2(floor1[i].transform.position.x, floor1[i].transform.position.y), Quaternion.identity);
-                Hello.GetComponent<SkillAnimation>().FirePoint = Point;
+                ZiDan = Instantiate(JiNengPrefab, new Vector2(floor1[i].transform.position.x, floor1[i].transform.position.y), Quaternion.identity);
+                ZiDan.GetComponent<SkillAnimation>().FirePoint = Point;
             }
             else
             {
-                Hello = Instantiate(HuoQu, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
-                Hello.GetComponent<SkillAnimation>().FirePoint = Point;
+                ZiDan = Instantiate(JiNengPrefab, new Vector2(transform.position.x, transform.position.y), Quaternion.identity);
+                ZiDan.GetComponent<SkillAnimation>().FirePoint = Point;
             }
-            Hello.GetComponent<SkillAnimation>().Point = new Vector3(floor1[i].transform.position.x, floor1[i].transform.position.y);
+            ZiDan.GetComponent<SkillAnimation>().Point = new Vector3(floor1[i].transform.position.x, floor1[i].transform.position.y);
             // FanJi is set to true on a normal attack and false on a counter-attack, so this flag
             // appears to control whether the hit may trigger a counter in return and keeps
             // counters from chaining.
             if (!ShiFouWeiFanJi)
             {
-                Hello.GetComponent<SkillAnimation>().FanJi = true;
+                ZiDan.GetComponent<SkillAnimation>().FanJi = true;
             }
             else
             {
-                Hello.GetComponent<SkillAnimation>().FanJi = false;
+                ZiDan.GetComponent<SkillAnimation>().FanJi = false;
             }
             // Units tagged neither "Player" nor "Enemy" keep the IFF left by their previous
             // attack, which starts at 1.
@@ -336,14 +336,14 @@ public class VariableController : MonoBehaviour
             {
                 IFF = 2;
             }
-            Hello.GetComponent<SkillAnimation>().AttackPlayer = gameObject;
-            Hello.GetComponent<SkillAnimation>().P = IFF;
+            ZiDan.GetComponent<SkillAnimation>().AttackPlayer = gameObject;
+            ZiDan.GetComponent<SkillAnimation>().P = IFF;
             //改变技能威力
-            Hello.GetComponent<SkillAnimation>().Scope = CurrentHarm;
+            ZiDan.GetComponent<SkillAnimation>().Scope = CurrentHarm;
             // The projectile adds the caster's speed to its own CS, so a prefab's base speed is
             // increased, not replaced.
-            Hello.GetComponent<SkillAnimation>().CS +=CS;
-            Hello.GetComponent<SkillAnimation>().BulletAction();
+            ZiDan.GetComponent<SkillAnimation>().CS +=CS;
+            ZiDan.GetComponent<SkillAnimation>().BulletAction();
         }
         // Clean-up runs only after every projectile has been launched, because the loop reads
         // positions from the tiles it then destroys.
@@ -357,17 +357,17 @@ public class VariableController : MonoBehaviour
     {
         // Missing PlayerPrefs keys return "", which counts as no weapon and shows the "WuQi/Null"
         // sprite.
-        string WuQi = PlayerPrefs.GetString("Equip_" + Equiptag); Sprite Hell = null;
+        string WuQi = PlayerPrefs.GetString("Equip_" + Equiptag); Sprite TuPian = null;
         //兵书
         if(PlayerPrefs.GetString(Equiptag + "_TYPE")!= "兵书")
         {
             //武器判断
             if (WuQi != "")
             {
-                Hell = Resources.Load("WuQi/" + WuQi, typeof(Sprite)) as Sprite;
-                if (Hell != null)
+                TuPian = Resources.Load("WuQi/" + WuQi, typeof(Sprite)) as Sprite;
+                if (TuPian != null)
                 {
-                    WuQiGameObject.GetComponent<SpriteRenderer>().sprite = Hell;
+                    WuQiGameObject.GetComponent<SpriteRenderer>().sprite = TuPian;
                 }
                 else
                 {
@@ -425,11 +425,11 @@ public class VariableController : MonoBehaviour
         {
             if (WuPin != "")
             {
-                Hell = Resources.Load("WuQi/" + WuPin, typeof(Sprite)) as Sprite;
-                if (Hell != null)
+                TuPian = Resources.Load("WuQi/" + WuPin, typeof(Sprite)) as Sprite;
+                if (TuPian != null)
                 {
                     DunTuBiao.SetActive(true);
-                    DunTuBiao.GetComponent<SpriteRenderer>().sprite = Hell;
+                    DunTuBiao.GetComponent<SpriteRenderer>().sprite = TuPian;
                     DunTuBiao.GetComponent<SpriteRenderer>().sortingOrder = 5;
                 }
             }
@@ -617,14 +617,14 @@ public class VariableController : MonoBehaviour
         Player = GameObject.FindGameObjectsWithTag("Player");
         Enemy = GameObject.FindGameObjectsWithTag("Enemy");
         //生成今晚的攻击范围
-        int a = 1;
+        int columnHeight = 1;
         int y = 0;
         // This builds a diamond of tiles with radius ScopeRange around the target, 100 units per
-        // tile: column i holds a tiles starting y rows below the centre. For example radius 1
+        // tile: column i holds columnHeight tiles starting y rows below the centre. For example radius 1
         // gives columns of 1, 3 and 1 tiles, 5 in all.
         for (int i = 0; i < ScopeRange[CurrenSkill] * 2 + 1; i++)
         {
-            for (int j = 0; j < a; j++)
+            for (int j = 0; j < columnHeight; j++)
             {
                 //实例化子弹
                 floor1.Add(Instantiate(ScopeRangeGeZi, new Vector2(i * 100 + EnemyGameObject.transform.position.x - ScopeRange[CurrenSkill] * 100,
@@ -633,12 +633,12 @@ public class VariableController : MonoBehaviour
             if (i < ScopeRange[CurrenSkill])
             {
                 y++;
-                a = a + 2;
+                columnHeight = columnHeight + 2;
             }
             else
             {
                 y--;
-                a = a - 2;
+                columnHeight = columnHeight - 2;
             }
         }
     }
@@ -679,12 +679,12 @@ public class VariableController : MonoBehaviour
             // A counter happens only when the attacker's position lies exactly on one of this
             // unit's attack-range tiles. The loop breaks on the first match, so at most one
             // counter is performed.
-            foreach (GameObject Hello in floor1)
+            foreach (GameObject GeZi in floor1)
             {
-                if (FanJiDuiXiang.transform.position == Hello.transform.position)
+                if (FanJiDuiXiang.transform.position == GeZi.transform.position)
                 {
                     //反击范围位置格子生成
-                    Instantiate(ScopeRangeGeZi, new Vector2(Hello.transform.position.x, Hello.transform.position.y), Quaternion.identity);
+                    Instantiate(ScopeRangeGeZi, new Vector2(GeZi.transform.position.x, GeZi.transform.position.y), Quaternion.identity);
                     //体型扭转
                     Vector2 PlayerJiL = gameObject.transform.position;
                     Vector2 EnemyJiL = FanJiDuiXiang.transform.position;
@@ -765,25 +765,25 @@ public class VariableController : MonoBehaviour
 
         // Same diamond as CreatShangHaiFanWei, but centred on this unit and sized by slot 0's
         // attack range, the slot counter-attacks use.
-        int b = AttackRange[0];
-        int a = 1;
+        int range = AttackRange[0];
+        int columnHeight = 1;
         int y = 0;
-        for (int i = 0; i < b * 2 + 1; i++)
+        for (int i = 0; i < range * 2 + 1; i++)
         {
-            for (int j = 0; j < a; j++)
+            for (int j = 0; j < columnHeight; j++)
             {
                 //实例化子弹
-                floor1.Add(Instantiate(AttackFrame, new Vector2(i * 100 + transform.position.x - b * 100, j * 100 + transform.position.y - y * 100), Quaternion.identity));
+                floor1.Add(Instantiate(AttackFrame, new Vector2(i * 100 + transform.position.x - range * 100, j * 100 + transform.position.y - y * 100), Quaternion.identity));
             }
-            if (i < b)
+            if (i < range)
             {
                 y++;
-                a = a + 2;
+                columnHeight = columnHeight + 2;
             }
             else
             {
                 y--;
-                a = a - 2;
+                columnHeight = columnHeight - 2;
             }
         }
     }
@@ -1099,9 +1099,9 @@ public class VariableController : MonoBehaviour
     public void ScopeRangeGeZiDestory()
     {
         GameObject[] floor1 = GameObject.FindGameObjectsWithTag("ScopeRangeGeZi");
-        foreach (GameObject Hello in floor1)
+        foreach (GameObject GeZi in floor1)
         {
-            Destroy(Hello);
+            Destroy(GeZi);
         }
     }
     //攻击音效
