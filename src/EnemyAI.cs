@@ -272,7 +272,7 @@ public class EnemyAI : MonoBehaviour
 		// Locomotivity rounds then grows the area by one 100-unit step in all four directions.
 		// This only works if the GeZi prefab carries the "MoveGeZi" tag, since every round finds
 		// its tiles by that tag.
-		CurrentLocation = (Vector2)CurrentRole.transform.position;
+		CurrentLocation = CurrentRole.transform.position;
 
 		//阻挡扩展的对方角色
 		GameObject[] enemyTags; 
@@ -300,7 +300,7 @@ public class EnemyAI : MonoBehaviour
 
 
 		// 生成出现目前角色的位置
-		GameObject res = (GameObject)Instantiate (GeZi, new Vector2 (CurrentRole.transform.position.x, CurrentRole.transform.position.y), Quaternion.identity);
+		GameObject res = Instantiate (GeZi, new Vector2 (CurrentRole.transform.position.x, CurrentRole.transform.position.y), Quaternion.identity);
 		floor1.Add (res);
 
 		// Each round re-queries the tag, so tiles spawned in this round are expanded only in the
@@ -423,14 +423,14 @@ public class EnemyAI : MonoBehaviour
 				//判定是否往上走
 				if (isTu && item.transform.position.y + 100 < mapH*100) {
 
-					res = (GameObject)Instantiate (GeZi, new Vector2 (item.transform.position.x, item.transform.position.y + 100), Quaternion.identity);
+					res = Instantiate (GeZi, new Vector2 (item.transform.position.x, item.transform.position.y + 100), Quaternion.identity);
 					floor1.Add (res);
 
 		
 				}
 				//判定是否往下走
 				if (isXia && item.transform.position.y - 100 >= 0) {
-					res = (GameObject)Instantiate (GeZi, new Vector2 (item.transform.position.x, item.transform.position.y - 100), Quaternion.identity);
+					res = Instantiate (GeZi, new Vector2 (item.transform.position.x, item.transform.position.y - 100), Quaternion.identity);
 					floor1.Add (res);
 
 			
@@ -438,7 +438,7 @@ public class EnemyAI : MonoBehaviour
 					
 				//判定是否往左走
 				if (isZuo && item.transform.position.x - 100 >= 0) {
-					res = (GameObject)Instantiate (GeZi, new Vector2 (item.transform.position.x - 100, item.transform.position.y), Quaternion.identity);
+					res = Instantiate (GeZi, new Vector2 (item.transform.position.x - 100, item.transform.position.y), Quaternion.identity);
 					floor1.Add (res);
 
 		
@@ -446,7 +446,7 @@ public class EnemyAI : MonoBehaviour
 				}
 				//判定是否往右走
 				if (isYou && item.transform.position.x +100 < mapW*100) {
-					res = (GameObject)Instantiate (GeZi, new Vector2 (item.transform.position.x + 100, item.transform.position.y), Quaternion.identity);
+					res = Instantiate (GeZi, new Vector2 (item.transform.position.x + 100, item.transform.position.y), Quaternion.identity);
 					floor1.Add (res);
 
 				}
@@ -683,8 +683,8 @@ void Moving ()
 	GameObject roal = CurrentRole.GetComponent<VariableController> ().Roal;
 
 	if (!CurrentRole.GetComponent<VariableController> ().IfFangYuTa) {
-		Vector2 begin = (Vector2)CurrentRole.transform.position;
-		Vector2 end = (Vector2)CurrenGeZi.transform.position;
+		Vector2 begin = CurrentRole.transform.position;
+		Vector2 end = CurrenGeZi.transform.position;
 		float distance = Vector2.Distance (begin, end);
 		// A target to the right gives y rotation 0, otherwise 180. Equal x counts as the second
 		// case.
@@ -726,9 +726,9 @@ public void Navigations (GameObject ZhongDianPoint)
 
 	GameObject[] MoveGeZi = GameObject.FindGameObjectsWithTag ("MoveGeZi");
 	//目标ZhongDianPoint
-	Vector2 targetTest = (Vector2)ZhongDianPoint.transform.position;
+	Vector2 targetTest = ZhongDianPoint.transform.position;
 	//获取本体位置
-	Vector2 executorPlace = (Vector2)CurrentRole.transform.position;
+	Vector2 executorPlace = CurrentRole.transform.position;
 
 	//存储路径的点
 	Pos = new Vector3[Locomotivity*2];
@@ -979,8 +979,7 @@ void RangeE ()
 		int moveX = 0;
 		for (int n = 0; n < StrikingDistance * 2 + 1; n++) {
 			for (int m = 0; m < i; m++) {
-				GameObject res = (GameObject)Instantiate (AttackFrame, new Vector2 (n * 100 + CurrentRole.transform.position.x - StrikingDistance * 100, m * 100 + CurrentRole.transform.position.y - moveX * 100), Quaternion.identity);
-				floor1.Add (res);
+				floor1.Add (Instantiate (AttackFrame, new Vector2 (n * 100 + CurrentRole.transform.position.x - StrikingDistance * 100, m * 100 + CurrentRole.transform.position.y - moveX * 100), Quaternion.identity));
 			}
 			if (n < StrikingDistance) {
 				moveX++;
@@ -1140,8 +1139,8 @@ void JiNengZhiXing(){
 		GetComponent<MoveController>().InformationShowUpdate(CurrentRole);
 		//朝向目标
 		if (!varr.IfFangYuTa) {
-			Vector2 begin = (Vector2)CurrentRole.transform.position;
-			Vector2 end = (Vector2)CurrentEnemy.transform.position;
+			Vector2 begin = CurrentRole.transform.position;
+			Vector2 end = CurrentEnemy.transform.position;
 			float distance = Vector2.Distance (begin, end);
 
 			if (begin [0] < end [0]) {
@@ -1154,11 +1153,9 @@ void JiNengZhiXing(){
 		Vector3 NpcT = CurrentEnemy.gameObject.transform.position;
 		Vector3 TargetT = CurrentRole.transform.position;
 		Vector3 direc = Vector3.right;
-		Vector3 GetV = NpcT - TargetT;
 		// Vector3.Angle is unsigned, so the value lies between 0 and 180 and does not tell up from
 		// down.
-		float angerf = Vector3.Angle (direc, GetV);
-		varr.angers=angerf;
+		varr.angers=Vector3.Angle (direc, NpcT - TargetT);
 
 		varr._CurrrentDianJi = new Vector2 (CurrentEnemy.gameObject.transform.position.x, CurrentEnemy.gameObject.transform.position.y);
 
