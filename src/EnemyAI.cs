@@ -62,7 +62,7 @@ public class EnemyAI : MonoBehaviour
 
 	public float mapW = 1100;
 	public float mapH = 200;
-	GameObject roal;
+	GameObject mainManager;
 
 
 	//摄像机
@@ -89,7 +89,7 @@ public class EnemyAI : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		roal = GameObject.Find ("MainManagerContrller");
+		mainManager = GameObject.Find ("MainManagerContrller");
 		audio = GetComponent<AudioSource> ();
 
 	}
@@ -116,7 +116,7 @@ public class EnemyAI : MonoBehaviour
 		// No units to act means the turn is handed over at once. On the enemy pass this also flips
 		// PorEStart to true, so the next pass drives the player side.
 		if (Role.Length!=0) {
-			enemyHeros = roal.GetComponent<MainManagerController> ().EGeneral;
+			enemyHeros = mainManager.GetComponent<MainManagerController> ().EGeneral;
 
 			DestroyFrame ();
 
@@ -483,7 +483,7 @@ public class EnemyAI : MonoBehaviour
 void RecentlyDistanceCotroller ()
 {
 	//用于找到最近的角色
-	float cmb = Mathf.Infinity;
+	float nearestDistance = Mathf.Infinity;
 	//当前角色与行动角色的距离
 	float currentMinDisace;
 	float minHPrate = 1;
@@ -542,8 +542,8 @@ void RecentlyDistanceCotroller ()
 			//Vector2.Distance(位置1，位置2)返回两个坐标的距离
 			currentMinDisace = Vector2.Distance (item.transform.position, CurrentRole.transform.position);
 
-			if (currentMinDisace < cmb) {
-				cmb = currentMinDisace;
+			if (currentMinDisace < nearestDistance) {
+				nearestDistance = currentMinDisace;
 				//设置最小的距离的角色为攻击对象
 				CurrentEnemy = item;
 			}
@@ -568,9 +568,9 @@ public void RecentlyGeZiCotroller ()
 		//寻找距离对方角色最近格子
 		if (MoveGeZi.Length > 1) {
 
-			float minDistance = 0;
+			float farthestDistance = 0;
 			//最小的距离和当前的角色的距离
-			float cmb = Mathf.Infinity;
+			float nearestDistance = Mathf.Infinity;
 			//用于显示挨着最近距离的格子
 			float currentMinDisace;
 			//是否与目标保持最远攻击距离
@@ -595,15 +595,15 @@ public void RecentlyGeZiCotroller ()
 				if (item.GetComponent<BoxCollider2D> ().enabled) {
 					currentMinDisace = Vector2.Distance (item.transform.position, CurrentEnemy.transform.position);
 					if (isMaxDistance) {
-						if (currentMinDisace <= (CurrentAttackRange - 1)*100 && currentMinDisace > minDistance) {
+						if (currentMinDisace <= (CurrentAttackRange - 1)*100 && currentMinDisace > farthestDistance) {
 
-							minDistance = currentMinDisace;
+							farthestDistance = currentMinDisace;
 							//设置最小的距离的格子为目标格子
 							CurrenGeZi = item;
 							shiFouYiDong = true;
 						}
-					} else if (currentMinDisace <= cmb) {
-						cmb = currentMinDisace;
+					} else if (currentMinDisace <= nearestDistance) {
+						nearestDistance = currentMinDisace;
 						//设置最小的距离的格子为目标格子
 						CurrenGeZi = item;
 					}
@@ -619,8 +619,8 @@ public void RecentlyGeZiCotroller ()
 					foreach (GameObject item in MoveGeZi) {
 						if (item.GetComponent<BoxCollider2D> ().enabled) {
 							currentMinDisace = Vector2.Distance (item.transform.position, CurrentEnemy.transform.position);
-							if ( currentMinDisace <= cmb) {
-								cmb = currentMinDisace;
+							if ( currentMinDisace <= nearestDistance) {
+								nearestDistance = currentMinDisace;
 								//设置最小的距离的格子为目标格子
 								CurrenGeZi = item;
 							}
@@ -715,7 +715,7 @@ public void ShiYongDaoJu (PlayerHealth roleHealth)
 	roleHealth.DamageA (150);
 
 
-	roal.GetComponent<MainManagerController> ()._BoBao ("使用了小瓶红药水!","white",1);
+	mainManager.GetComponent<MainManagerController> ()._BoBao ("使用了小瓶红药水!","white",1);
 }
 //		//寻路算法目前控制
 public void Navigations (GameObject ZhongDianPoint)
@@ -853,13 +853,13 @@ public void Navigations (GameObject ZhongDianPoint)
 			}
 			for (int j = 0; j < OpenList.Count; j++) {
 				//计算开启列表中的点到目标点与到当前点的距离之和，取最小者
-				float value = Vector2.Distance (OpenList [j], targetTest);
+				float distanceToTarget = Vector2.Distance (OpenList [j], targetTest);
 
-				float currentMinDistance2;
+				float distanceToCurrent;
 
-				currentMinDistance2 = Vector2.Distance (OpenList [j], executorPlace);
+				distanceToCurrent = Vector2.Distance (OpenList [j], executorPlace);
 
-				float totalDistance = value + currentMinDistance2;
+				float totalDistance = distanceToTarget + distanceToCurrent;
 			
 
 			
@@ -902,7 +902,7 @@ void moveE ()
 
 
 	if (CurrentRole != null) {
-		roal.GetComponent<MainManagerController> ().ChiXuHitUpdata (CurrentRole);
+		mainManager.GetComponent<MainManagerController> ().ChiXuHitUpdata (CurrentRole);
 
 		// Units whose tag was changed to "Untagged", and units with no HP left, end their action
 		// and pass the turn after 0.2 s.
@@ -973,20 +973,20 @@ void RangeE ()
 		CurrentRole.GetComponent<VariableController> ().IsFire = false;
 
 		// This builds a diamond of radius StrikingDistance around the unit, column by column. For
-		// radius 2, the column heights are 1, 3, 5, 3, 1, giving 13 tiles in all (2d²+2d+1). moveX
+		// radius 2, the column heights are 1, 3, 5, 3, 1, giving 13 tiles in all (2d²+2d+1). moveY
 		// lowers each column's start so that every column stays centred.
-		int i = 1;
-		int moveX = 0;
+		int columnHeight = 1;
+		int moveY = 0;
 		for (int n = 0; n < StrikingDistance * 2 + 1; n++) {
-			for (int m = 0; m < i; m++) {
-				floor1.Add (Instantiate (AttackFrame, new Vector2 (n * 100 + CurrentRole.transform.position.x - StrikingDistance * 100, m * 100 + CurrentRole.transform.position.y - moveX * 100), Quaternion.identity));
+			for (int m = 0; m < columnHeight; m++) {
+				floor1.Add (Instantiate (AttackFrame, new Vector2 (n * 100 + CurrentRole.transform.position.x - StrikingDistance * 100, m * 100 + CurrentRole.transform.position.y - moveY * 100), Quaternion.identity));
 			}
 			if (n < StrikingDistance) {
-				moveX++;
-				i += 2;
+				moveY++;
+				columnHeight += 2;
 			} else {
-				moveX--;
-				i -= 2;
+				moveY--;
+				columnHeight -= 2;
 
 			}
 		}
@@ -1063,15 +1063,15 @@ void RecentlyEnemyControlle ()
 	//筛选出在攻击格子上的角色
 	List<GameObject> listEnemy = new List<GameObject> ();
 	// Only living units standing exactly on an attack tile are considered.
-	foreach (GameObject g1 in AttackGeZi) {
-		foreach (GameObject g2 in Roal) {
+	foreach (GameObject geZi in AttackGeZi) {
+		foreach (GameObject target in Roal) {
 
 			//计算出距离
-			float currentMinDisace = Vector2.Distance (g2.gameObject.transform.position, CurrentRole.transform.position);
+			float currentMinDisace = Vector2.Distance (target.gameObject.transform.position, CurrentRole.transform.position);
 			//获取范围内的角色
-			if (g2.GetComponent<PlayerHealth> ().CurrentHp > 0 && g2.transform.position== g1.transform.position) {
-				CurrentEnemy = g2;
-				listEnemy.Add (g2);
+			if (target.GetComponent<PlayerHealth> ().CurrentHp > 0 && target.transform.position== geZi.transform.position) {
+				CurrentEnemy = target;
+				listEnemy.Add (target);
 			}
 		}
 
@@ -1151,11 +1151,11 @@ void JiNengZhiXing(){
 		}
 
 		Vector3 NpcT = CurrentEnemy.gameObject.transform.position;
-		Vector3 TargetT = CurrentRole.transform.position;
+		Vector3 RoleT = CurrentRole.transform.position;
 		Vector3 direc = Vector3.right;
 		// Vector3.Angle is unsigned, so the value lies between 0 and 180 and does not tell up from
 		// down.
-		varr.angers=Vector3.Angle (direc, NpcT - TargetT);
+		varr.angers=Vector3.Angle (direc, NpcT - RoleT);
 
 		varr._CurrrentDianJi = new Vector2 (CurrentEnemy.gameObject.transform.position.x, CurrentEnemy.gameObject.transform.position.y);
 
