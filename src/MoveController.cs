@@ -452,9 +452,9 @@ public class MoveController : MonoBehaviour {
                                 // The sound is skipped when the unit has no clips or the picked
                                 // entry is empty.
                                 if (LastAudio.Length != 0) {
-                                    var Random = UnityEngine.Random.Range(0, LastAudio.Length);
-                                    if (LastAudio[Random] != null) {
-                                        audio.clip = LastAudio[Random];
+                                    var index = UnityEngine.Random.Range(0, LastAudio.Length);
+                                    if (LastAudio[index] != null) {
+                                        audio.clip = LastAudio[index];
                                         audio.Play();
                                     }
                                 }
@@ -548,7 +548,7 @@ public class MoveController : MonoBehaviour {
 
                     //攻击格子隐藏技能介绍界面
                     SkillsIntroduceInterface_Exit();
-                    var ike = CurrentPlayer.GetComponent<VariableController>().Roal;
+                    var attackerRole = CurrentPlayer.GetComponent<VariableController>().Roal;
                     // 找到当前玩家物体
                     var roleTransform = (Vector2)CurrentPlayer.transform.position;
                     var pointTransform = (Vector2)hit2.collider.transform.position;
@@ -556,10 +556,10 @@ public class MoveController : MonoBehaviour {
                     if (hit2.collider.gameObject.transform.position.x !=
                         CurrentPlayer.transform.position.x)
                         if (roleTransform[0] < pointTransform[0])
-                            ike.transform.eulerAngles = new Vector3(CurrentPlayer.transform.eulerAngles.x,
+                            attackerRole.transform.eulerAngles = new Vector3(CurrentPlayer.transform.eulerAngles.x,
                                 0, CurrentPlayer.transform.eulerAngles.z);
                         else
-                            ike.transform.eulerAngles = new Vector3(CurrentPlayer.transform.eulerAngles.x,
+                            attackerRole.transform.eulerAngles = new Vector3(CurrentPlayer.transform.eulerAngles.x,
                                 180, CurrentPlayer.transform.eulerAngles.z);
 
                     // 处于攻击状态
@@ -578,12 +578,12 @@ public class MoveController : MonoBehaviour {
 
                         // Every VariableController sharing the clicked tile's exact position has
                         // its info shown. This is how the unit under the attack tile is found.
-                        var PlayerRoal = FindObjectsOfType<VariableController>();
-                        foreach (var VARI in PlayerRoal)
-                            if (VARI.transform.position == hit2.collider.transform.position) {
-                                var variableController = VARI.gameObject;
-                                RoleImageShowUpdate(variableController, true); //改变界面信息
-                                InformationShowUpdate(variableController);
+                        var variableControllers = FindObjectsOfType<VariableController>();
+                        foreach (var variableController in variableControllers)
+                            if (variableController.transform.position == hit2.collider.transform.position) {
+                                var role = variableController.gameObject;
+                                RoleImageShowUpdate(role, true); //改变界面信息
+                                InformationShowUpdate(role);
                             }
 
                         // 效果和攻击伤害判定
@@ -1057,11 +1057,11 @@ public class MoveController : MonoBehaviour {
                     var g = Vector2.Distance(OpenList[W], targetPoint);
                     float h;
                     // H为当前节点到起点或上一个路径点的距离，取F最小的点作为下一个路径点
-                    var ha = (Vector2)FirstGameObject.transform.position;
+                    var startPosition = (Vector2)FirstGameObject.transform.position;
                     // Pos[i - 1] exists only from the second step on, so the first step must
                     // measure h from the unit's starting position.
                     if (i == 0)
-                        h = Vector2.Distance(OpenList[W], ha); //当前节点到起点之间的距离
+                        h = Vector2.Distance(OpenList[W], startPosition); //当前节点到起点之间的距离
                     else
                         h = Vector2.Distance(OpenList[W], Pos[i - 1]);
 
@@ -1405,7 +1405,7 @@ public class MoveController : MonoBehaviour {
     /// </summary>
     public void ScopeRangeGeZiDestory() {
         var ScopeRangeGeZi = GameObject.FindGameObjectsWithTag("ScopeRangeGeZi");
-        foreach (var geza in ScopeRangeGeZi) Destroy(geza);
+        foreach (var geZi in ScopeRangeGeZi) Destroy(geZi);
     }
 
     /// <summary>
@@ -1417,7 +1417,7 @@ public class MoveController : MonoBehaviour {
         RoleImage.transform.position = CurrentShow.transform.position;
         RoleImage.SetActive(Show);
         // This needs VariableController and PlayerHealth on the shown object.
-        var a = CurrentShow.GetComponent<VariableController>();
+        var variableController = CurrentShow.GetComponent<VariableController>();
 
         // Player names are shown in green, everything else in red.
         if (CurrentShow.tag == "Player") {
@@ -1430,7 +1430,7 @@ public class MoveController : MonoBehaviour {
             _RoleImageName.text = CurrentShow.GetComponent<VariableController>().NameShow;
         }
 
-        _RoleImageLv.text = a.LV + "";
+        _RoleImageLv.text = variableController.LV + "";
         _RoleImageHp.text = CurrentShow.GetComponent<PlayerHealth>().CurrentHp + "/" +
                             CurrentShow.GetComponent<PlayerHealth>().MaxHp;
         _RoleImageMp.text = CurrentShow.GetComponent<PlayerHealth>().CurrentMp + "/" +
@@ -1444,17 +1444,17 @@ public class MoveController : MonoBehaviour {
     public void InformationShowUpdate(GameObject CurrentShow) {
         if (CurrentShow != null) {
             ShowImage.SetActive(true);
-            var a = CurrentShow.GetComponent<VariableController>();
+            var variableController = CurrentShow.GetComponent<VariableController>();
             //人物状态
-            _name.text = a.NameShow;
-            _property[0].text = a.ATK + ""; // 攻击
-            _property[1].text = a.INT + ""; // 智力
-            _property[2].text = a.DEF + ""; // 防御
-            _property[3].text = a.MAC + ""; // 魔防
-            _property[4].text = a.CS + "%"; // 暴击
-            _property[5].text = a.Locomoyivity + ""; // 移动
-            _property[6].text = "" + StateUpdateShow(a._state); //状态
-            _property[7].text = "Exp:" + a.EXP + "/" + a.NEXTEXP; //Exp
+            _name.text = variableController.NameShow;
+            _property[0].text = variableController.ATK + ""; // 攻击
+            _property[1].text = variableController.INT + ""; // 智力
+            _property[2].text = variableController.DEF + ""; // 防御
+            _property[3].text = variableController.MAC + ""; // 魔防
+            _property[4].text = variableController.CS + "%"; // 暴击
+            _property[5].text = variableController.Locomoyivity + ""; // 移动
+            _property[6].text = "" + StateUpdateShow(variableController._state); //状态
+            _property[7].text = "Exp:" + variableController.EXP + "/" + variableController.NEXTEXP; //Exp
 
             // These values are kept as floats so the slider division below is not integer
             // division. For example, 30 out of 120 HP gives 0.25.
@@ -1463,12 +1463,12 @@ public class MoveController : MonoBehaviour {
             _property[8].text = (int)hpmpFloat[0] + "/" + CurrentShow.GetComponent<PlayerHealth>().MaxHp; //血量
             _property[9].text = (int)hpmpFloat[1] + "/" +
                                 CurrentShow.GetComponent<PlayerHealth>().MaxMp; //魔法
-            _property[10].text = a.Pro;
-            _property[11].text = a.BeiDongSkill_1_Text + " " + a.BeiDongSkill_2_Text + " " +
-                                 a.BeiDongSkill_3_Text + " " + a.BeiDongSkill_4_Text;
-            _property[12].text = a.LV + "";
-            _property[13].text = a.WeaponName + " +" + a.WeaponQiangHua + "\r\n" + a.BodyName + " +" +
-                                 a.BodyQiangHua + "\r\n" + a.AccessoriesName + " +" + a.AccessoriesQiangHua;
+            _property[10].text = variableController.Pro;
+            _property[11].text = variableController.BeiDongSkill_1_Text + " " + variableController.BeiDongSkill_2_Text + " " +
+                                 variableController.BeiDongSkill_3_Text + " " + variableController.BeiDongSkill_4_Text;
+            _property[12].text = variableController.LV + "";
+            _property[13].text = variableController.WeaponName + " +" + variableController.WeaponQiangHua + "\r\n" + variableController.BodyName + " +" +
+                                 variableController.BodyQiangHua + "\r\n" + variableController.AccessoriesName + " +" + variableController.AccessoriesQiangHua;
             //滑块值
             XiaFangHPMPSlider[0].value = hpmpFloat[0] / CurrentShow.GetComponent<PlayerHealth>().MaxHp;
             XiaFangHPMPSlider[1].value = hpmpFloat[1] / CurrentShow.GetComponent<PlayerHealth>().MaxMp;
@@ -1477,7 +1477,7 @@ public class MoveController : MonoBehaviour {
                 WEAPON.SetActive(false); //下方武器类型关闭
 
 
-            var WeaponName = PlayerPrefs.GetString(a.NameTag + "_WeaponType"); //下方武器类型
+            var WeaponName = PlayerPrefs.GetString(variableController.NameTag + "_WeaponType"); //下方武器类型
             switch (WeaponName) {
                 case "剑":
                     WuQiTuBiao[0].SetActive(true);
@@ -1511,7 +1511,7 @@ public class MoveController : MonoBehaviour {
             }
 
             //更新角色图标
-            var sprite = Resources.Load("TouXiang/" + a.TouXiangName, typeof(Sprite)) as Sprite;
+            var sprite = Resources.Load("TouXiang/" + variableController.TouXiangName, typeof(Sprite)) as Sprite;
             if (sprite != null)
                 XiaFangTouXiang.GetComponent<Image>().sprite = sprite;
             else {
@@ -2592,21 +2592,21 @@ public class MoveController : MonoBehaviour {
     /// 战斗胜利后删除所有敌人
     /// </summary>
     public void DeleteEnemy() {
-        var winderenputs = GameObject.FindGameObjectsWithTag("Enemy");
+        var enemies = GameObject.FindGameObjectsWithTag("Enemy");
         // The very large damage makes sure every enemy dies however much HP it has.
-        foreach (var renPut in winderenputs) renPut.GetComponent<PlayerHealth>().Damage(99999,false,true);
+        foreach (var enemy in enemies) enemy.GetComponent<PlayerHealth>().Damage(99999,false,true);
     }
 
     /// <summary>
     /// 角色选择后重置控制
     /// </summary>
     public void ResetKongZhi() {
-        var winderenputs = GameObject.FindGameObjectsWithTag("Player");
-        foreach (var renPut in winderenputs) {
-            renPut.GetComponent<VariableController>().IsFire = false;
-            renPut.GetComponent<VariableController>().IsMove = true;
-            renPut.GetComponent<VariableController>().XingDongTuBiao[0].SetActive(true);
-            renPut.GetComponent<VariableController>().XingDongTuBiao[1].SetActive(false);
+        var players = GameObject.FindGameObjectsWithTag("Player");
+        foreach (var player in players) {
+            player.GetComponent<VariableController>().IsFire = false;
+            player.GetComponent<VariableController>().IsMove = true;
+            player.GetComponent<VariableController>().XingDongTuBiao[0].SetActive(true);
+            player.GetComponent<VariableController>().XingDongTuBiao[1].SetActive(false);
         }
     }
 
