@@ -702,7 +702,7 @@ public class MoveController : MonoBehaviour {
                     audio.PlayOneShot(otherClip[3], 0.5f);
                     Anim = CurrentPlayer.GetComponent<VariableController>().Roal.GetComponent<Animator>();
                     // A unit in animation state 2 is left alone. All other states return to idle.
-                    if (Anim.GetInteger("state") != 2) {
+                    if (Anim.GetInteger("state") != SetState.RUN) {
                         Anim.SetInteger("state", SetState.IDLE);
                     }
 
