@@ -12,11 +12,11 @@ public class ChiXuHit : MonoBehaviour {
     public int CurrentScope;
 
     public void HitStart(GameObject[] Role) {
-        foreach (var key in Role) {
+        foreach (var role in Role) {
             // Only targets on exactly this position are hit; any offset misses.
-            if (key.transform.position == transform.position) {
-                IsRight = key.GetComponent<VariableController>().Roal.transform.rotation.y != 0;
-                key.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
+            if (role.transform.position == transform.position) {
+                IsRight = role.GetComponent<VariableController>().Roal.transform.rotation.y != 0;
+                role.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
             }
         }
         // Each call uses up one tick even when nothing was hit, and the object goes at zero.
@@ -28,15 +28,15 @@ public class ChiXuHit : MonoBehaviour {
 
 
     public void HitStart(VariableController[] Role) {
-        foreach (var key in Role) {
-            if (key.transform.position == transform.position) {
-                IsRight = key.Roal.transform.rotation.y != 0;
+        foreach (var role in Role) {
+            if (role.transform.position == transform.position) {
+                IsRight = role.Roal.transform.rotation.y != 0;
                 // Scene objects always take a flat 10 instead of CurrentScope.
-                if (key.tag == "SceneObject") {
-                   key.GetComponent<PlayerHealth>().Damage(10, false, IsRight);
+                if (role.tag == "SceneObject") {
+                   role.GetComponent<PlayerHealth>().Damage(10, false, IsRight);
                 }
                 else {
-                    key.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
+                    role.GetComponent<PlayerHealth>().Damage(CurrentScope, false, IsRight);
 
                 }
             }
