@@ -1104,8 +1104,7 @@ public class SkillAnimation : MonoBehaviour {
     void DelateObject(Transform point)
     {
 
-        int _diceSix = Random.Range(0, 100);
-        if (_diceSix >50)
+        if (Random.Range(0, 100) >50)
         {
             if (ChiXuHitObject != null)
             {
