@@ -447,14 +447,14 @@ public class MoveController : MonoBehaviour {
                             // 玩家可以移动
                             if (YiDong) {
                                 // 点击移动时产生移动音效
-                                var LastAudio =
+                                var roleSounds =
                                     hit2.collider.gameObject.GetComponent<VariableController>().RoleSound;
                                 // The sound is skipped when the unit has no clips or the picked
                                 // entry is empty.
-                                if (LastAudio.Length != 0) {
-                                    var index = UnityEngine.Random.Range(0, LastAudio.Length);
-                                    if (LastAudio[index] != null) {
-                                        audio.clip = LastAudio[index];
+                                if (roleSounds.Length != 0) {
+                                    var index = UnityEngine.Random.Range(0, roleSounds.Length);
+                                    if (roleSounds[index] != null) {
+                                        audio.clip = roleSounds[index];
                                         audio.Play();
                                     }
                                 }
@@ -1099,20 +1099,20 @@ public class MoveController : MonoBehaviour {
         // only acts while it is set.
         AttacksState = true; //改变状态为攻击状态
         // 生产战术攻击范围
-        var spanZ = 1;
-        var spanX = 0;
+        var columnHeight = 1;
+        var spanY = 0;
         float pointX = 0;
         float pointY = 0;
         // This builds a diamond of attack tiles centred on the unit, one column per i. With
         // StrikingDistance 2 there are 5 columns of heights 1, 3, 5, 3, 1.
         for (var i = 0; i < StrikingDistance * 2 + 1; i++) {
-            for (var j = 0; j < spanZ; j++) {
+            for (var j = 0; j < columnHeight; j++) {
                 // Columns run from x - StrikingDistance*100 to x + StrikingDistance*100, one
                 // 100-unit tile apart.
                 pointX = i * 100 + CurrentPlayer.transform.position.x - StrikingDistance * 100;
-                // spanX moves each column's bottom edge down as it grows, so every column stays
+                // spanY moves each column's bottom edge down as it grows, so every column stays
                 // centred on the unit's y.
-                pointY = j * 100 + CurrentPlayer.transform.position.y - spanX * 100;
+                pointY = j * 100 + CurrentPlayer.transform.position.y - spanY * 100;
                 var floor = Instantiate(AttackFrame, new Vector2(pointX, pointY), Quaternion.identity); //创建攻击范围预制体,并赋值到当前位置点加上数值
                 floor1.Add(floor);
             }
@@ -1120,12 +1120,12 @@ public class MoveController : MonoBehaviour {
             // The column grows by 2 tiles up to the middle column (i == StrikingDistance) and
             // shrinks by 2 after it. This gives a total of 2*StrikingDistance + 1 columns.
             if (i < StrikingDistance) {
-                spanX++;
-                spanZ += 2;
+                spanY++;
+                columnHeight += 2;
             }
             else {
-                spanX--;
-                spanZ -= 2;
+                spanY--;
+                columnHeight -= 2;
             }
         }
     }
