@@ -1113,8 +1113,7 @@ public class MoveController : MonoBehaviour {
                 // spanY moves each column's bottom edge down as it grows, so every column stays
                 // centred on the unit's y.
                 pointY = j * 100 + CurrentPlayer.transform.position.y - spanY * 100;
-                var floor = Instantiate(AttackFrame, new Vector2(pointX, pointY), Quaternion.identity); //创建攻击范围预制体,并赋值到当前位置点加上数值
-                floor1.Add(floor);
+                floor1.Add(Instantiate(AttackFrame, new Vector2(pointX, pointY), Quaternion.identity)); //创建攻击范围预制体,并赋值到当前位置点加上数值
             }
 
             // The column grows by 2 tiles up to the middle column (i == StrikingDistance) and
