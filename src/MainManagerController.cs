@@ -329,7 +329,7 @@ public class MainManagerController : MonoBehaviour {
     {
         // The role gets its tag straight after it is created. Code that later searches by tag
         // ("Player" or "Enemy") depends on this.
-        GameObject Role = Instantiate(RolePrefab, new Vector2(Point.x, Point.y), Quaternion.identity) as GameObject;
+        GameObject Role = Instantiate(RolePrefab, new Vector2(Point.x, Point.y), Quaternion.identity);
         Role.tag = PlayerOrEnemyTag;
 
         if (PlayerOrEnemyTag == "Player")
@@ -780,7 +780,7 @@ public class MainManagerController : MonoBehaviour {
 
     public void ValueShows(Transform point, int count, int color, bool cs, bool HpAndMp)
     {
-        GameObject Shows = Instantiate(RestoreShow, point.transform.position, Quaternion.identity) as GameObject;
+        GameObject Shows = Instantiate(RestoreShow, point.transform.position, Quaternion.identity);
         Shows.GetComponent<DamageShow>().Show(count, color, cs, HpAndMp);
     }
 
@@ -1085,7 +1085,7 @@ public class MainManagerController : MonoBehaviour {
         // An empty WuPinTag means no item drops, so nothing is created.
         if (WuPinTag != "")
         {
-            GameObject _ZhanChangHuoDeWuPin = Instantiate(_CreatWuPinPrefab, point, Quaternion.identity) as GameObject;
+            GameObject _ZhanChangHuoDeWuPin = Instantiate(_CreatWuPinPrefab, point, Quaternion.identity);
             _ZhanChangHuoDeWuPin.GetComponent<ZhanChanghuoDeWuPin>().creatWupin(WuPinTag, QiangHua, GetComponent<MainManagerController>());
         }
     }
