@@ -377,59 +377,59 @@ public class MainManagerController : MonoBehaviour {
         for (int JueSeNum = 0; JueSeNum <= 8; JueSeNum++)
         {
 
-            foreach (GameObject i in PlayerRole)
+            foreach (GameObject RolePrefab in PlayerRole)
             {
                 // A slot makes a hero only if a PlayerRole prefab's NameTag matches the saved role
                 // for that slot. An empty slot simply matches nothing.
-                if (i.GetComponent<VariableController>().NameTag ==
+                if (RolePrefab.GetComponent<VariableController>().NameTag ==
                     PlayerPrefs.GetString("JueSe_" + PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa")))
                 {
                     switch (JueSeNum)
                     {
                         case 0:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x, WanJiaChuShiWeiZhi.y),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x, WanJiaChuShiWeiZhi.y),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("0Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), true, 0);
                             break;
                         case 1:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("1Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 1);
                             break;
                         case 2:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y + 100),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y + 100),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("2Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 2);
                             break;
                         case 3:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y - 100),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y - 100),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("3Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 3);
                             break;
 
                         case 4:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y + 200),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y + 200),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("4Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 4);
                             break;
                         case 5:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y - 200),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 100, WanJiaChuShiWeiZhi.y - 200),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("5Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 5);
                             break;
 
                         case 6:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("6Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 6);
                             break;
                         case 7:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y + 100),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y + 100),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("7Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 7);
                             break;
                         case 8:
-                            CreatRole(i, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y - 100),
+                            CreatRole(RolePrefab, new Vector2(WanJiaChuShiWeiZhi.x + 200, WanJiaChuShiWeiZhi.y - 100),
                                 "Player", PlayerPrefs.GetInt("JueSeDengJi_" + PlayerPrefs.GetInt("8Hero_JueSeHaoMa")),
                                 PlayerPrefs.GetInt(JueSeNum + "Hero_JueSeHaoMa"), false, 8);
                             break;
@@ -447,23 +447,23 @@ public class MainManagerController : MonoBehaviour {
         StartCoroutine(PlayerSoliderWait());
 
         //死亡角色销毁
-        GameObject[] List = GameObject.FindGameObjectsWithTag("Player");
-        GameObject[] List1 = GameObject.FindGameObjectsWithTag("Enemy");
+        GameObject[] AllPlayer = GameObject.FindGameObjectsWithTag("Player");
+        GameObject[] AllEnemy = GameObject.FindGameObjectsWithTag("Enemy");
 
-        foreach (GameObject i in List)
+        foreach (GameObject Role in AllPlayer)
         {
             // Roles with 0 or less HP when the scene loads are destroyed at once.
-            if (i.GetComponent<PlayerHealth>().CurrentHp <= 0)
+            if (Role.GetComponent<PlayerHealth>().CurrentHp <= 0)
             {
-                Destroy(i);
+                Destroy(Role);
             }
         }
         //Enemy
-        foreach (GameObject i in List1)
+        foreach (GameObject Role in AllEnemy)
         {
-            if (i.GetComponent<PlayerHealth>().CurrentHp <= 0)
+            if (Role.GetComponent<PlayerHealth>().CurrentHp <= 0)
             {
-                Destroy(i);
+                Destroy(Role);
             }
         }
     }
