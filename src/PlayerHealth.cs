@@ -85,7 +85,7 @@ public class PlayerHealth : MonoBehaviour
         {
             // The bar shows a fraction from 0 to 1. MaxHp must be non-zero, and the bar may be
             // unset until StateUpdate picks one.
-            HpSlider.value = (float)CurrentHp / (float)MaxHp;
+            HpSlider.value = (float)CurrentHp / MaxHp;
         }
 
         // A surviving unit only plays its hit animation and refreshes army strength. Everything
@@ -393,7 +393,7 @@ public class PlayerHealth : MonoBehaviour
 
         if (HpSlider != null)
         {
-            HpSlider.value = (float)CurrentHp / (float)MaxHp;
+            HpSlider.value = (float)CurrentHp / MaxHp;
         }
 
         // The state is reset to IDLE before DAMAGE is set, so the animator sees a change even when
@@ -762,7 +762,7 @@ public class PlayerHealth : MonoBehaviour
 
         if (HpSlider != null)
         {
-            HpSlider.value = (float)CurrentHp / (float)MaxHp;
+            HpSlider.value = (float)CurrentHp / MaxHp;
         }
 
         // Healers earn experience from the same level-gap tiers as a non-lethal hit, but only
@@ -817,7 +817,7 @@ public class PlayerHealth : MonoBehaviour
 
         if (HpSlider != null)
         {
-            HpSlider.value = (float)CurrentHp / (float)MaxHp;
+            HpSlider.value = (float)CurrentHp / MaxHp;
         }
 
         main.GetComponent<MoveController>().InformationShowUpdate(AttackPlayer);
@@ -844,7 +844,7 @@ public class PlayerHealth : MonoBehaviour
 
         if (MpSlider != null)
         {
-            MpSlider.value = (float)CurrentMp / (float)MaxMp;
+            MpSlider.value = (float)CurrentMp / MaxMp;
         }
 
         main.GetComponent<MoveController>().InformationShowUpdate(AttackPlayer);
@@ -869,7 +869,7 @@ public class PlayerHealth : MonoBehaviour
 
         if (MpSlider != null)
         {
-            MpSlider.value = (float)CurrentMp / (float)MaxMp;
+            MpSlider.value = (float)CurrentMp / MaxMp;
         }
 
         main.GetComponent<MoveController>().InformationShowUpdate(AttackPlayer);
@@ -881,7 +881,7 @@ public class PlayerHealth : MonoBehaviour
     {
         // This only resyncs the morale bar after another component has lowered CurrentMp. MpSlider
         // must be assigned.
-        MpSlider.value = (float)CurrentMp / (float)MaxMp;
+        MpSlider.value = (float)CurrentMp / MaxMp;
     }
 
     /// <summary>
@@ -897,7 +897,7 @@ public class PlayerHealth : MonoBehaviour
                 PlayerHpSlider.gameObject.SetActive(true);
                 EnemyHpSlider.gameObject.SetActive(false);
                 HpSlider = PlayerHpSlider;
-                HpSlider.value = (float)CurrentHp / (float)MaxHp;
+                HpSlider.value = (float)CurrentHp / MaxHp;
             }
         }
         else
@@ -909,11 +909,11 @@ public class PlayerHealth : MonoBehaviour
                 PlayerHpSlider.gameObject.SetActive(false);
                 EnemyHpSlider.gameObject.SetActive(true);
                 HpSlider = EnemyHpSlider;
-                HpSlider.value = (float)CurrentHp / (float)MaxHp;
+                HpSlider.value = (float)CurrentHp / MaxHp;
             }
         }
 
-        MpSlider.value = (float)CurrentMp / (float)MaxMp;
+        MpSlider.value = (float)CurrentMp / MaxMp;
     }
 
     //输入文字标识
