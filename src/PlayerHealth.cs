@@ -121,8 +121,7 @@ public class PlayerHealth : MonoBehaviour
                 {
                     // Values 51 to 99 mean heavy injury and 0 to 50 mean death, so death is the
                     // slightly more likely outcome.
-                    int hcf = Random.Range(0, 100);
-                    if (hcf > 50)
+                    if (Random.Range(0, 100) > 50)
                     {
                         PlayerPrefs.SetString(n + "Hero_ZhuangTai", "重伤");
                     }
@@ -135,9 +134,7 @@ public class PlayerHealth : MonoBehaviour
                         // This picks which equipped item, or a fallback potion, the fallen hero
                         // leaves behind. An empty tag means no item in that slot, and nothing is
                         // dropped then.
-                        int qq = Random.Range(0, 4);
-
-                        switch (qq)
+                        switch (Random.Range(0, 4))
                         {
                             case 1:
                                 if (ss.Weapontag != "")
@@ -485,8 +482,7 @@ public class PlayerHealth : MonoBehaviour
             {
                 if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == j)
                 {
-                    int hcf = Random.Range(0, 100);
-                    if (hcf > 50)
+                    if (Random.Range(0, 100) > 50)
                     {
                         PlayerPrefs.SetString(n + "Hero_ZhuangTai", "重伤");
                     }
@@ -496,9 +492,7 @@ public class PlayerHealth : MonoBehaviour
 
                         VariableController ss = GetComponent<VariableController>();
 
-                        int qq = Random.Range(0, 4);
-
-                        switch (qq)
+                        switch (Random.Range(0, 4))
                         {
                             case 1:
                                 if (ss.Weapontag != "")
