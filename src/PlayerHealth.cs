@@ -114,10 +114,10 @@ public class PlayerHealth : MonoBehaviour
             // This searches the saved hero slots 1 to 8 for the one whose role number matches this
             // unit. Only the first match is updated, and slot 0 is handled separately above for
             // the player boss.
-            int j = GetComponent<VariableController>().RoalTags;
+            int roalTags = GetComponent<VariableController>().RoalTags;
             for (int n = 1; n <= 8; n++)
             {
-                if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == j)
+                if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == roalTags)
                 {
                     // Values 51 to 99 mean heavy injury and 0 to 50 mean death, so death is the
                     // slightly more likely outcome.
@@ -129,7 +129,7 @@ public class PlayerHealth : MonoBehaviour
                     {
                         PlayerPrefs.SetString(n + "Hero_ZhuangTai", "阵亡");
 
-                        VariableController ss = GetComponent<VariableController>();
+                        VariableController variableController = GetComponent<VariableController>();
 
                         // This picks which equipped item, or a fallback potion, the fallen hero
                         // leaves behind. An empty tag means no item in that slot, and nothing is
@@ -137,21 +137,21 @@ public class PlayerHealth : MonoBehaviour
                         switch (Random.Range(0, 4))
                         {
                             case 1:
-                                if (ss.Weapontag != "")
+                                if (variableController.Weapontag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             case 2:
-                                if (ss.Bodytag != "")
+                                if (variableController.Bodytag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             case 3:
-                                if (ss.Accessoriestag != "")
+                                if (variableController.Accessoriestag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             default:
@@ -185,36 +185,36 @@ public class PlayerHealth : MonoBehaviour
             }
             PlayerPrefs.SetInt("E_JISHU", PlayerPrefs.GetInt("E_JISHU") - 1);
 
-            VariableController ss = GetComponent<VariableController>();
+            VariableController variableController = GetComponent<VariableController>();
 
-            if (ss.IfHero == true)
+            if (variableController.IfHero == true)
             {
-                int s = 0;
-                int o = Random.Range(0, 3);
-                for (int n = 0; n < o; n++)
+                int pick = 0;
+                int rolls = Random.Range(0, 3);
+                for (int n = 0; n < rolls; n++)
                 {
-                    s = Random.Range(0, 4);
-                    switch (s)
+                    pick = Random.Range(0, 4);
+                    switch (pick)
                     {
                         case 1:
-                            if (ss.Weapontag != "")
+                            if (variableController.Weapontag != "")
                             {
                                 // The integer Random.Range excludes its upper bound, so each axis
                                 // offset is either -100 or 0. Drops therefore scatter only toward
                                 // lower x and y.
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         case 2:
-                            if (ss.Bodytag != "")
+                            if (variableController.Bodytag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         case 3:
-                            if (ss.Accessoriestag != "")
+                            if (variableController.Accessoriestag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         default:
@@ -225,11 +225,11 @@ public class PlayerHealth : MonoBehaviour
 
                 // Every enemy hero drops between one and three potions, on top of the zero to two
                 // rolls in the loop above.
-                o = Random.Range(1, 4);
-                for (int n = 0; n < o; n++)
+                rolls = Random.Range(1, 4);
+                for (int n = 0; n < rolls; n++)
                 {
-                    s = Random.Range(0, 3);
-                    switch (s)
+                    pick = Random.Range(0, 3);
+                    switch (pick)
                     {
                         case 1:
                             main.GetComponent<MainManagerController>().CreatWuPin("DaPingTiLiYaoJi", 0, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
@@ -251,21 +251,21 @@ public class PlayerHealth : MonoBehaviour
                     switch (Random.Range(0, 6))
                     {
                         case 1:
-                            if (ss.Weapontag != "")
+                            if (variableController.Weapontag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 2:
-                            if (ss.Bodytag != "")
+                            if (variableController.Bodytag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 3:
-                            if (ss.Accessoriestag != "")
+                            if (variableController.Accessoriestag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 4:
@@ -288,7 +288,7 @@ public class PlayerHealth : MonoBehaviour
             // A random spread of ±10% is applied, so 110 becomes a value from 99 to 121, truncated
             // to an int. Heroes then pay three times this amount.
             ShangJin = (int)(Random.Range(ShangJin * 0.9f, ShangJin * 1.1f));
-            if (ss.IfHero == true)
+            if (variableController.IfHero == true)
             {
                 ShangJin *= 3;
             }
@@ -319,10 +319,10 @@ public class PlayerHealth : MonoBehaviour
         main.GetComponent<MoveController>().DmageSound(1);
 
         // A role-specific death voice is played through the manager when the role defines one.
-        AudioClip[] a = GetComponent<VariableController>().RoleDeadeSound;
-        if (a.Length != 0)
+        AudioClip[] roleDeadSound = GetComponent<VariableController>().RoleDeadeSound;
+        if (roleDeadSound.Length != 0)
         {
-            main.GetComponent<MainManagerController>().RoleDedSound(a);
+            main.GetComponent<MainManagerController>().RoleDedSound(roleDeadSound);
         }
 
         // Only the first two effects are ever chosen. An empty DamageSpecial array throws here.
@@ -429,32 +429,32 @@ public class PlayerHealth : MonoBehaviour
                 }
             }
 
-            VariableController aa = AttackPlayer.GetComponent<VariableController>();
+            VariableController attacker = AttackPlayer.GetComponent<VariableController>();
             int lv = GetComponent<VariableController>().LV;
-            int g = 1;
+            int exp = 1;
             // The experience tier depends on the level gap between attacker and target. An
             // attacker three or more levels above gets 1 point, one three or more below gets 5 to
             // 7, and otherwise the attacker gets 3 to 5.
-            if (aa.LV - lv >= 3)
+            if (attacker.LV - lv >= 3)
             {
-                aa.EXP += g;
+                attacker.EXP += exp;
             }
-            else if (aa.LV - lv <= -3)
+            else if (attacker.LV - lv <= -3)
             {
-                g = Random.Range(5, 8);
-                aa.EXP += g;
+                exp = Random.Range(5, 8);
+                attacker.EXP += exp;
             }
             else
             {
-                g = Random.Range(3, 6);
-                aa.EXP += g;
+                exp = Random.Range(3, 6);
+                attacker.EXP += exp;
             }
 
-            Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, g, 4, false);
-            aa.ExpUp();
+            Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, exp, 4, false);
+            attacker.ExpUp();
             // Clearing the flag stops DamageA and the killing blow from granting a second share of
             // experience until something sets it again.
-            aa.IfGainExp = false;
+            attacker.IfGainExp = false;
             main.GetComponent<MoveController>().InformationShowUpdate(gameObject);
             main.GetComponent<MoveController>().RoleImageShowUpdate(gameObject, true);
             return;
@@ -477,10 +477,10 @@ public class PlayerHealth : MonoBehaviour
                 PlayerPrefs.SetString("0Hero_ZhuangTai", "重伤");
             }
 
-            int j = GetComponent<VariableController>().RoalTags;
+            int roalTags = GetComponent<VariableController>().RoalTags;
             for (int n = 1; n <= 8; n++)
             {
-                if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == j)
+                if (PlayerPrefs.GetInt(n + "Hero_JueSeHaoMa") == roalTags)
                 {
                     if (Random.Range(0, 100) > 50)
                     {
@@ -490,26 +490,26 @@ public class PlayerHealth : MonoBehaviour
                     {
                         PlayerPrefs.SetString(n + "Hero_ZhuangTai", "阵亡");
 
-                        VariableController ss = GetComponent<VariableController>();
+                        VariableController variableController = GetComponent<VariableController>();
 
                         switch (Random.Range(0, 4))
                         {
                             case 1:
-                                if (ss.Weapontag != "")
+                                if (variableController.Weapontag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             case 2:
-                                if (ss.Bodytag != "")
+                                if (variableController.Bodytag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             case 3:
-                                if (ss.Accessoriestag != "")
+                                if (variableController.Accessoriestag != "")
                                 {
-                                    main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                    main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
                                 }
                                 break;
                             default:
@@ -541,33 +541,33 @@ public class PlayerHealth : MonoBehaviour
             }
             PlayerPrefs.SetInt("E_JISHU", PlayerPrefs.GetInt("E_JISHU") - 1);
 
-            VariableController ss = GetComponent<VariableController>();
+            VariableController variableController = GetComponent<VariableController>();
 
-            if (ss.IfHero == true)
+            if (variableController.IfHero == true)
             {
-                int s;
-                int o = Random.Range(0, 3);
-                for (int n = 0; n < o; n++)
+                int pick;
+                int rolls = Random.Range(0, 3);
+                for (int n = 0; n < rolls; n++)
                 {
-                    s = Random.Range(0, 4);
-                    switch (s)
+                    pick = Random.Range(0, 4);
+                    switch (pick)
                     {
                         case 1:
-                            if (ss.Weapontag != "")
+                            if (variableController.Weapontag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         case 2:
-                            if (ss.Bodytag != "")
+                            if (variableController.Bodytag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         case 3:
-                            if (ss.Accessoriestag != "")
+                            if (variableController.Accessoriestag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
                             }
                             break;
                         default:
@@ -576,11 +576,11 @@ public class PlayerHealth : MonoBehaviour
                     }
                 }
 
-                o = Random.Range(1, 4);
-                for (int n = 0; n < o; n++)
+                rolls = Random.Range(1, 4);
+                for (int n = 0; n < rolls; n++)
                 {
-                    s = Random.Range(0, 3);
-                    switch (s)
+                    pick = Random.Range(0, 3);
+                    switch (pick)
                     {
                         case 1:
                             main.GetComponent<MainManagerController>().CreatWuPin("DaPingTiLiYaoJi", 0, new Vector2(transform.position.x + Random.Range(-1, 1) * 100, transform.position.y + Random.Range(-1, 1) * 100));
@@ -601,21 +601,21 @@ public class PlayerHealth : MonoBehaviour
                     switch (Random.Range(0, 6))
                     {
                         case 1:
-                            if (ss.Weapontag != "")
+                            if (variableController.Weapontag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Weapontag, ss.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Weapontag, variableController.WeaponQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 2:
-                            if (ss.Bodytag != "")
+                            if (variableController.Bodytag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Bodytag, ss.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Bodytag, variableController.BodyQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 3:
-                            if (ss.Accessoriestag != "")
+                            if (variableController.Accessoriestag != "")
                             {
-                                main.GetComponent<MainManagerController>().CreatWuPin(ss.Accessoriestag, ss.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
+                                main.GetComponent<MainManagerController>().CreatWuPin(variableController.Accessoriestag, variableController.AccessoriesQiangHua, new Vector2(transform.position.x, transform.position.y));
                             }
                             break;
                         case 4:
@@ -633,40 +633,40 @@ public class PlayerHealth : MonoBehaviour
 
             // Kill experience tiers are 2 points when the attacker is three or more levels above,
             // 15 to 23 when three or more below, and 9 to 17 otherwise.
-            VariableController aa = AttackPlayer.GetComponent<VariableController>();
+            VariableController attacker = AttackPlayer.GetComponent<VariableController>();
             // Kill experience is paid only while the attacker's flag is still set, so an earlier
             // non-lethal hit in the same window cancels this bonus.
-            if (aa.IfGainExp == true)
+            if (attacker.IfGainExp == true)
             {
                 int lv = GetComponent<VariableController>().LV;
-                int g = 2;
-                if (aa.LV - lv >= 3)
+                int exp = 2;
+                if (attacker.LV - lv >= 3)
                 {
-                    g = 2;
+                    exp = 2;
                 }
-                else if (aa.LV - lv <= -3)
+                else if (attacker.LV - lv <= -3)
                 {
-                    g = Random.Range(15, 24);
+                    exp = Random.Range(15, 24);
                 }
                 else
                 {
-                    g = Random.Range(9, 18);
+                    exp = Random.Range(9, 18);
                 }
 
                 if (_ifBoss == true)
                 {
                     // Bosses triple the experience that is added, but the floating number below
-                    // still shows the unscaled g.
-                    aa.EXP += g * 3;
+                    // still shows the unscaled exp.
+                    attacker.EXP += exp * 3;
                 }
                 else
                 {
-                    aa.EXP += g;
+                    attacker.EXP += exp;
                 }
 
-                Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, g, 4, false);
-                aa.ExpUp();
-                aa.IfGainExp = false;
+                Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, exp, 4, false);
+                attacker.ExpUp();
+                attacker.IfGainExp = false;
             }
 
             int ShangJin = PlayerPrefs.GetInt(GetComponent<VariableController>().NameTag + "_ShangJin");
@@ -674,7 +674,7 @@ public class PlayerHealth : MonoBehaviour
             // at LV 5 gives 110, then 99 to 121 after the spread, and three times that for a hero.
             ShangJin = (int)(ShangJin * 0.02 * GetComponent<VariableController>().LV + ShangJin);
             ShangJin = (int)(Random.Range(ShangJin * 0.9f, ShangJin * 1.1f));
-            if (ss.IfHero == true)
+            if (variableController.IfHero == true)
             {
                 ShangJin *= 3;
             }
@@ -700,10 +700,10 @@ public class PlayerHealth : MonoBehaviour
         }
 
         main.GetComponent<MoveController>().DmageSound(1);
-        AudioClip[] a = GetComponent<VariableController>().RoleDeadeSound;
-        if (a.Length != 0)
+        AudioClip[] roleDeadSound = GetComponent<VariableController>().RoleDeadeSound;
+        if (roleDeadSound.Length != 0)
         {
-            main.GetComponent<MainManagerController>().RoleDedSound(a);
+            main.GetComponent<MainManagerController>().RoleDedSound(roleDeadSound);
         }
 
         if (DamageSpecial.Length > 1)
@@ -761,29 +761,29 @@ public class PlayerHealth : MonoBehaviour
 
         // Healers earn experience from the same level-gap tiers as a non-lethal hit, but only
         // while their gain flag is set.
-        VariableController aa = AttackPlayer.GetComponent<VariableController>();
-        if (aa.IfGainExp == true)
+        VariableController attacker = AttackPlayer.GetComponent<VariableController>();
+        if (attacker.IfGainExp == true)
         {
             int lv = GetComponent<VariableController>().LV;
-            int g = 1;
-            if (aa.LV - lv >= 3)
+            int exp = 1;
+            if (attacker.LV - lv >= 3)
             {
-                aa.EXP += g;
+                attacker.EXP += exp;
             }
-            else if (aa.LV - lv <= -3)
+            else if (attacker.LV - lv <= -3)
             {
-                g = Random.Range(5, 8);
-                aa.EXP += g;
+                exp = Random.Range(5, 8);
+                attacker.EXP += exp;
             }
             else
             {
-                g = Random.Range(3, 6);
-                aa.EXP += g;
+                exp = Random.Range(3, 6);
+                attacker.EXP += exp;
             }
 
-            Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, g, 4, false);
-            aa.ExpUp();
-            aa.IfGainExp = false;
+            Instantiate(damageshow, transform.position, Quaternion.identity).GetComponent<DamgeShowA>().ShowAction(AttackPlayer.transform, exp, 4, false);
+            attacker.ExpUp();
+            attacker.IfGainExp = false;
         }
 
         // This refreshes the info panel for the healer, not for the healed unit.
@@ -939,12 +939,12 @@ public class PlayerHealth : MonoBehaviour
         // total, and then the whole unit object is destroyed.
         for (int i = 0; i < 4; i++)
         {
-            float j = 0;
-            j = 0f / 255;
-            GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().color = new Color(j, j, j);
+            float brightness = 0;
+            brightness = 0f / 255;
+            GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().color = new Color(brightness, brightness, brightness);
             yield return new WaitForSeconds(0.2f);
-            j = 255f / 255;
-            GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().color = new Color(j, j, j);
+            brightness = 255f / 255;
+            GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().color = new Color(brightness, brightness, brightness);
             yield return new WaitForSeconds(0.2f);
         }
         Destroy(gameObject);
