@@ -291,7 +291,7 @@ public class Zhang_1 : MonoBehaviour
 
 
 		//开始创建角色
-		GameObject KaiShi = Instantiate(RolePrefab, new Vector2(Point(PointRag).x, Point(PointRag).y), Quaternion.identity) as GameObject;
+		GameObject KaiShi = Instantiate(RolePrefab, new Vector2(Point(PointRag).x, Point(PointRag).y), Quaternion.identity);
 		// The tag lets DestroyEnemyRole find this unit again.
 		KaiShi.tag = "Enemy";
 
