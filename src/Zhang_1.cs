@@ -291,52 +291,52 @@ public class Zhang_1 : MonoBehaviour
 
 
 		//开始创建角色
-		GameObject KaiShi = Instantiate(RolePrefab, new Vector2(Point(PointRag).x, Point(PointRag).y), Quaternion.identity);
+		GameObject role = Instantiate(RolePrefab, new Vector2(Point(PointRag).x, Point(PointRag).y), Quaternion.identity);
 		// The tag lets DestroyEnemyRole find this unit again.
-		KaiShi.tag = "Enemy";
+		role.tag = "Enemy";
 
 		//创建小地图显示设置
 		GameObject minCameraWarp = Instantiate(MinCamare);
 		minCameraWarp.transform.position = Point(PointRag);
 		// The minimap marker is made a child of the unit so it follows the unit.
-		minCameraWarp.transform.parent = KaiShi.transform;
+		minCameraWarp.transform.parent = role.transform;
 
 
 		// The sprite root is turned 180 degrees on Y so enemies face the player's side.
-		KaiShi.GetComponent<VariableController>().Roal.transform.eulerAngles = new Vector3(KaiShi.transform.eulerAngles.x, 180f, KaiShi.transform.eulerAngles.z);
+		role.GetComponent<VariableController>().Roal.transform.eulerAngles = new Vector3(role.transform.eulerAngles.x, 180f, role.transform.eulerAngles.z);
 
 
-		KaiShi.GetComponent<VariableController>().IfPlayerHero = false;
-		KaiShi.GetComponent<VariableController>().IfHero = ifHero;
-		KaiShi.GetComponent<VariableController>().IfPlayerHero = false;
+		role.GetComponent<VariableController>().IfPlayerHero = false;
+		role.GetComponent<VariableController>().IfHero = ifHero;
+		role.GetComponent<VariableController>().IfPlayerHero = false;
 
 		//设定boss
-		KaiShi.GetComponent<PlayerHealth>()._ifBoss = ifBoss;
-		KaiShi.GetComponent<PlayerHealth>()._ifPalyerBoss = false;
+		role.GetComponent<PlayerHealth>()._ifBoss = ifBoss;
+		role.GetComponent<PlayerHealth>()._ifPalyerBoss = false;
 
 
 		// Range(0, 2) gives 0 or 1 healing items. A boss is given 1 or 2 instead further down.
-		KaiShi.GetComponent<VariableController>().enemy_HuiFuDaoJu = Random.Range(0, 2);
+		role.GetComponent<VariableController>().enemy_HuiFuDaoJu = Random.Range(0, 2);
 
 
-		KaiShi.GetComponent<VariableController>().RoalTags = 1;
+		role.GetComponent<VariableController>().RoalTags = 1;
 
 		// The level attributes are applied only after the flags above have been set.
-		KaiShi.GetComponent<VariableController>().enemyAttributeRest(Lv);//设置属性
+		role.GetComponent<VariableController>().enemyAttributeRest(Lv);//设置属性
 
 
-		KaiShi.GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().sortingOrder = 2;
+		role.GetComponent<VariableController>().Roal.GetComponent<SpriteRenderer>().sortingOrder = 2;
 
 
 		if (ifBoss)//boss特殊设置
 		{
 			// The boss is registered with EnemyAI, so the boss should be created only once per
 			// stage.
-			_mainManagerController.GetComponent<EnemyAI>().EnemyHC = KaiShi;
-			KaiShi.GetComponent<VariableController>()._state[15] = 99;
-			KaiShi.GetComponent<VariableController>().enemy_HuiFuDaoJu = Random.Range(1, 3);
+			_mainManagerController.GetComponent<EnemyAI>().EnemyHC = role;
+			role.GetComponent<VariableController>()._state[15] = 99;
+			role.GetComponent<VariableController>().enemy_HuiFuDaoJu = Random.Range(1, 3);
 		}
-		KaiShi.GetComponent<VariableController>()._state[14] = GuanWang;
+		role.GetComponent<VariableController>()._state[14] = GuanWang;
 	}
 	//地图上的角色站位
 	Vector2 Point(int PointsTag)
@@ -462,10 +462,10 @@ public class Zhang_1 : MonoBehaviour
     /// </summary>
     public void DestroyEnemyRole()
 	{
-		GameObject[] AllPlayer = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach (GameObject player in AllPlayer)
+		GameObject[] AllEnemy = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject enemy in AllEnemy)
 		{
-			Destroy(player);
+			Destroy(enemy);
 		}
 	}
 
