@@ -15,15 +15,15 @@ public class DrugScript : MonoBehaviour {     //物品欄位.當中之一的選�
 			gameObject.SetActive(true);
 			NameText.text=PlayerPrefs.GetString(WuPinTag+"_DURGNAME");
 			ShuLiangText.text=""+PlayerPrefs.GetInt(WuPinTag+"_DURGQUANTITY");
-			Sprite Junliang_1=null;
+			Sprite TuBiao=null;
 			// The icon is looked up by the item's display name, and the Null sprite is used when
 			// no such resource exists.
-			Junliang_1=Resources.Load("ZhuangBei/EQUIP/"+PlayerPrefs.GetString(WuPinTag+"_DURGNAME"),typeof(Sprite)) as Sprite;   //去資料夾尋找以相同名字為名的圖片
-			if(Junliang_1!=null) {
-				sprite.GetComponent<Image>().sprite=Junliang_1;
+			TuBiao=Resources.Load("ZhuangBei/EQUIP/"+PlayerPrefs.GetString(WuPinTag+"_DURGNAME"),typeof(Sprite)) as Sprite;   //去資料夾尋找以相同名字為名的圖片
+			if(TuBiao!=null) {
+				sprite.GetComponent<Image>().sprite=TuBiao;
 			} else {
-				Junliang_1=Resources.Load("ZhuangBei/EQUIP/Null",typeof(Sprite)) as Sprite;
-				sprite.GetComponent<Image>().sprite=Junliang_1;
+				TuBiao=Resources.Load("ZhuangBei/EQUIP/Null",typeof(Sprite)) as Sprite;
+				sprite.GetComponent<Image>().sprite=TuBiao;
 			}
 		} else {
 			gameObject.SetActive(false);

@@ -61,11 +61,11 @@ public class ZhanChanghuoDeWuPin : MonoBehaviour
         }
        _managerController = managerController;
        // Without a sprite named after EquipName the pickup destroys itself.
-       Sprite a = Resources.Load("ZhuangBei/EQUIP/" + EquipName, typeof(Sprite)) as Sprite;
+       Sprite TuBiao = Resources.Load("ZhuangBei/EQUIP/" + EquipName, typeof(Sprite)) as Sprite;
         
-        if (a != null)
+        if (TuBiao != null)
         {
-            sprite.GetComponent<Image>().sprite = a;
+            sprite.GetComponent<Image>().sprite = TuBiao;
         }
         else
         {
