@@ -19,8 +19,7 @@ public class MaoXianMoShiController : MonoBehaviour
 		// managerController stay unset, and the methods below depend on both.
 		if (PlayerPrefs.GetInt("BatterTag") == 1)
 		{
-			GameObject xxxx = Instantiate(GuanQias);
-			CurrentGuanQias = xxxx;
+			CurrentGuanQias = Instantiate(GuanQias);
 			managerController = MainManager.GetComponent<MainManagerController>();
 		}
 	}
