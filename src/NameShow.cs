@@ -9,12 +9,11 @@ public class NameShow : MonoBehaviour
     void Start()
     {
         // Runs once at start, so players spawned later get no label.
-        var s1 = GameObject.FindGameObjectsWithTag("Player");
-        foreach (var key in s1)
+        foreach (var player in GameObject.FindGameObjectsWithTag("Player"))
         {
            // Each label sits 55 units above its player and is parented so it follows it.
-           GameObject NameCreat = Instantiate(Name, new Vector2(key.transform.position.x, key.transform.position.y+55), Quaternion.identity);
-            NameCreat.transform.parent = key.transform;
+           GameObject NameCreat = Instantiate(Name, new Vector2(player.transform.position.x, player.transform.position.y+55), Quaternion.identity);
+            NameCreat.transform.parent = player.transform;
         }
     }
 
