@@ -48,7 +48,7 @@ public class DamageShow : MonoBehaviour
 		YouPianYi = 50f;
 		mTarget = base.transform.position;
 		mScreen = Camera.main.WorldToScreenPoint(mTarget);
-		mPoint = new Vector2(mScreen.x, (float)Screen.height - mScreen.y);
+		mPoint = new Vector2(mScreen.x, Screen.height - mScreen.y);
 		// Free destroys the whole GameObject after freeTime, so every Show variant ends this
 		// object's life.
 		StartCoroutine("Free");
@@ -62,7 +62,7 @@ public class DamageShow : MonoBehaviour
 		YouPianYi = 50f;
 		mTarget = base.transform.position;
 		mScreen = Camera.main.WorldToScreenPoint(mTarget);
-		mPoint = new Vector2(mScreen.x, (float)Screen.height - mScreen.y);
+		mPoint = new Vector2(mScreen.x, Screen.height - mScreen.y);
 		StartCoroutine("Free");
 	}
 
@@ -74,7 +74,7 @@ public class DamageShow : MonoBehaviour
 		YouPianYi = 0f;
 		mTarget = base.transform.position;
 		mScreen = Camera.main.WorldToScreenPoint(mTarget);
-		mPoint = new Vector2(mScreen.x, (float)Screen.height - mScreen.y + 50f);
+		mPoint = new Vector2(mScreen.x, Screen.height - mScreen.y + 50f);
 		StartCoroutine("Free");
 	}
 
@@ -106,7 +106,7 @@ public class DamageShow : MonoBehaviour
 		mTarget = new Vector2(base.transform.position.x, base.transform.position.y + ChuShiPianYi_y);
 		mScreen = Camera.main.WorldToScreenPoint(mTarget);
 		// The extra 50 px only lasts until the next Update recomputes mPoint without it.
-		mPoint = new Vector2(mScreen.x, (float)Screen.height - mScreen.y + 50f);
+		mPoint = new Vector2(mScreen.x, Screen.height - mScreen.y + 50f);
 		StartCoroutine("Free");
 	}
 
@@ -120,7 +120,7 @@ public class DamageShow : MonoBehaviour
 		mScreen = Camera.main.WorldToScreenPoint(mTarget);
 		// Flip to GUI coordinates: WorldToScreenPoint has y growing upward from the bottom,
 		// GUI.Label from the top, so y = 40 on a 1080-high screen draws at 1040.
-		mPoint = new Vector2(mScreen.x, (float)Screen.height - mScreen.y);
+		mPoint = new Vector2(mScreen.x, Screen.height - mScreen.y);
 	}
 
 	private void OnGUI()
@@ -163,7 +163,7 @@ public class DamageShow : MonoBehaviour
 		}
 		// ChuShiPianYi_y is subtracted again here after TeShuShow already added it to the world y,
 		// so status labels sit apart from damage numbers.
-		GUI.Label(new Rect(mPoint.x + (float)Offset, mPoint.y - ChuShiPianYi_y, contentWidth, contentHeigh), value.ToString());
+		GUI.Label(new Rect(mPoint.x + Offset, mPoint.y - ChuShiPianYi_y, contentWidth, contentHeigh), value.ToString());
 	}
 
 	private IEnumerator Free()
