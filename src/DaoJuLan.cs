@@ -104,11 +104,9 @@ public class DaoJuLan : MonoBehaviour
 			playerHealth.StateUpdate();
 			moveController.InformationShowUpdate(CurrentPlayer);
 
-			GameObject damage = Instantiate(DamageShow, CurrentPlayer.transform.position, Quaternion.identity);
-            damage.GetComponent<DamageShow>().Show(CurrentNumHp, 2, false,true);
+			Instantiate(DamageShow, CurrentPlayer.transform.position, Quaternion.identity).GetComponent<DamageShow>().Show(CurrentNumHp, 2, false,true);
 
-            GameObject damage1 = Instantiate(DamageShow, CurrentPlayer.transform.position, Quaternion.identity);
-            damage1.GetComponent<DamageShow>().Show(CurrentNumMp, 3, false,false);
+            Instantiate(DamageShow, CurrentPlayer.transform.position, Quaternion.identity).GetComponent<DamageShow>().Show(CurrentNumMp, 3, false,false);
 		
 
 

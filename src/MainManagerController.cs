@@ -780,8 +780,7 @@ public class MainManagerController : MonoBehaviour {
 
     public void ValueShows(Transform point, int count, int color, bool cs, bool HpAndMp)
     {
-        GameObject Shows = Instantiate(RestoreShow, point.transform.position, Quaternion.identity);
-        Shows.GetComponent<DamageShow>().Show(count, color, cs, HpAndMp);
+        Instantiate(RestoreShow, point.transform.position, Quaternion.identity).GetComponent<DamageShow>().Show(count, color, cs, HpAndMp);
     }
 
 
