@@ -42,8 +42,8 @@ public class ArmyProperty : MonoBehaviour
             if (RoleNameTags[i] != "")
             {
                 // Each level adds 10% to base; level 3 with base 100 gives 130.
-                RoleMaxHp[i] = (int)(PlayerPrefs.GetInt(RoleNameTags[i] + "_MHP") * (1+((double)0.1 * RoleLvs[i])));
-                Totalspeed += (int)(PlayerPrefs.GetInt(RoleNameTags[i] + "_SPE") * (1+ ((double)0.1 * RoleLvs[i])));
+                RoleMaxHp[i] = (int)(PlayerPrefs.GetInt(RoleNameTags[i] + "_MHP") * (1+(0.1 * RoleLvs[i])));
+                Totalspeed += (int)(PlayerPrefs.GetInt(RoleNameTags[i] + "_SPE") * (1+ (0.1 * RoleLvs[i])));
                 _peoples += 1;
             }
         }

@@ -95,27 +95,27 @@ public class BattleInterfaceController : MonoBehaviour
         // Each attack button only arms targeting and stores the animation state; the attack itself
         // starts when a target is clicked.
         _prepareForAttack = true;
-        _skillTag = (int)SetState.ATK;
+        _skillTag = SetState.ATK;
     }
     public void Skill01Attack()
     {
         _prepareForAttack = true;
-        _skillTag = (int)SetState.SKILL01;
+        _skillTag = SetState.SKILL01;
     }
     public void Skill02Attack()
     {
         _prepareForAttack = true;
-        _skillTag = (int)SetState.SKILL02;
+        _skillTag = SetState.SKILL02;
     }
     public void Skill03Attack()
     {
         _prepareForAttack = true;
-        _skillTag = (int)SetState.SKILL03;
+        _skillTag = SetState.SKILL03;
     }
     public void Skill04Attack()
     {
         _prepareForAttack = true;
-        _skillTag = (int)SetState.SKILL04;
+        _skillTag = SetState.SKILL04;
     }
     public void AttackStart(GameObject attackRole, GameObject tagetRole)
     {
@@ -133,7 +133,7 @@ public class BattleInterfaceController : MonoBehaviour
         Vector3 targetPos = new Vector3(f,
             targetRole.transform.position.y,
             targetRole.transform.position.z);
-        thlRoleManagerController.animRole.SetInteger("state", (int)SetState.RUN);
+        thlRoleManagerController.animRole.SetInteger("state", SetState.RUN);
         // The attack fires only when the move is done, through iTween calling PlayerAttackAction
         // on this object with the attacker.
         iTween.MoveTo(attackRole, iTween.Hash("position", targetPos, "speed", 800.0f, "easeType", "linear", "oncomplete", "PlayerAttackAction", "oncompleteparams", attackRole, "oncompletetarget", this.gameObject));

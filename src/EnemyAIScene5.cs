@@ -41,7 +41,7 @@ public class EnemyAIScene5 : MonoBehaviour
     {
         // Skill animation states follow ATK in order, so index 0 is ATK; skillSize must match the
         // number of skill states that exist.
-        _skillSelection = Random.Range(0, skillSize) + (int)SetState.ATK;
+        _skillSelection = Random.Range(0, skillSize) + SetState.ATK;
     }
 
     public void AIAttackStart(GameObject attackRole, GameObject tagetRole)
@@ -57,7 +57,7 @@ public class EnemyAIScene5 : MonoBehaviour
         Vector3 targetPos = new Vector3(f,
             targetRole.transform.position.y,
             targetRole.transform.position.z);
-        thlRoleManagerController.animRole.SetInteger("state", (int)SetState.RUN);
+        thlRoleManagerController.animRole.SetInteger("state", SetState.RUN);
         iTween.MoveTo(attackRole, iTween.Hash("position", targetPos, "speed", 800.0f, "easeType", "linear", "oncomplete", "EnemyAttackAction", "oncompleteparams", attackRole, "oncompletetarget", this.gameObject));
     }
 

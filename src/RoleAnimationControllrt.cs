@@ -17,7 +17,7 @@ public class RoleAnimationControllrt : MonoBehaviour
     }
     public void Idle()
     {
-        anim.SetInteger("state", (int)SetState.IDLE);
+        anim.SetInteger("state", SetState.IDLE);
     }
     public void Attack()
     {
@@ -42,12 +42,12 @@ public class RoleAnimationControllrt : MonoBehaviour
     }
     private void Move()
     {
-        anim.SetInteger("state", (int)SetState.RUN);
+        anim.SetInteger("state", SetState.RUN);
         iTween.MoveTo(Roal, iTween.Hash("position", OriginalPosition, "speed", 800.0f, "easeType", "linear", "oncomplete", "ResetMovementEnd", "oncompletetarget", this.gameObject));
     }
     private void ResetMovementEnd()
     {
-        anim.SetInteger("state", (int)SetState.IDLE);
+        anim.SetInteger("state", SetState.IDLE);
         //角色行动结束，调用控制器的行动结束方法信息
         Roal.GetComponent<RoleManagerController>().ActionOver();
     }

@@ -14,7 +14,7 @@ public class RoleHealth : MonoBehaviour
 
     private void Start()
     {
-        HpSlider.value = (float)_currentHp / (float)_maxHp;
+        HpSlider.value = (float)_currentHp / _maxHp;
         animRole = GetComponent<RoleManagerController>().animRole;
     }
     /// <summary>
@@ -24,15 +24,15 @@ public class RoleHealth : MonoBehaviour
     public void BeAttacked(int damageValue)
     {
         _currentHp -= damageValue;
-        HpSlider.value = (float)_currentHp / (float)_maxHp;
+        HpSlider.value = (float)_currentHp / _maxHp;
         if (_currentHp <= 0)
         {
-            animRole.SetInteger("state", (int)SetState.DEAD);
+            animRole.SetInteger("state", SetState.DEAD);
             GetComponent<RoleManagerController>().RoleDead();
         }
         else
         {
-            animRole.SetInteger("state", (int)SetState.DAMAGE);
+            animRole.SetInteger("state", SetState.DAMAGE);
         }
     }
 }

@@ -27,7 +27,7 @@ public class RoleSkill : MonoBehaviour
     public void RemoteAttack(int skillAnimationTag, GameObject targetRole)
     {
         _targetRole = targetRole;
-        CurrentSkillTag = skillAnimationTag - (int)SetState.ATK;
+        CurrentSkillTag = skillAnimationTag - SetState.ATK;
         anim = GetComponent<RoleManagerController>().animRole;
         anim.SetInteger("state", skillAnimationTag);
         Debug.Log("开始攻击:技能" + skillAnimationTag);
