@@ -29,7 +29,7 @@ public class BattleInterfaceController : MonoBehaviour
     public GameObject _roleInformationDisplay;
     public Text[] _roleInformationDisplay_RoleInformation;
     public List<GameObject> allRoles = new List<GameObject>();
-    private RoleHealth _currentArmyProperty;
+    private RoleHealth _currentRoleHealth;
     //被攻击的角色
     private GameObject _punchingBag;
     //确定目标标识
@@ -70,14 +70,14 @@ public class BattleInterfaceController : MonoBehaviour
             _prepareForAttack = false;
             RoleInformationDisplay_HideShow();
             _cancelActionButton.SetActive(false);
-            AttackStart(_currentArmyProperty.gameObject, currentRole);
+            AttackStart(_currentRoleHealth.gameObject, currentRole);
         }
         else if (roleInformation.abilityToAct && currentRole.tag == "Player")
         {
 
             // Only a Player role whose turn has been granted opens the action menu; the menu is
             // placed 200 units to the right of the role.
-            _currentArmyProperty = roleHealth;
+            _currentRoleHealth = roleHealth;
             _actionBox.SetActive(true);
 
             _actionBox.transform.position = new Vector2(currentRole.transform.position.x + 200.0f, currentRole.transform.position.y);
@@ -129,8 +129,8 @@ public class BattleInterfaceController : MonoBehaviour
         thlRoleManagerController.animRole.GetComponent<RoleAnimationControllrt>().OriginalPosition = new Vector3(attackRole.transform.position.x, attackRole.transform.position.y, attackRole.transform.position.z);
         // Stop 100 units short of the target on the side the attacker comes from: an attacker at
         // x=500 against a target at x=300 ends at x=400.
-        float f = attackRole.transform.position.x > targetRole.transform.position.x ? targetRole.transform.position.x + 100.0f : targetRole.transform.position.x - 100.0f;
-        Vector3 targetPos = new Vector3(f,
+        float stopX = attackRole.transform.position.x > targetRole.transform.position.x ? targetRole.transform.position.x + 100.0f : targetRole.transform.position.x - 100.0f;
+        Vector3 targetPos = new Vector3(stopX,
             targetRole.transform.position.y,
             targetRole.transform.position.z);
         thlRoleManagerController.animRole.SetInteger("state", SetState.RUN);
@@ -170,9 +170,9 @@ public class BattleInterfaceController : MonoBehaviour
                     k = j;
                 }
             }
-            GameObject s = allRoles[i];
+            GameObject tempRole = allRoles[i];
             allRoles[i] = allRoles[k];
-            allRoles[k] = s;
+            allRoles[k] = tempRole;
         }
     }
 
