@@ -25,11 +25,11 @@ public class EnemyAIScene5 : MonoBehaviour
     public GameObject ChooseTheEnemy(List<GameObject> Roels)
     {
         AttackList.Clear();
-        foreach(GameObject a in Roels)
+        foreach(GameObject role in Roels)
         {
-            if (a != null && a.tag == "Player")
+            if (role != null && role.tag == "Player")
             {
-                AttackList.Add(a);
+                AttackList.Add(role);
             }
         }
         // With no Player left, Count is 0 and indexing throws, so this must only run while the
@@ -53,8 +53,8 @@ public class EnemyAIScene5 : MonoBehaviour
     {
         RoleManagerController thlRoleManagerController = attackRole.GetComponent<RoleManagerController>();
         thlRoleManagerController.animRole.GetComponent<RoleAnimationControllrt>().OriginalPosition = new Vector3(attackRole.transform.position.x, attackRole.transform.position.y, attackRole.transform.position.z);
-        float f = attackRole.transform.position.x > targetRole.transform.position.x ? targetRole.transform.position.x + 100.0f : targetRole.transform.position.x - 100.0f;
-        Vector3 targetPos = new Vector3(f,
+        float stopX = attackRole.transform.position.x > targetRole.transform.position.x ? targetRole.transform.position.x + 100.0f : targetRole.transform.position.x - 100.0f;
+        Vector3 targetPos = new Vector3(stopX,
             targetRole.transform.position.y,
             targetRole.transform.position.z);
         thlRoleManagerController.animRole.SetInteger("state", SetState.RUN);
