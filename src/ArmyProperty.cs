@@ -18,13 +18,13 @@ public class ArmyProperty : MonoBehaviour
     /// </summary>
     public float HpState()
     {
-        int wende = 0;
+        int totalHp = 0;
 
         for (int i = 0; i < RoleHp.Length; i++)
         {
-            wende += RoleHp[i];
+            totalHp += RoleHp[i];
         }
-        return wende;
+        return totalHp;
 
     }
 
