@@ -181,7 +181,7 @@ public class BarracksController : MonoBehaviour
             string tempNameTag = _currentArmyProperty.RoleNameTags[_currentSelectedLocation];
             int tempLv = _currentArmyProperty.RoleLvs[_currentSelectedLocation];
             int tempExp = _currentArmyProperty.RoleExps[_currentSelectedLocation];
-            int temphHpTag = _currentArmyProperty.RoleHp[_currentSelectedLocation];
+            int tempHp = _currentArmyProperty.RoleHp[_currentSelectedLocation];
 
             // All four arrays must move together, or a slot's name, level, experience and HP would
             // fall out of step.
@@ -193,7 +193,7 @@ public class BarracksController : MonoBehaviour
             _currentArmyProperty.RoleNameTags[tag] = tempNameTag;
             _currentArmyProperty.RoleLvs[tag] = tempLv;
             _currentArmyProperty.RoleExps[tag] = tempExp;
-            _currentArmyProperty.RoleHp[tag] = temphHpTag;
+            _currentArmyProperty.RoleHp[tag] = tempHp;
             _locationExchange = false;
             TroopFormation();
         }
