@@ -333,13 +333,13 @@ public class SceneMainManagerContorller : MonoBehaviour
                 {
                     if (_currentArmyProperty.RoleNameTags[i] == role.GetComponent<RoleManagerController>()._RoleTag)//如果当前部队属性的角色报牌速写[i] 等于 角色预设件的角色管理者控制器组件的角色报牌速写
                     {
-                        GameObject roles = Instantiate(role);//生成角色预设件
+                        GameObject newRole = Instantiate(role);//生成角色预设件
                         // Slots form a 3×3 grid: column i / 3 steps 170 left and row i % 3 steps
                         // 220 down, so slot 5 sits at (-170, -440) from the spawn point.
-                        roles.transform.position = new Vector2(_playerGenerationLocation.transform.position.x - 170 * (i / 3), _playerGenerationLocation.transform.position.y - 220 * (i - (i / 3 * 3)));//生成角色的位置角色生成位置-（170*（I除3）），角色生成位置-（220*（i-（（i除3）*3））
-                        roles.tag = "Player";//生成角色的标签设置为 玩家
-                        RoleAttributeAssignment(roles, _currentArmyProperty.RoleNameTags[i], _currentArmyProperty.RoleLvs[i], _currentArmyProperty.RoleExps[i], _currentArmyProperty.RoleHp[i]);//角色属性分配
-                        BIC.allRoles.Add(roles);//把所有角色添加到 角色列表中
+                        newRole.transform.position = new Vector2(_playerGenerationLocation.transform.position.x - 170 * (i / 3), _playerGenerationLocation.transform.position.y - 220 * (i - (i / 3 * 3)));//生成角色的位置角色生成位置-（170*（I除3）），角色生成位置-（220*（i-（（i除3）*3））
+                        newRole.tag = "Player";//生成角色的标签设置为 玩家
+                        RoleAttributeAssignment(newRole, _currentArmyProperty.RoleNameTags[i], _currentArmyProperty.RoleLvs[i], _currentArmyProperty.RoleExps[i], _currentArmyProperty.RoleHp[i]);//角色属性分配
+                        BIC.allRoles.Add(newRole);//把所有角色添加到 角色列表中
 
                     }
                 }
@@ -358,14 +358,14 @@ public class SceneMainManagerContorller : MonoBehaviour
                     if (_enemyArmyProperty.RoleNameTags[i] == role.GetComponent<RoleManagerController>()._RoleTag)//如果敌方部队属性的角色报牌速写[i] 等于 角色预设件的角色管理者控制器组件的角色报牌速写
                     {
 
-                        GameObject roles = Instantiate(role);//生成角色预设件
+                        GameObject newRole = Instantiate(role);//生成角色预设件
                         // Enemy columns grow to the right (+170) so the two sides face each other,
                         // and the 180° Y rotation flips the enemy sprites.
-                        roles.transform.position = new Vector2(_enemyGenerationLocation.transform.position.x + 170 * (i / 3), _enemyGenerationLocation.transform.position.y - 220 * (i - (i / 3 * 3)));//生成角色的位置敌方角色生成位置+（170*（I除3）），敌方角色生成位置-（220*（i-（（i除3）*3））
-                        roles.GetComponent<RoleManagerController>().animRole.transform.eulerAngles = new Vector3(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);//角色的动态文件的倾斜角度的等于（本身的x，180，本身的z）
-                        roles.tag = "Enemy";//生成角色的标签设置为 敌人
-                        E_RoleAttributeAssignment(roles, _enemyArmyProperty.RoleNameTags[i], _enemyArmyProperty.RoleLvs[i], _enemyArmyProperty.RoleExps[i], _enemyArmyProperty.RoleHp[i]);//角色属性分配
-                        BIC.allRoles.Add(roles);//把所有角色添加到 角色列表中
+                        newRole.transform.position = new Vector2(_enemyGenerationLocation.transform.position.x + 170 * (i / 3), _enemyGenerationLocation.transform.position.y - 220 * (i - (i / 3 * 3)));//生成角色的位置敌方角色生成位置+（170*（I除3）），敌方角色生成位置-（220*（i-（（i除3）*3））
+                        newRole.GetComponent<RoleManagerController>().animRole.transform.eulerAngles = new Vector3(transform.localEulerAngles.x, 180, transform.localEulerAngles.z);//角色的动态文件的倾斜角度的等于（本身的x，180，本身的z）
+                        newRole.tag = "Enemy";//生成角色的标签设置为 敌人
+                        E_RoleAttributeAssignment(newRole, _enemyArmyProperty.RoleNameTags[i], _enemyArmyProperty.RoleLvs[i], _enemyArmyProperty.RoleExps[i], _enemyArmyProperty.RoleHp[i]);//角色属性分配
+                        BIC.allRoles.Add(newRole);//把所有角色添加到 角色列表中
 
                     }
                 }
