@@ -74,17 +74,17 @@ public class LoadingSence : MonoBehaviour
         {
             // Portrait sprites are named after the general key; if none exists, the "Null" sprite
             // is used instead.
-            Sprite sp2 = Resources.Load("TouXiang/" + NameTag[i], typeof(Sprite)) as Sprite;
+            Sprite portrait = Resources.Load("TouXiang/" + NameTag[i], typeof(Sprite)) as Sprite;
 
-            if (sp2!=null)
+            if (portrait!=null)
             {
-                HeadPortrait[i].GetComponent<Image>().sprite = sp2;
+                HeadPortrait[i].GetComponent<Image>().sprite = portrait;
 
             }
             else
             {
-                Sprite sp3 = Resources.Load("TouXiang/"+"Null", typeof(Sprite)) as Sprite;
-                HeadPortrait[i].GetComponent<Image>().sprite = sp3;
+                Sprite nullPortrait = Resources.Load("TouXiang/"+"Null", typeof(Sprite)) as Sprite;
+                HeadPortrait[i].GetComponent<Image>().sprite = nullPortrait;
             }
         }
         PlayerText.text = PlayerPrefs.GetString("PLAYEY_NAMW") + "\r\nLV:" + PlayerPrefs.GetInt("PLAYEY_LV") + "\r\n累计天赋点:" + PlayerPrefs.GetInt("Player_TF");
