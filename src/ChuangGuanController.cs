@@ -38,8 +38,8 @@ public class ChuangGuanController : MonoBehaviour
         _getScene = MainManger.GetComponent<sceneB>();
     }
 
-    string[] ss1 = new string[] { "", "", "", "", "" };
-    string[] ss;
+    string[] JiangLiZhuangBei = new string[] { "", "", "", "", "" };
+    string[] DiaoLuoZhuangBei;
     float[] BaoLv;
     public Transform nodes;
     public Sprite[] ShiliTuBiao;
@@ -79,7 +79,7 @@ public class ChuangGuanController : MonoBehaviour
         }
         NodeXinXi.transform.localPosition = new Vector2(weizhiX, weizhiY);
         XuanZeTuBiao.transform.position = nodePoit;
-        int ZhongZu;
+        int ZuiDaDengJi;
         if (PlayerPrefs.GetString(NodeTag + "_Node_ShiLi") != PlayerPrefs.GetString("Player_ShiLi"))                             //非玩家的
         {
             CurrentNodeShiLi = PlayerPrefs.GetString(NodeTag + "_Node_ShiLi");
@@ -101,10 +101,10 @@ public class ChuangGuanController : MonoBehaviour
             ZuiDaDengJiXianShi[1].SetActive(false);
             ZuiDaDengJiXianShi[2].SetActive(false);
             ZuiDaDengJiXianShi[3].SetActive(false);
-            ZhongZu = PlayerPrefs.GetInt(NodeTag + "_Node_ZuiDaDengJi");
+            ZuiDaDengJi = PlayerPrefs.GetInt(NodeTag + "_Node_ZuiDaDengJi");
             // Max levels 3, 4 and 5 map to markers 1 to 3; every other value, including 0 for a
             // missing key, shows marker 0.
-            switch (ZhongZu)
+            switch (ZuiDaDengJi)
             {
                 case 3:
                     ZuiDaDengJiXianShi[1].SetActive(true);
@@ -178,8 +178,8 @@ public class ChuangGuanController : MonoBehaviour
             ZuiDaDengJiXianShi[1].SetActive(false);
             ZuiDaDengJiXianShi[2].SetActive(false);
             ZuiDaDengJiXianShi[3].SetActive(false);
-            ZhongZu = PlayerPrefs.GetInt(NodeTag + "_Node_ZuiDaDengJi");
-            switch (ZhongZu)
+            ZuiDaDengJi = PlayerPrefs.GetInt(NodeTag + "_Node_ZuiDaDengJi");
+            switch (ZuiDaDengJi)
             {
                 case 3:
                     ZuiDaDengJiXianShi[1].SetActive(true);
@@ -232,22 +232,22 @@ public class ChuangGuanController : MonoBehaviour
     void JiangLi()
     {
         // Each drop chance BaoLv[a] is compared with a roll from 0 to 99, so a chance of 100 or
-        // more always drops. ss and BaoLv must be at least as long as each other, and ss1 has only
+        // more always drops. DiaoLuoZhuangBei and BaoLv must be at least as long as each other, and JiangLiZhuangBei has only
         // five slots.
-        for (int a = 0; a < ss.Length; a++)
+        for (int a = 0; a < DiaoLuoZhuangBei.Length; a++)
         {
             if (BaoLv[a] >= UnityEngine.Random.Range(0, 100))
             {
-                ss1[a] = ss[a];
+                JiangLiZhuangBei[a] = DiaoLuoZhuangBei[a];
             }
         }
 
-        // Slots that did not drop keep their earlier value in ss1, which starts as empty strings.
-        PlayerPrefs.SetString("JiangLi_ZhaungBei01", ss1[0]);
-        PlayerPrefs.SetString("JiangLi_ZhaungBei02", ss1[1]);
-        PlayerPrefs.SetString("JiangLi_ZhaungBei03", ss1[2]);
-        PlayerPrefs.SetString("JiangLi_ZhaungBei04", ss1[3]);
-        PlayerPrefs.SetString("JiangLi_ZhaungBei05", ss1[4]);
+        // Slots that did not drop keep their earlier value in JiangLiZhuangBei, which starts as empty strings.
+        PlayerPrefs.SetString("JiangLi_ZhaungBei01", JiangLiZhuangBei[0]);
+        PlayerPrefs.SetString("JiangLi_ZhaungBei02", JiangLiZhuangBei[1]);
+        PlayerPrefs.SetString("JiangLi_ZhaungBei03", JiangLiZhuangBei[2]);
+        PlayerPrefs.SetString("JiangLi_ZhaungBei04", JiangLiZhuangBei[3]);
+        PlayerPrefs.SetString("JiangLi_ZhaungBei05", JiangLiZhuangBei[4]);
     }
 
     /// <summary>
