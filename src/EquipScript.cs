@@ -254,11 +254,11 @@ public class EquipScript : MonoBehaviour
             ZhaungBeiCaoZuoAnNiu[3].SetActive(true);//强化按钮打开
 
             //判断当前装备类型和任务是否可以用
-            string a = PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND");
+            string ZhuangBeiZhongLei = PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND");
             // Weapons and armor can be equipped only when their _TYPE equals the character's
             // allowed type. Accessories always can. Any other kind leaves the equip button in its
             // previous state.
-            switch (a)
+            switch (ZhuangBeiZhongLei)
             {
                 case "武器":
                     if (PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE")== PlayerPrefs.GetString(RoleNameTag + "_WeaponType"))
@@ -351,7 +351,7 @@ public class EquipScript : MonoBehaviour
     public void ZhuangBeiDaoJueSe()
     {
         _sceneB.ZhuangBeiSound();
-        string a = PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND");
+        string ZhuangBeiZhongLei = PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND");
         // The incoming tag and level are copied before the writes below, because those writes
         // overwrite the grid with the outgoing item.
         string TempTag = CurrentWareHouseEquipTag;//改变前的装备
@@ -360,7 +360,7 @@ public class EquipScript : MonoBehaviour
         // Otherwise the click plays the sound and changes nothing.
         if (PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag + "_QiangHua")<= PlayerPrefs.GetInt("JueSeDengJi_" + JueSeHaoMa))
         {
-        switch (a)
+        switch (ZhuangBeiZhongLei)
         {
             case "武器":
                    // This is a swap. The grid receives the previously worn tag and level, which
@@ -446,7 +446,7 @@ public class EquipScript : MonoBehaviour
     public void ZhaungBeiQiangHua()
     {
         QiangHuaJieMian.SetActive(true);
-        int a = PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag+ "_QiangHua");
+        int QiangHuaDengJi = PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag+ "_QiangHua");
         //强化花费
         DanJia = 100 + PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag + "_QiangHua") * 50;
         switch (PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY"))
@@ -468,30 +468,30 @@ public class EquipScript : MonoBehaviour
                 QiangHuaJieMianText[3].color = Color.red;
                 break;
         }
-        QiangHuaJieMianText[0].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + a;
+        QiangHuaJieMianText[0].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + QiangHuaDengJi;
         QiangHuaJieMianText[1].text =
                      "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                      "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\n\r" +
-                     "物理攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * a) + "\n\r" +
-                     "魔法攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * a) + "\n\r" +
-                     "物理防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * a) + "\n\r" +
-                     "魔法防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * a) + "\n\r" +
-                     "生命值:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * a) + "\r\n" +
+                     "物理攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * QiangHuaDengJi) + "\n\r" +
+                     "魔法攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * QiangHuaDengJi) + "\n\r" +
+                     "物理防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * QiangHuaDengJi) + "\n\r" +
+                     "魔法防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * QiangHuaDengJi) + "\n\r" +
+                     "生命值:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * QiangHuaDengJi) + "\r\n" +
                      "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                      "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                      "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");
         // The right-hand panel previews the next level using the same base + bonus × level
         // formula.
-        a += 1;
-        QiangHuaJieMianText[3].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + a;
+        QiangHuaDengJi += 1;
+        QiangHuaJieMianText[3].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + QiangHuaDengJi;
         QiangHuaJieMianText[4].text =
                      "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                      "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\n\r" +
-                     "物理攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * a) + "\n\r" +
-                     "魔法攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * a) + "\n\r" +
-                     "物理防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * a) + "\n\r" +
-                     "魔法防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * a) + "\n\r" +
-                     "生命值:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * a) + "\r\n" +
+                     "物理攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * QiangHuaDengJi) + "\n\r" +
+                     "魔法攻击:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * QiangHuaDengJi) + "\n\r" +
+                     "物理防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * QiangHuaDengJi) + "\n\r" +
+                     "魔法防御:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * QiangHuaDengJi) + "\n\r" +
+                     "生命值:" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * QiangHuaDengJi) + "\r\n" +
                      "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                      "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                      "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");
@@ -537,30 +537,30 @@ public class EquipScript : MonoBehaviour
                     break;
             }
             _sceneB.DaTieSound();
-            int b = PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag + "_QiangHua");
-            QiangHuaJieMianText[0].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" +b;
+            int QiangHuaDengJi = PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag + "_QiangHua");
+            QiangHuaJieMianText[0].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" +QiangHuaDengJi;
             QiangHuaJieMianText[1].text =
                        "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                        "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\r\n" +
-                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * b) + "\r\n" +
-                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * b) + "\r\n" +
-                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * b) + "\r\n" +
-                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * b) + "\r\n" +
-                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * b) + "\r\n" +
+                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * QiangHuaDengJi) + "\r\n" +
+                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * QiangHuaDengJi) + "\r\n" +
+                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * QiangHuaDengJi) + "\r\n" +
+                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * QiangHuaDengJi) + "\r\n" +
+                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * QiangHuaDengJi) + "\r\n" +
                        "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                        "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                        "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");
 
-            b += 1;
-            QiangHuaJieMianText[3].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + b;
+            QiangHuaDengJi += 1;
+            QiangHuaJieMianText[3].text = PlayerPrefs.GetString("Equip_" + CurrentWareHouseEquipTag) + "+" + QiangHuaDengJi;
             QiangHuaJieMianText[4].text =
                        "类型:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_KIND") + "(" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_TYPE") + ")" + "\r\n" +
                        "品质:" + PlayerPrefs.GetString(CurrentWareHouseEquipTag + "_QUALITY") + "\r\n" +
-                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * b) + "\r\n" +
-                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * b) + "\r\n" +
-                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * b) + "\r\n" +
-                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * b) + "\r\n" +
-                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * b) + "\r\n" +
+                       "攻击+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_ATK") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_ATKQH") * QiangHuaDengJi) + "\r\n" +
+                       "智力+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_INT") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_INTQH") * QiangHuaDengJi) + "\r\n" +
+                       "物防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_DEF") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_DEFQH") * QiangHuaDengJi) + "\r\n" +
+                       "魔防+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MAC") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_MACQH") * QiangHuaDengJi) + "\r\n" +
+                       "生命+" + (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_HP") + PlayerPrefs.GetFloat(CurrentWareHouseEquipTag + "_HPQH") * QiangHuaDengJi) + "\r\n" +
                        "魔法+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MP") + "\r\n" +
                        "暴击+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_CS") + "\r\n" +
                        "移动+" + PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_MOVE");
