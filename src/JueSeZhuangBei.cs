@@ -50,8 +50,7 @@ public class JueSeZhuangBei : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			Vector3 vector=Camera.main.ScreenToWorldPoint(Input.mousePosition);
-			RaycastHit2D hit = Physics2D.Raycast(vector,Vector2.zero);
+			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition),Vector2.zero);
 			// Only colliders tagged "RoleButton" change the selection; clicks elsewhere keep the
 			// current member.
 			if (hit.collider!=null && hit.collider.gameObject.tag == "RoleButton")
