@@ -96,8 +96,7 @@ public class ArmyScript : MonoBehaviour {
 				if(Sprite_TX!=null) {
 					Heros[i].GetComponent<HeroButton>().TouXiang.GetComponent<Image>().sprite=Sprite_TX;
 				} else {
-					Sprite Sprite_TX2=Resources.Load("TouXiang/Null",typeof(Sprite)) as Sprite;
-					Heros[i].GetComponent<HeroButton>().TouXiang.GetComponent<Image>().sprite=Sprite_TX2;
+					Heros[i].GetComponent<HeroButton>().TouXiang.GetComponent<Image>().sprite=Resources.Load("TouXiang/Null",typeof(Sprite)) as Sprite;
 				}
 				//判斷目前人物是否已經在陣裡.如有 則把按鈕取消
 				for(int k=0;k<=8;k++) {
@@ -136,8 +135,7 @@ public class ArmyScript : MonoBehaviour {
 			if(Sprite_TX!=null) {
 				TouXiang.GetComponent<Image>().sprite=Sprite_TX;
 			} else {
-				Sprite Sprite_TX2=Resources.Load("TouXiang/Null",typeof(Sprite)) as Sprite;
-				TouXiang.GetComponent<Image>().sprite=Sprite_TX2;
+				TouXiang.GetComponent<Image>().sprite=Resources.Load("TouXiang/Null",typeof(Sprite)) as Sprite;
 			}
 			NameText.text=jueseshuxing.JS_Name+" Lv:"+jueseshuxing.JS_LV;
 			JueSeHaoMaText.text="编号:"+CurrentJueSeHaoMa;

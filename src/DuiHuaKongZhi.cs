@@ -68,8 +68,7 @@ public class DuiHuaKongZhi : MonoBehaviour
         }
         else
         {
-            Sprite sprite1 = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
-            TouXiang.GetComponent<Image>().sprite = sprite1;
+            TouXiang.GetComponent<Image>().sprite = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
         }
     }
 }

@@ -41,8 +41,7 @@ public class DuiHuaKuangController : MonoBehaviour
         }
         else
         {
-            var sprite1 = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
-            _ImageLeft.GetComponent<Image>().sprite = sprite1;
+            _ImageLeft.GetComponent<Image>().sprite = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
         }
 
         // A saved unit name wins. Otherwise the raw tag is shown as the name.
@@ -74,8 +73,7 @@ public class DuiHuaKuangController : MonoBehaviour
         }
         else
         {
-            var sprite1 = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
-            _ImageRight.GetComponent<Image>().sprite = sprite1;
+            _ImageRight.GetComponent<Image>().sprite = Resources.Load("TouXiang/Null", typeof(Sprite)) as Sprite;
         }
 
         if (PlayerPrefs.HasKey(_ImageNameTag + "_NAME"))

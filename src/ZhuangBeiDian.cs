@@ -66,9 +66,7 @@ public class WuPinLan : MonoBehaviour
         {
             NameText.text = "已售空";
             JiaGeText.text = "-";
-            Sprite sprite1 = null;
-            sprite1 = Resources.Load("ZhuangBei/EQUIP/已售空", typeof(Sprite)) as Sprite;
-            sprite.GetComponent<Image>().sprite = sprite1;
+            sprite.GetComponent<Image>().sprite = Resources.Load("ZhuangBei/EQUIP/已售空", typeof(Sprite)) as Sprite;
         }
     }
 }
