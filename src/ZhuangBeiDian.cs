@@ -34,13 +34,13 @@ public class WuPinLan : MonoBehaviour
                 WuPinTag = PlayerPrefs.GetString("WuPinLan_" + WuPinLanTag);
             }
             string _LeiXing = PlayerPrefs.GetString(WuPinTag + "_KIND");
-            Sprite sprite1 = null;
+            Sprite TuPian = null;
             // Items of kind 药品 use their drug name and base price, with no enhancement applied.
             if (_LeiXing == "药品")
             {
                 NameText.text = PlayerPrefs.GetString(WuPinTag + "_DURGNAME");
                 JiaGeText.text = "" + PlayerPrefs.GetInt(WuPinTag + "_GOLD");
-                sprite1 = Resources.Load("ZhuangBei/EQUIP/" + PlayerPrefs.GetString(WuPinTag + "_DURGNAME"), typeof(Sprite)) as Sprite;
+                TuPian = Resources.Load("ZhuangBei/EQUIP/" + PlayerPrefs.GetString(WuPinTag + "_DURGNAME"), typeof(Sprite)) as Sprite;
             }
             else
             {
@@ -49,17 +49,17 @@ public class WuPinLan : MonoBehaviour
                 // Each enhancement level adds 10% of the base price, e.g. 300 at +4 costs 300 +
                 // 120 = 420.
                 JiaGeText.text = "" + (int)(PlayerPrefs.GetInt(WuPinTag + "_GOLD") + (PlayerPrefs.GetInt(WuPinTag + "_GOLD") * 0.1d * Qianghua));
-                sprite1 = Resources.Load("ZhuangBei/EQUIP/" + PlayerPrefs.GetString("Equip_" + WuPinTag), typeof(Sprite)) as Sprite;
+                TuPian = Resources.Load("ZhuangBei/EQUIP/" + PlayerPrefs.GetString("Equip_" + WuPinTag), typeof(Sprite)) as Sprite;
             }
-            if (sprite1 != null)
+            if (TuPian != null)
             {
-                sprite.GetComponent<Image>().sprite = sprite1;
+                sprite.GetComponent<Image>().sprite = TuPian;
 
             }
             else
             {
-                sprite1 = Resources.Load("ZhuangBei/Null", typeof(Sprite)) as Sprite;
-                sprite.GetComponent<Image>().sprite = sprite1;
+                TuPian = Resources.Load("ZhuangBei/Null", typeof(Sprite)) as Sprite;
+                sprite.GetComponent<Image>().sprite = TuPian;
             }
         }
         else
