@@ -422,7 +422,7 @@ public class EquipScript : MonoBehaviour
         ZhuangBeiXinXiJieMian.SetActive(false);
         int Gold = PlayerPrefs.GetInt("ZhanYi_JunZi");//获取军资
 
-        // Price is computed from the grid's level before line 368 resets it. Reordering these
+        // Price is computed from the grid's level before the reset below clears it. Reordering these
         // steps would drop the upgrade bonus from the sale.
         int QiangHuaDengJi = PlayerPrefs.GetInt("Grid_" + CurrentWareHouseGridTag+ "_QiangHua");
         int ShouChuJia = (int)(PlayerPrefs.GetInt(CurrentWareHouseEquipTag + "_GOLD") * 0.15 + QiangHuaDengJi * 25);
